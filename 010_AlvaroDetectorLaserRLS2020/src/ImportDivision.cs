@@ -1,0 +1,16 @@
+namespace Alvaro.Detector.Laser.RLS2020
+{
+	using SEARCHUSR_NAMES	= Alvaro.Detector.Laser.RLS2020.SEARCH_NAMES.SEARCH_USR;
+	/// <summary>
+	/// テーブルデータの取込区分の文字列デジタル値 
+	/// </summary>
+	public class ImportDivision
+	{
+		/// <summary>取込対象外</summary>
+		public const string NOT			= "NOT";
+		/// <summary>検出設定</summary>
+		public const string DETECTION	= "DETECTION";
+		/// <summary>出力設定</summary>
+		public const string IO			= "IO";
+	}
+}
