@@ -364,7 +364,23 @@ namespace Alvaro.RLSManager.Plugins
         APP_MENU_TOOLS,
         APP_MENU_VIEW,
         APP_MENU_REDSCANMANAGERSETTINGS,
-        APP_MENU_CONNECT
+        APP_MENU_CONNECT,
+        Auth,
+        SENSOR,
+        TOOLS,
+        VIEW,
+        MAP,
+        QuickStart,
+        SettingMain,
+        SettingInput,
+        SettingOutput
+    }
+
+    /// <summary>
+    /// The host window handed to a plugin's Run. The plugins only keep it.
+    /// </summary>
+    public interface IMainForm
+    {
     }
 
     /// <summary>

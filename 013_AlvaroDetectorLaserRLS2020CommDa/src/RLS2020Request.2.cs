@@ -87,33 +87,4 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm.Data
         {
         }
     }
-
-    /// <summary>
-    /// RLS2020 MO 명령 파라메타 입니다.
-    /// </summary>
-    public class RLS2020MORequestParam
-    {
-        public byte Operation { get; set; }
-        public UInt16 MaxCount { get; set; }
-        public byte DetectedObjectOnly { get; set; }
-
-        public RLS2020MORequestParam()
-        {
-        }
-    }
-
-    /// <summary>
-    /// RLS2020 LS 명령 파라메타 입니다.
-    /// </summary>
-    public class RLS2020LSRequestParam
-    {
-        public byte Operation { get; set; }
-        public byte Layer { get; set; }
-        public Int16 Step { get; set; }
-        public Int16 Count { get; set; }
-
-        public RLS2020LSRequestParam()
-        {
-        }
-    }
 }

@@ -217,6 +217,9 @@ namespace Alvaro.Detector.Laser.Map
 	/// </summary>
 	public class MaskingMapConfigure
 	{
+		/// <summary>Operation value of the masking (selection) operation.</summary>
+		public const int MASK_OPERATION = 1;
+
 		/// <summary>
 		/// マスキングメソッドを適用するか否かを指定または取得するプロパティです。
 		/// </summary>

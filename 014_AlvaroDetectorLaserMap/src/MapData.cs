@@ -264,6 +264,11 @@ namespace Alvaro.Detector.Laser.Map
 
   public class MapPoint
   {
+    // Bits of Selected (the other configuration maps use them as literals).
+    public const int SELECTED_POINT = 0x01;
+    public const int SELECTED_MOVE = 0x02;
+    public const int MOUSE_OVER = 0x04;
+
     private PointF _pointAtOrigin;
 
     public float Distance { get; private set; }

@@ -1,4 +1,3 @@
-using static Utils.Define;
 
 namespace Alvaro.Detector.Laser.Map
 {

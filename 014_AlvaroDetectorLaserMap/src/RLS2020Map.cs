@@ -1,4 +1,3 @@
-using Alvaro.Detector.Laser.DLL;
 using Alvaro.Utils.Converter;
 
 using System;

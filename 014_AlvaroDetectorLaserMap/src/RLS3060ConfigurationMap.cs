@@ -2,7 +2,6 @@ namespace Alvaro.Detector.Laser.Map
 {
     using System;
     using System.Collections.Generic;
-    using System.DrawingEx;
     using System.Drawing;
     using System.Linq;
     using static MapPointConfigure;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Linq;
 using Alvaro.Utils.Converter;
-using Alvaro.Detector.Laser.Event;
 
 namespace Alvaro.Detector.Laser.Map
 {
