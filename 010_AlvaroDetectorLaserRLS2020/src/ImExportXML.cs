@@ -3,20 +3,12 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.IO;
 
-using Comm.Data;
 using Alvaro.Utils.IO;
-using Alvaro.Type;
 using Alvaro.Utils.Lists;
 
-using SEARCH_S_NAMES	= Alvaro.Detector.Laser.RLS2020.SEARCH_NAMES.SEARCH_S;
-using SEARCH_BIN_PARAM	= Alvaro.Detector.Common.Utils.Type.SEARCH_BIN_PARAM;
-using SEARCHRUN_PARAM	= Alvaro.Detector.Common.Utils.Type.SEARCHRUN_PARAM;
-using DQ_PARAM			= Alvaro.Detector.Common.Utils.Type.DQ_PARAM;
-using I_RLS2020= Alvaro.Utils.Misc.INTEGRATION.RLS2020;
 
 namespace Alvaro.Detector.Laser.RLS2020
 {
-	using SEARCHUSR_NAMES	= Alvaro.Detector.Laser.RLS2020.SEARCH_NAMES.SEARCH_USR;
 
 	public class ImExportXML
 	{

@@ -2,10 +2,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.IO;
 
-using Comm.Data;
 using Alvaro.Utils.IO;
-using Alvaro.Type;
-using Alvaro.Utils.Files;
 
 namespace Alvaro.Detector.Laser.RLS2020
 {

@@ -1,6 +1,5 @@
 namespace Alvaro.Detector.Laser.RLS2020
 {
-	using SEARCHUSR_NAMES	= Alvaro.Detector.Laser.RLS2020.SEARCH_NAMES.SEARCH_USR;
 	/// <summary>
 	/// テーブルデータの取込区分の文字列デジタル値 
 	/// </summary>
