@@ -138,9 +138,7 @@ namespace Alvaro.Detector.Laser.RLS3060.Comm.Data
                 MOs[i].DivArea = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(data, offset));
                 offset += 4;
 
-                // Hi is the only field taken without NetworkToHostOrder, so it keeps the host's
-                // little-endian reading of the four wire bytes.
-                MOs[i].Hi = BitConverter.ToInt32(data, offset);
+                MOs[i].Hi = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(data, offset));
                 offset += 4;
 
                 MOs[i].FirstTime = (uint)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(data, offset));

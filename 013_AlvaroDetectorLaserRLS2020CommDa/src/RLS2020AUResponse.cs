@@ -19,12 +19,11 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm.Data
         /// <param name="data">レスポンスデータ</param>
         public RLS2020AUResponse(byte[] data) : base(data) 
         {
-            // The result code is the two ASCII bytes right after the response header; the third
-            // slot is left zero, so the string holds three characters with a trailing NUL.
+            // The result code is the two ASCII bytes right after the response header.
             byte[] rspParam = new byte[3];
             Array.Copy (data, RLS2020Constants.Size.HEADER_RESPONSE, rspParam, 0, 2);
             rspParam[2] = 0;
-            this.Result = Encoding.ASCII.GetString (rspParam);
+            this.Result = Encoding.ASCII.GetString (rspParam, 0, 2);
         }
     }
 
@@ -33,9 +32,6 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm.Data
     /// </summary>
     public class RLS2020AUResult 
     {
-        /// <summary>
-        /// Comparing these against Result needs the trailing NUL that the response parser keeps.
-        /// </summary>
         public static string OK =     "OK";
         public static string NTMACH = "NM";
         public static string NG =     "NG";

@@ -73,9 +73,7 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm.Data
             p += 1;
 
             Array.Copy (data, p, buff, 0, 16);
-            // GetString runs over all 20 buffer bytes, so Name is 20 characters including padding
-            // and any leftover bytes.
-            this.Name = Encoding.ASCII.GetString (buff);
+            this.Name = Encoding.ASCII.GetString (buff, 0, 16);
             p += 16;
 
             Array.Copy (data, p, buff, 0, 2);
