@@ -1,3 +1,8 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Cache;
+
 namespace Alvaro.Comm
 {
     /// <summary>
@@ -33,8 +38,32 @@ namespace Alvaro.Comm
             Config = config;
         }
 
+        /// <summary>
+        /// Downloads remote_path (an ftp:// URI) into local_path with the configured account and
+        /// modes. FTP errors, such as 530 for a rejected login, reach the caller as WebException.
+        /// </summary>
         public void GetFile(string remote_path, string local_path)
         {
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(remote_path));
+            request.Proxy = null;
+            request.Credentials = new NetworkCredential(_config.ID, _config.Password);
+            request.Method = WebRequestMethods.Ftp.DownloadFile;
+            request.KeepAlive = false;
+            request.Timeout = 3000;
+            request.UseBinary = _config.binary;
+            request.UsePassive = _config.passive;
+            request.CachePolicy = new RequestCachePolicy(RequestCacheLevel.NoCacheNoStore);
+
+            using (FtpWebResponse resp = (FtpWebResponse)request.GetResponse())
+            {
+                using (Stream s = resp.GetResponseStream())
+                {
+                    using (FileStream fs = new FileStream(local_path, FileMode.Create, FileAccess.ReadWrite))
+                    {
+                        s.CopyTo(fs);
+                    }
+                }
+            }
         }
     }
 }

@@ -1,0 +1,155 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Alvaro.Detector.Laser.Map;
+using Alvaro.Detector.Laser.RLS2020;
+using Alvaro.RLSManager.Plugins;
+using Xunit;
+
+namespace RLSManager.Tests
+{
+    /// <summary>
+    /// Setting plug-ins for the model choice; the test assembly is copied into the model folder.
+    /// </summary>
+    public class FakeRLS2020ISetting : ILaserDetectorSetting
+    {
+        public event EventHandler<SaveEvent> Save;
+        public event EventHandler<UpdateSettingDataEvent> UpdateSettingData;
+        public int Unit { get; set; }
+        public int MenuIconSize { get; set; }
+        public MapData SensingMapData { get; set; }
+        public string Version { get; set; }
+        public virtual string ProductModel { get { return "RLS-2020I"; } }
+        public string ProductCompany { get { return ""; } }
+        public void ShowSettingWindow(bool vertical, bool horizontal, float zoom) { }
+        public void ShowIOSettingWindow() { }
+    }
+
+    public class FakeRLS2020SSetting : FakeRLS2020ISetting
+    {
+        public override string ProductModel { get { return "RLS-2020S"; } }
+    }
+
+    public class ProbeRLS2020Base : RLS2020Base
+    {
+        public string ChosenModel { get { return _detectorSetting == null ? null : _detectorSetting.ProductModel; } }
+    }
+
+    /// <summary>
+    /// The RLS-2020 base plug-in (010) against the stand-in device stubs/devices/rls2020.py on
+    /// loopback, run from a scratch folder holding the plug-in folders.
+    /// </summary>
+    public class RLS2020BaseTests : IDisposable
+    {
+        readonly string _oldDir = Environment.CurrentDirectory;
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "rls2020base-" + Guid.NewGuid().ToString("N"));
+        Process _device;
+
+        public RLS2020BaseTests()
+        {
+            string model = Path.Combine(_dir, "plugin\\detector\\rls2020\\model\\");
+            Directory.CreateDirectory(model);
+            Directory.CreateDirectory(Path.Combine(_dir, "plugin\\detector\\rls2020\\settings\\"));
+            File.Copy(typeof(FakeRLS2020ISetting).Assembly.Location, Path.Combine(model, "Fake.RLS2020Settings.dll"));
+            Environment.CurrentDirectory = _dir;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = _oldDir;
+            if (_device != null && !_device.HasExited)
+            {
+                _device.Kill();
+                _device.WaitForExit(3000);
+            }
+            try { Directory.Delete(_dir, true); } catch { }
+        }
+
+        static int FreeUdpPort()
+        {
+            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                return ((IPEndPoint)s.Client.LocalEndPoint).Port;
+            }
+        }
+
+        static string DeviceScript()
+        {
+            for (var d = new DirectoryInfo(Path.GetDirectoryName(typeof(RLS2020BaseTests).Assembly.Location)); d != null; d = d.Parent)
+            {
+                string path = Path.Combine(d.FullName, "stubs", "devices", "rls2020.py");
+                if (File.Exists(path)) return path;
+            }
+            throw new FileNotFoundException("stubs/devices/rls2020.py");
+        }
+
+        void StartDevice(string model, int port, int eventPort)
+        {
+            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
+                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} --no-ftp --root \"{5}\"",
+                    DeviceScript(), IPAddress.Loopback, port, eventPort, model, Path.Combine(_dir, "device")))
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            _device.OutputDataReceived += (s, e) => { };
+            _device.BeginOutputReadLine();
+            Thread.Sleep(1000);
+        }
+
+        [Fact]
+        public void Connect_StandIn_FillsInfoChoosesModelRefreshesViewAndLightsLEDs()
+        {
+            int port = FreeUdpPort(), rec = FreeUdpPort();
+            StartDevice("S", port, rec);
+            var plugin = new ProbeRLS2020Base();
+            var success = new ManualResetEvent(false);
+            var refreshed = new ManualResetEvent(false);
+            var led = new ManualResetEvent(false);
+            string failed = null;
+            plugin.Success += (s, e) => success.Set();
+            plugin.Failed += (s, e) => failed = e.Message;
+            plugin.RefreshView += (s, e) => refreshed.Set();
+            plugin.BlinkDetectLED += (s, e) => { if (e.LEDStatus != 0) led.Set(); };
+
+            plugin.Connect(IPAddress.Loopback, port, "<FTP_USER>", "<FTP_PASSWORD>", new CommRequests { RD = true, IA = true }, rec);
+            try
+            {
+                Assert.True(success.WaitOne(5000), "no Success; Failed: " + failed);
+                Assert.True(refreshed.WaitOne(5000), "no RefreshView");
+                Assert.True(led.WaitOne(5000), "no LED from the event codes");
+                Assert.Equal("RLS-2020S", plugin.ChosenModel);
+                Assert.Equal("RLS-2020S", plugin.DetectorInfo.GetValue("Model"));
+                Assert.Equal(IPAddress.Loopback.ToString(), plugin.DetectorInfo.GetValue("IP address"));
+                Assert.False(string.IsNullOrEmpty(plugin.SerialNo));
+                Assert.True(plugin.DetectorParam.Count > 0);
+                Assert.True(plugin.IsConnected);
+                Assert.Null(failed);
+            }
+            finally
+            {
+                plugin.DisConnect();
+            }
+            Assert.False(plugin.IsConnected);
+        }
+
+        [Fact]
+        public void Connect_SilentDevice_EndsInFailed()
+        {
+            using (var silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                int port = ((IPEndPoint)silent.Client.LocalEndPoint).Port;
+                var plugin = new RLS2020Base();
+                var failed = new ManualResetEvent(false);
+                string message = null;
+                plugin.Failed += (s, e) => { message = e.Message; failed.Set(); };
+
+                plugin.Connect(IPAddress.Loopback, port, "<FTP_USER>", "<FTP_PASSWORD>", new CommRequests(), FreeUdpPort());
+
+                Assert.True(failed.WaitOne(8000), "no Failed");
+                Assert.Equal("The detector did not answer. The connection was closed.", message);
+                Assert.False(plugin.IsConnected);
+            }
+        }
+    }
+}
