@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Reflection;
 using Alvaro.Utils.Logs;
 using Alvaro.Utils.Firewall;
-using Alvaro.OriginalCtrl.OptionForm;
 using NetFwTypeLib;
 
 namespace RLSManager

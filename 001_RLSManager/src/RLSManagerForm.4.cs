@@ -3,36 +3,10 @@ using System.IO.Compression;
 using System.Windows;
 using System.Windows.Forms;
 
-using Alvaro.CtrlIO;
 using Alvaro.RLSManager;
 using Alvaro.RLSManager.Plugins;
 
-using Output = Alvaro.CtrlIO.Output;
 
-#if OP_ADVANCED
-using IMutableConfig = Alvaro.Detector.Configure.IMutableConfig;
-
-#elif OP_ADVANCEDV2
-
-using Alvaro.Detector.Configure;
-
-using Shape = Alvaro.Detector.Configure.Shape;
-using Point = Alvaro.Detector.Configure.Point;
-using BoundingBox = Alvaro.Detector.Configure.BoundingBox;
-using Line = Alvaro.Detector.Configure.Line;
-using Area = Alvaro.Detector.Configure.Area;
-using DetectionZone = Alvaro.Detector.Configure.DetectionZone;
-using AreaType = Alvaro.Detector.Configure.AreaType;
-using AreaShape = Alvaro.Detector.Configure.AreaShape;
-using AreaBaseEdge = Alvaro.Detector.Configure.AreaBaseEdge;
-using BoundingBoxPoint = Alvaro.Detector.Configure.BoundingBoxPoint;
-using DetectionAreaCommand = Alvaro.Detector.Configure.DetectionAreaCommand;
-using IAreaSwitchConfig = Alvaro.Detector.Configure.IAreaSwitchConfig;
-using IMutableConfig = Alvaro.Detector.Configure.IMutableConfig;
-
-using ImageRotation = Alvaro.Laser.Publisher.ImageRotation;
-
-#endif
 
 namespace RLSManager
 {

@@ -6,8 +6,6 @@ using System.IO.Ports;
 
 using System.Net.Sockets;
 
-using Utils;
-using OriginalCtrl;
 using Alvaro.CustomControls;
 using Alvaro.RLSManager.Plugins;
 using Alvaro.Detector.Laser.Map;
@@ -251,20 +249,5 @@ namespace RLSManager
 		}
 		
 		#endregion
-		
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing) 
-			{
-				if (components != null) 
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

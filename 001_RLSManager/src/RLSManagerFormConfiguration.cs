@@ -1,4 +1,3 @@
-using Alvaro.OriginalCtrl.OptionForm;
 using Alvaro.Utils.IO;
 
 namespace RLSManager

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace RLSManager
+{
+    /// <summary>
+    /// Raised when InfoGroupForm closes, with the group list it edited.
+    /// </summary>
+    public class InfoGroupCloseFormEvent : System.EventArgs
+    {
+        public IList<InfoGroup> m_infoGroupList;
+    }
+
+    /// <summary>
+    /// A group of the same name already exists.
+    /// </summary>
+    public class InfoGroupsExistSameGroupException : System.Exception
+    {
+        public InfoGroupsExistSameGroupException()
+        {
+        }
+    }
+}
