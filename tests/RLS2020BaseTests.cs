@@ -152,4 +152,97 @@ namespace RLSManager.Tests
             }
         }
     }
+
+    /// <summary>
+    /// RLS2020Client (005) slips met by the base: the sender check and the DM hold-back.
+    /// </summary>
+    public class RLS2020ClientSlipTests
+    {
+        static byte[] Frame(string head, params byte[][] body)
+        {
+            var bytes = new System.Collections.Generic.List<byte>(System.Text.Encoding.ASCII.GetBytes(head));
+            foreach (var b in body) bytes.AddRange(b);
+            bytes.AddRange(System.Text.Encoding.ASCII.GetBytes("\n\r"));
+            return bytes.ToArray();
+        }
+
+        static byte[] BE16(params int[] values)
+        {
+            var bytes = new System.Collections.Generic.List<byte>();
+            foreach (int v in values) { bytes.Add((byte)(v >> 8)); bytes.Add((byte)v); }
+            return bytes.ToArray();
+        }
+
+        static Alvaro.Detector.Laser.RLS2020.Comm.RLS2020Client Client(IPAddress ip, UdpClient device)
+        {
+            var client = new Alvaro.Detector.Laser.RLS2020.Comm.RLS2020Client(new Alvaro.Detector.Laser.RLS2020.Comm.RLS2020ClientConfigure
+            {
+                IP = ip, Port = ((IPEndPoint)device.Client.LocalEndPoint).Port, SourcePort = 0, ID = "user", Password = "pass"
+            });
+            client.Start();
+            return client;
+        }
+
+        [Fact]
+        public void Client_DropsDataFromAnotherAddress()
+        {
+            // The device gets its own loopback address; the intruder sends from the usual one.
+            byte[] own = IPAddress.Loopback.GetAddressBytes();
+            own[3] += 1;
+            var deviceIP = new IPAddress(own);
+            using (var device = new UdpClient(new IPEndPoint(deviceIP, 0)))
+            using (var intruder = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                device.Client.ReceiveTimeout = 5000;
+                var client = Client(deviceIP, device);
+                var models = new System.Collections.Concurrent.ConcurrentQueue<string>();
+                var received = new ManualResetEventSlim();
+                client.PIReceive += (s, e) => { models.Enqueue(e.PIResponse.Model); received.Set(); };
+                try
+                {
+                    client.SendPICommand(new Alvaro.Detector.Laser.RLS2020.Comm.Data.RLS2020PIRequestParam(1));
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    device.Receive(ref from);
+                    var fake = Frame("DT\nPI\nFAKE\n0.0.0\n0");
+                    intruder.Send(fake, fake.Length, new IPEndPoint(IPAddress.Loopback, from.Port));
+                    Thread.Sleep(300);
+                    var real = Frame("DT\nPI\nRLS-2020I\n3.2.1 A\n1");
+                    device.Send(real, real.Length, from);
+                    Assert.True(received.Wait(5000));
+                    Thread.Sleep(300);
+                    Assert.Equal(new[] { "RLS-2020I" }, models.ToArray());
+                }
+                finally
+                {
+                    client.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void Client_RaisesTheFirstFinishedMask()
+        {
+            using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                device.Client.ReceiveTimeout = 5000;
+                var client = Client(IPAddress.Loopback, device);
+                var raised = new ManualResetEventSlim();
+                client.DMReceive += (s, e) => raised.Set();
+                try
+                {
+                    client.SendDMCommand(new Alvaro.Detector.Laser.RLS2020.Comm.Data.RLS2020DMRequestParam(1));
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    device.Receive(ref from);
+                    // One mask of 2 x 2 cells in a single part (Number 0 of Count 1).
+                    var part = Frame("DT\nDM\n", BE16(1), new byte[] { 1 }, new byte[16], BE16(0, 1, 2, 2, 500, 4), new byte[] { 14, 15, 15, 14 });
+                    device.Send(part, part.Length, from);
+                    Assert.True(raised.Wait(3000));
+                }
+                finally
+                {
+                    client.Close();
+                }
+            }
+        }
+    }
 }

@@ -41,8 +41,7 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm
         }
 
         /// <summary>
-        /// This counts finished masks that were held back. While it is 7 or below, each finished
-        /// mask only raises it by one.
+        /// This counts finished masks, up to eight.
         /// </summary>
         public int MaskCount
         {
@@ -289,10 +288,8 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm
                 try
                 {
                     byte[] receiveData = ReceiveData();
-                    // Packets are accepted only from the configured sensor address. The test is
-                    // reference equality on IPAddress, so it only holds if SendEndPoint.Address
-                    // and _config.IP are the same object.
-                    if (SendEndPoint.Address == _config.IP)
+                    // Packets are accepted only from the configured sensor address.
+                    if (_receiveEndP != null && _receiveEndP.Address.Equals(_config.IP))
                     {
                         if (receiveData != null)
                         {
@@ -482,12 +479,9 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm
                             }
 
                             dmResponse.Data = convert;
-                            // The first eight finished masks only raise MaskCount and raise no
-                            // DMReceive. From the ninth on, each one is raised. Setting MaskCount
-                            // from outside changes how many more are held back.
-                            if(MaskCount > 7)
+                            // Every finished mask is raised; MaskCount counts the first eight.
                             OnDMReceiveEvent(new DMReceiveEvent(dmResponse));
-                            else
+                            if(MaskCount <= 7)
                                 MaskCount++;
 
                         }
