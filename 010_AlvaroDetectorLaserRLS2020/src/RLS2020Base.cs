@@ -1002,7 +1002,13 @@ namespace Alvaro.Detector.Laser.RLS2020
 					if (ftpResponse != null
 						&& ftpResponse.StatusCode == FtpStatusCode.NotLoggedIn)
 					{
-						OnAuthFailed(false, true);
+						// The device ignores requests with a wrong password, so the connection is
+						// closed first (off the receive thread) and the host may retry.
+						ThreadPool.QueueUserWorkItem(state =>
+						{
+							DisConnect();
+							OnAuthFailed(false, true);
+						});
 						return;
 					}
 				}

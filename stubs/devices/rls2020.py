@@ -79,7 +79,7 @@ DEFAULT_USR_CONF = [
     ("STATE_MASK_SENS", "1"), ("STATE_AREA_CHANGE_ENABLE", "0"), ("STATE_AREA_CHANGE_TIME", "10"),
     ("STATE_AREA_CHANGE_SENS", "1"), ("STATE_DIRT_ENABLE", "0"), ("STATE_DIRT_DETECT_TIME", "10"),
     ("STATE_DIRT_RATE", "50"), ("STATE_DIRT_SENS", "1"), ("STATE_DQ_OUTPUT_ENABLE", "0"),
-    ("STATE_DQ_OUTPUT_DELAY_TIME", "0"), ("URG_REAL_DISTANCE", "4000"), ("SEARCH_BORDER_SENS", "0"),
+    ("STATE_DQ_OUTPUT_DELAY_TIME", "0"), ("URG_REAL_DISTANCE", "4000"), ("SEARCH_BORDER_SENS", "1"),
     ("SEARCH_INTERVAL_ENABLE", "0"), ("DETECT_MASK_ENABLE", "0"), ("DETECT_MASK_FILE_SELECT", "1"),
     ("DETECT_H_ALERT_SENS", "1"), ("GENERIC_TR_INTERVAL", "0"), ("GENERIC_ANY_ID_ENABLE", "0"),
     ("GENERIC_SENSOR_ID", "001"), ("GENERIC_STOP_CD_DELAY_TIME", "0"), ("GENERIC_TA_SELECT", "0"),
@@ -445,11 +445,12 @@ class Device:
         if self.first_seen is None:
             self.first_seen = (px, py, now)
         ox, oy, t0 = self.first_seen
+        # Objects are reported in the map's frame: X across step 90 degrees, Y along step 0.
         width = conf_int(conf, "AREA_DISTANCE_WIDTH", 4000)
         height = conf_int(conf, "AREA_DISTANCE_HEIGHT", 3000)
-        name = ("A" if px < width else "B") + ("1" if py < height else "2")
+        name = ("A" if py < width else "B") + ("1" if px < height else "2")
         number = {"A1": 0, "A2": 1, "B1": 2, "B2": 3}[name]
-        rec = (int(px), int(py), int(ox), int(oy), number, int(2 * PERSON_RADIUS),
+        rec = (int(py), int(px), int(oy), int(ox), number, int(2 * PERSON_RADIUS),
                1 if inside else 0, int(now - t0), self.frame & 0xFFFF, step, int(d),
                0, 0, 1700, max(step - 1, 0), int(d))
         return (name if inside else None), [rec]
@@ -547,6 +548,7 @@ class Device:
         handler = FTPHandler
         handler.authorizer = DeviceAuthorizer()
         handler.banner = self.model + " ready."
+        handler.auth_failed_timeout = 0.1
         server = FTPServer((self.args.ip, self.args.ftp_port), handler)
         server.serve_forever()
 
