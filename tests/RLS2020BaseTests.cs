@@ -86,11 +86,12 @@ namespace RLSManager.Tests
             throw new FileNotFoundException("stubs/devices/rls2020.py");
         }
 
-        void StartDevice(string model, int port, int eventPort)
+        void StartDevice(string model, int port, int eventPort, int ftpPort = 0)
         {
             _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} --no-ftp --root \"{5}\"",
-                    DeviceScript(), IPAddress.Loopback, port, eventPort, model, Path.Combine(_dir, "device")))
+                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} {5} --root \"{6}\"",
+                    DeviceScript(), IPAddress.Loopback, port, eventPort, model,
+                    ftpPort == 0 ? "--no-ftp" : "--ftp-port " + ftpPort, Path.Combine(_dir, "device")))
                 { UseShellExecute = false, RedirectStandardOutput = true });
             _device.OutputDataReceived += (s, e) => { };
             _device.BeginOutputReadLine();
@@ -131,6 +132,28 @@ namespace RLSManager.Tests
                 plugin.DisConnect();
             }
             Assert.False(plugin.IsConnected);
+        }
+
+        [Fact]
+        public void FtpCommGetFile_DownloadsWithTheAccountAndReports530ForAWrongPassword()
+        {
+            int ftpPort;
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            ftpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            StartDevice("I", FreeUdpPort(), FreeUdpPort(), ftpPort);
+            string remote = string.Format("ftp://{0}:{1}/search_usr.conf", IPAddress.Loopback, ftpPort);
+            string local = Path.Combine(_dir, "search_usr.conf");
+
+            new Alvaro.Comm.FtpComm(new Alvaro.Comm.FtpCommConfigure { ID = "<FTP_USER>", Password = "<FTP_PASSWORD>", binary = true, passive = true })
+                .GetFile(remote, local);
+            Assert.Contains("AREA_DISTANCE_WIDTH\t4000", File.ReadAllText(local));
+
+            var e = Assert.Throws<WebException>(() =>
+                new Alvaro.Comm.FtpComm(new Alvaro.Comm.FtpCommConfigure { ID = "<FTP_USER>", Password = "wrong", binary = true, passive = true })
+                    .GetFile(remote, local));
+            Assert.Equal(FtpStatusCode.NotLoggedIn, ((FtpWebResponse)e.Response).StatusCode);
         }
 
         [Fact]
