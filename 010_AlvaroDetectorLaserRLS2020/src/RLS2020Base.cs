@@ -699,6 +699,16 @@ namespace Alvaro.Detector.Laser.RLS2020
 				config.MapData.MapMODt = new MapMOData[0];
 			}
 
+			//	マップ色の設定 (mask cells, as the setting forms colour them)
+			if (config.MapColors.CellColor.Count == 0)
+			{
+				config.MapColors.CellColor.Add(new MaskingCellColor((byte)MASKINGSETTING_CELLFLAGS.B2, Color.FromArgb(0xFF, 0xFF, 0xC0, 0xA0)));
+				config.MapColors.CellColor.Add(new MaskingCellColor((byte)MASKINGSETTING_CELLFLAGS.B1, Color.FromArgb(0xFF, 0x57, 0xFF, 0x92)));
+				config.MapColors.CellColor.Add(new MaskingCellColor((byte)MASKINGSETTING_CELLFLAGS.A1, Color.FromArgb(0xFF, 0xC0, 0x00, 0xFF)));
+				config.MapColors.CellColor.Add(new MaskingCellColor((byte)MASKINGSETTING_CELLFLAGS.A2, Color.FromArgb(0xFF, 0x00, 0xC0, 0xC0)));
+				config.MapColors.CellColor.Add(new MaskingCellColor((byte)MASKINGSETTING_CELLFLAGS.MASK, Color.Black));
+			}
+
 			// マスキングデータ取得
 			LayerData current = _rls2020Data.LayerDt[_rls2020Data.CurrentLayer];
 			config.MapData.MapMaskingDt.MaskData = current.MaskData;
