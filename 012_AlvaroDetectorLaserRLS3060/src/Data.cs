@@ -809,6 +809,38 @@ namespace Alvaro.Detector.Laser.RLS3060
                 return ResourceManager.GetString("UNIT_SEC", resourceCulture);
             }
         }
+
+        internal static string PROGRESS_TITLE_SAVE
+        {
+            get
+            {
+                return ResourceManager.GetString("PROGRESS_TITLE_SAVE", resourceCulture);
+            }
+        }
+
+        internal static string PROGRESS_MESSAGE_SAVE
+        {
+            get
+            {
+                return ResourceManager.GetString("PROGRESS_MESSAGE_SAVE", resourceCulture);
+            }
+        }
+
+        internal static string PROGRESS_MESSAGE_NETWORK_CHANGING
+        {
+            get
+            {
+                return ResourceManager.GetString("PROGRESS_MESSAGE_NETWORK_CHANGING", resourceCulture);
+            }
+        }
+
+        internal static string PROGRESS_MESSAGE_PASSWD_CHANGIND
+        {
+            get
+            {
+                return ResourceManager.GetString("PROGRESS_MESSAGE_PASSWD_CHANGIND", resourceCulture);
+            }
+        }
     }
 
     /// <summary>

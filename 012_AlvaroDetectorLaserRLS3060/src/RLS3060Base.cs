@@ -18,11 +18,8 @@ using Alvaro.RLSManager.Plugins;
 using Alvaro.Utils.Lists;
 using Alvaro.Utils.Converter;
 using Alvaro.Utils.TimerCtrl;
-using Alvaro.Utils.Application;
-using Alvaro.RLSManager.Plugins.ProductSpec;
 using Alvaro.Detector.Laser.Map;
 using Alvaro.OriginalCtrl.Progress;
-using RLS3060CustomRes = Alvaro.Detector.Laser.RLS3060.Properties.Resources;
 
 namespace Alvaro.Detector.Laser.RLS3060
 {
