@@ -3,11 +3,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Plugin.Automatic;
 using Alvaro.CustomControls;
 using Alvaro.Utils.Lists;
 using System.Diagnostics;
-using Alvaro.Plugin.Automatic.Helper;
+using Alvaro.Detector.Laser.RLS3060;
 
 namespace Alvaro.Detector.Laser.RLS2020
 {    
@@ -25,7 +24,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             //マウスドラッグ調整モード
             if (rdbMouseMode.Checked)
             {
-                _mapConfig.MaskingMapConfig.Operation = MaskingConfigure.MaskingOperation.Mouse;
+                _mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.POINTER;
                 pnlColor1.BackColor = Color.Transparent;
                 pnlColor2.BackColor = Color.Transparent;
                 pnlColor3.BackColor = Color.Transparent;
@@ -35,7 +34,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             //範囲入力モード
             else if (rdbSelectMode.Checked)
             {
-                _mapConfig.MaskingMapConfig.Operation = MaskingConfigure.MaskingOperation.Masking;
+                _mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.SELECTION;
                 //各マスク形成モードのデフォルト値をセット（Default B1）
                 switch (tabControl.SelectedIndex)
                 {
@@ -44,11 +43,11 @@ namespace Alvaro.Detector.Laser.RLS2020
                     // the default. On other tabs the flag is left as is.
                     case 0: //マスク　B1
                         if(rdbMask1ModeMask.Checked == true)
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
                         else
                         {
-                            if (_maskingFlag == MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_INVALID || _maskingFlag == MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK)
-                                _maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_CHECK;
+                            if (_maskingFlag == MASKINGSETTING_CELLFLAGS.NONE || _maskingFlag == MASKINGSETTING_CELLFLAGS.MASK)
+                                _maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                         }       
                         break;
                 }
@@ -61,19 +60,19 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // panel.
                 switch (_maskingFlag)
                 {
-                    case MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_CHECK:
+                    case MASKINGSETTING_CELLFLAGS.A1:
                         pnlColor3.BackColor = Color.Red;	//0x0001
                         break;
-                    case MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_NONE:
+                    case MASKINGSETTING_CELLFLAGS.A2:
                         pnlColor4.BackColor = Color.Red;	//0x0000
                         break;
-                    case MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_VALID:
+                    case MASKINGSETTING_CELLFLAGS.B1:
                         pnlColor2.BackColor = Color.Red;	//0x0002
                         break;
-                    case MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_CHECK | MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_VALID:
+                    case MASKINGSETTING_CELLFLAGS.A1 | MASKINGSETTING_CELLFLAGS.B1:
                         pnlColor1.BackColor = Color.Red;	//0x0003
                         break;                    
-                    case MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK:
+                    case MASKINGSETTING_CELLFLAGS.MASK:
                         pnlColor1.BackColor = Color.Red;
                         break;
                 }
@@ -81,10 +80,10 @@ namespace Alvaro.Detector.Laser.RLS2020
             //範囲消去モード
             else
             {
-                _mapConfig.MaskingMapConfig.Operation = MaskingConfigure.MaskingOperation.Masking;
+                _mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.SELECTION;
                 // Delete mode paints with every flag set, the same value right-click uses to
                 // erase.
-                _maskingFlag = (MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_CHECK| MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_INVALID| MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_VALID| MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK);
+                _maskingFlag = (MASKINGSETTING_CELLFLAGS.A1| MASKINGSETTING_CELLFLAGS.NONE| MASKINGSETTING_CELLFLAGS.B1| MASKINGSETTING_CELLFLAGS.MASK);
                 //色の初期化
 
                 pnlColor1.BackColor = Color.Transparent;
@@ -416,7 +415,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     {   //消去モード
                         // The OR of all four flags is the erase value. The same value is used for
                         // right-drag and for delete mode.
-                        _map.AddMaskingData((byte)(MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_CHECK | MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_INVALID| MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_VALID| MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK));
+                        _map.AddMaskingData((byte)(MASKINGSETTING_CELLFLAGS.A1 | MASKINGSETTING_CELLFLAGS.NONE| MASKINGSETTING_CELLFLAGS.B1| MASKINGSETTING_CELLFLAGS.MASK));
                     }
                 }
             }
@@ -506,7 +505,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                         }
                         else if (e.Button == MouseButtons.Right)//右クリック
                         {   //左ボタンが押されている状態で移動中のとき//消去モード
-                            _map.AddMaskingData((byte)(MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_CHECK | MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_INVALID | MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_VALID | MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK));
+                            _map.AddMaskingData((byte)(MASKINGSETTING_CELLFLAGS.A1 | MASKINGSETTING_CELLFLAGS.NONE | MASKINGSETTING_CELLFLAGS.B1 | MASKINGSETTING_CELLFLAGS.MASK));
                         }
                     }
                     else//マウスドラッグ調整
@@ -763,7 +762,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         private void DetectTypeClick(object sender, EventArgs e)
         {
             // Format "d" stores the enum as its decimal number string, not its name.
-            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.SETTING_ALERT_MODE_NORMAL.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.V.ToString("d");
             lblView.Invalidate();
         }
         /// <summary>
@@ -771,7 +770,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// </summary>
         private void rdbHorizontal_Click(object sender, EventArgs e)
         {
-            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.SETTING_ALERT_MODE_HORZ.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.H.ToString("d");
             lblView.Invalidate();
         }
 
@@ -780,7 +779,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// </summary>
         private void rdbAuto_Click(object sender, EventArgs e)
         {
-            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.SETTING_ALERT_MODE_AUTO.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO.ToString("d");
             lblView.Invalidate();
         }
         #endregion

@@ -139,11 +139,11 @@ namespace Alvaro.Detector.Laser.RLS2020
 
 			if (rdbSelectMode.Checked)
 			{
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_MASK_MODE;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
 			}
 			else if(rdbDeleteMode.Checked)
 			{
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_ERASE;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.NONE;
 			}
 		}
 
@@ -166,11 +166,11 @@ namespace Alvaro.Detector.Laser.RLS2020
 
 			if (rdbSelectMode.Checked)
 			{
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_MASK_FULL;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
 			}
 			else if (rdbDeleteMode.Checked)
 			{
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_ERASE;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.NONE;
 			}
 		}
 		#endregion
@@ -302,7 +302,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 				pnlColor2.BackColor = System.Drawing.Color.Transparent;
 				pnlColor3.BackColor = System.Drawing.Color.Transparent;
 				pnlColor4.BackColor = System.Drawing.Color.Transparent;
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_MASKED;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.B2;
 			}
 		}
 
@@ -315,7 +315,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 				pnlColor2.BackColor = System.Drawing.Color.Red;
 				pnlColor3.BackColor = System.Drawing.Color.Transparent;
 				pnlColor4.BackColor = System.Drawing.Color.Transparent;
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_MASKED_COMPLETE;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.B1;
 			}
 		}
 
@@ -328,7 +328,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 				pnlColor2.BackColor = System.Drawing.Color.Transparent;
 				pnlColor3.BackColor = System.Drawing.Color.Red;
 				pnlColor4.BackColor = System.Drawing.Color.Transparent;
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_MASK_FULL;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
 			}
 		}
 
@@ -341,7 +341,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 				pnlColor2.BackColor = System.Drawing.Color.Transparent;
 				pnlColor3.BackColor = System.Drawing.Color.Transparent;
 				pnlColor4.BackColor = System.Drawing.Color.Red;
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.CELLFLAG_NOMASK_COMPLETE;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.A2;
 			}
 		}
 		#endregion

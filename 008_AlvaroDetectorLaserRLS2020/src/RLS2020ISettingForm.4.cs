@@ -21,7 +21,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             AREA_ERASE_SQ_L = 4
         }
 
-        private enum TabPage
+        private enum PAGE
         {
             DETECT_SETTING1 = 0,
             DETECTAREA_SETTING1 = 1,

@@ -32,7 +32,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 _mapConfig.MapDrawingConfig.MapSize = lblView.Size;
             }
-            if (Unit == (int)SETTING_UNIT.M)
+            if (Unit == (int)Units.METER)
             {
                 _mapConfig.MapDrawingConfig.IsMeter = false;
             }
@@ -44,8 +44,8 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.MapData.MapDetectorSt.AreaLineV = int.Parse(AreaDistanceHeight);
             // A vertical detection line is only kept for height detection, or for the dirt test
             // running its Height function. Every other mode draws no line.
-            if ((DetectType == ((int)SEARCHUSR_NAMES.SETTING_HEIGHT_DETECTION_MODE).ToString("d")) ||
-                (DetectType == ((int)SEARCHUSR_NAMES.SETTING_DIRT_TEST_MODE).ToString("d") && (AutoFunction == (int)RLS2020DirtFunction.Height)))
+            if ((DetectType == ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.V).ToString("d")) ||
+                (DetectType == ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO).ToString("d") && (AutoFunction == (int)FUNCTION.VERTICAL)))
             {
                 _mapConfig.MapData.MapDetectorSt.DetectVLine = int.Parse(DetectVLine);
             }
@@ -99,7 +99,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.MapDrawingConfig.ShowNonDetectObject = chkObjectsUpdating.Checked;
             _mapConfig.MapDrawingConfig.DrawingObjectInside = false;
             // The initial scan outline is drawn only on the detection area page.
-            if (_showPageNumber == (int)PAGE.DETECTION_AREA_SETTING)
+            if (_showPageNumber == (int)PAGE.DETECTAREA_SETTING1)
             {
                 _mapConfig.MapDrawingConfig.ShowInitialArea = true;
             }
@@ -129,10 +129,10 @@ namespace Alvaro.Detector.Laser.RLS2020
         private void ChangeWindowState()
         {
             changeColorSelectLabelStatus();
-            _map.DetectionAreaMode = _detectionArea = AreaModify.NONE;
+            _map.DetectionAreaMode = _detectionArea = 0;
             switch (_showPageNumber)
             {
-                case (int)PAGE.DETECTION_SETTING:
+                case (int)PAGE.DETECT_SETTING1:
                     btnDetectionSetting.Checked = true;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -152,14 +152,14 @@ namespace Alvaro.Detector.Laser.RLS2020
 
                     _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
                     _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
-                    _map.DetectionAreaMode = _detectionArea = AreaModify.NONE;
-                    _maskingAreaMode = MaskingArea.CLICK;
+                    _map.DetectionAreaMode = _detectionArea = 0;
+                    _maskingAreaMode = 0;
 
                     _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     _mapConfig.DrawFillDetectionArea = true;
-                    _mapConfig.MaskingMapConfig.Operation = (UInt16)MaskingOperation.SET;
+                    _mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.POINTER;
                     break;
-                case (int)PAGE.DETECTION_AREA_SETTING:
+                case (int)PAGE.DETECTAREA_SETTING1:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = true;
                     btnMaskingSetting.Checked = false;
@@ -179,13 +179,13 @@ namespace Alvaro.Detector.Laser.RLS2020
 
                     _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
                     _mapConfig.MapDrawingConfig.ShowMaskingArea = false;
-                    _map.DetectionAreaMode = _detectionArea = (UInt16)AreaModify.ADD_DEL_CUT_POINT;
-                    _maskingAreaMode = MaskingArea.CLICK;
+                    _map.DetectionAreaMode = _detectionArea = 1;
+                    _maskingAreaMode = 0;
                     _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     _mapConfig.DrawFillDetectionArea = true;
-                    _mapConfig.MaskingMapConfig.Operation = (UInt16)MaskingOperation.SET;
+                    _mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.POINTER;
                     break;
-                case (int)PAGE.MASK_SETTING:
+                case (int)PAGE.MASKAREA_SETTING:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = true;
@@ -205,19 +205,19 @@ namespace Alvaro.Detector.Laser.RLS2020
  
                     _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
                     _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
-                    _map.DetectionAreaMode = _detectionArea = AreaModify.NONE;
+                    _map.DetectionAreaMode = _detectionArea = 0;
                     // On the mask page the detection area is drawn unfilled. Mask clicks set or
                     // clear cells according to the selected radio button.
-                    _maskingAreaMode = MaskingArea.ALLOCATING;
+                    _maskingAreaMode = 1;
                     _mapConfig.MapDrawingConfig.ScanAreaDrawStep = false;
                     _mapConfig.DrawFillDetectionArea = false;
                     if (rdbMouseMode.Checked)
                     {
-                        _mapConfig.MaskingMapConfig.Operation = (UInt16)MaskingOperation.SET;
+                        _mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.POINTER;
                     }
                     else
                     {
-                        _mapConfig.MaskingMapConfig.Operation = (UInt16)MaskingOperation.DELETE;
+                        _mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.SELECTION;
                     }
                     break;
             }
@@ -276,13 +276,13 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             switch (function)
             {
-                case (int)RLS2020AlertFunction.AutoVehicle:
+                case (int)FUNCTION.HORIZONTAL:
 
                     break;
-                case (int)RLS2020AlertFunction.AutoPerson:
+                case (int)FUNCTION.VERTICAL:
 
                     break;
-                case (int)RLS2020DirtFunction.Auto:
+                case (int)FUNCTION.AUTO:
                     
                     break;
             }
@@ -291,7 +291,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         private void LoadSettingFiles()
         {
             var usrSetting = new ListTable();
-            usrSetting.LoadFile(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_USER_CONF, (int)SETTING_FILE.USER);
+            usrSetting.LoadFile(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_USER_CONF, 1);
             // The section read from the user-defined file is the user file's
             // STATE_SETTING_SITUATION value plus one. A non-numeric value throws here.
             _searchUsrDefSettings.LoadFile(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_USERDEF_CONF, int.Parse(usrSetting.GetValue(SEARCHUSR_NAMES.STATE_SETTING_SITUATION)) + 1);
@@ -299,7 +299,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             // Start from the defaults, then merge the user's own values over them.
             _searchUsrSettings.ConfList = new ListTable(_searchUsrDefSettings);
             _searchUsrSettings.ConfList.MergeListTable(usrSetting);
-            _searchCustomSettings.LoadFile(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_CUSTOM_CONF, (int)SETTING_FILE.USER);
+            _searchCustomSettings.LoadFile(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_CUSTOM_CONF, 1);
             _searchInfo = new RLS2020SearchSetting(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_INFO);
             _searchInit = new RLS2020SearchInit(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_INIT);
             _maskingSetting[0] = new MaskingSetting(Directories.SETTINGS + RLS2020Names.FILENAME_SEARCH_MASK1);
@@ -346,14 +346,14 @@ namespace Alvaro.Detector.Laser.RLS2020
             txtMask1Name.Text = _maskingSetting[0].Name;
             // Only mask 1 is shown in these controls. Its mode and mouse-operation choices are
             // usable only while it is enabled.
-            rdbMask1Enable.Checked = (_maskingSetting[0].Enable == (int)MaskingEnable.Enable) ? true : false;
+            rdbMask1Enable.Checked = (_maskingSetting[0].Enable == (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE) ? true : false;
             rdbMask1Unable.Checked = !rdbMask1Enable.Checked;
             rdbMask1ModeMask.Enabled = rdbMask1Enable.Checked;
             rdbMask1ModeAllocate.Enabled = rdbMask1Enable.Checked;
             rdbMouseMode.Enabled = rdbMask1Enable.Checked;
             rdbSelectMode.Enabled = rdbMask1Enable.Checked;
             rdbDeleteMode.Enabled = rdbMask1Enable.Checked;
-            rdbMask1ModeMask.Checked = (_maskingSetting[0].Detect == (int)MaskingMode.VISUALIZE) ? true : false;
+            rdbMask1ModeMask.Checked = (_maskingSetting[0].Detect == (int)MASKINGSETTING_DETECT.MASKING) ? true : false;
             rdbMask1ModeAllocate.Checked = !rdbMask1ModeMask.Checked;
         }
 
@@ -372,36 +372,36 @@ namespace Alvaro.Detector.Laser.RLS2020
             // Only the fields of the active detection type are written back. Fields of the other
             // types keep their previous values in _searchUsrSettings.
             int type = int.Parse(DetectType);
-            if (type == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE)
+            if (type == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.H)
             {
-                _searchUsrSettings.SearchIntervalEnable = ((int)RLS2020ListValues.Searching.Interval.Enable).ToString();
+                _searchUsrSettings.SearchIntervalEnable = ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString();
                 _searchUsrSettings.AreaAutoRefresh = AreaAutoRefresh;
                 _searchUsrSettings.SearchHRadiusLimit = SearchHRadiusLimit;
-                _searchUsrSettings.DetectAlertMobAlarmTime = ((int)RLS2020ListValues.Searching.AlertMob.AlarmTime.Instantly).ToString();
+                _searchUsrSettings.DetectAlertMobAlarmTime = "0";
             }
-            else if (type == (int)SEARCHUSR_NAMES.SETTING_HEIGHT_DETECTION_MODE)
+            else if (type == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.V)
             {
                 _searchUsrSettings.DetectVMobHeight = DetectVMobHeight;
                 _searchUsrSettings.DetectVLine = DetectVLine;
-                _searchUsrSettings.SearchIntervalEnable = ((int)RLS2020ListValues.Searching.Interval.Enable).ToString();
+                _searchUsrSettings.SearchIntervalEnable = ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString();
                 _searchUsrSettings.AreaAutoRefresh = AreaAutoRefresh;
                 _searchUsrSettings.SearchVHeightLimit = SearchVHeightLimit;
                 _searchUsrSettings.DetectVAnimal = DetectVAnimal;
             }
-            else if (type == (int)SEARCHUSR_NAMES.SETTING_DIRT_TEST_MODE)
+            else if (type == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO)
             {
-                if (AutoFunction == (int)RLS2020DirtFunction.Std)
+                if (AutoFunction == (int)FUNCTION.HORIZONTAL)
                 {
-                    _searchUsrSettings.SearchIntervalEnable = ((int)RLS2020ListValues.Searching.Interval.Enable).ToString();
+                    _searchUsrSettings.SearchIntervalEnable = ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString();
                     _searchUsrSettings.AreaAutoRefresh = AreaAutoRefresh;
                     _searchUsrSettings.SearchHRadiusLimit = SearchHRadiusLimit;
-                    _searchUsrSettings.DetectAlertMobAlarmTime = ((int)RLS2020ListValues.Searching.AlertMob.AlarmTime.Instantly).ToString();
+                    _searchUsrSettings.DetectAlertMobAlarmTime = "0";
                 }
-                else if (AutoFunction == (int)RLS2020DirtFunction.Height)
+                else if (AutoFunction == (int)FUNCTION.VERTICAL)
                 {
                     _searchUsrSettings.DetectVMobHeight = DetectVMobHeight;
                     _searchUsrSettings.DetectVLine = DetectVLine;
-                    _searchUsrSettings.SearchIntervalEnable = ((int)RLS2020ListValues.Searching.Interval.Enable).ToString();
+                    _searchUsrSettings.SearchIntervalEnable = ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString();
                     _searchUsrSettings.AreaAutoRefresh = AreaAutoRefresh;
                     _searchUsrSettings.SearchVHeightLimit = SearchVHeightLimit;
                     _searchUsrSettings.DetectVAnimal = DetectVAnimal;
@@ -433,7 +433,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 // After this, both arrays hold the same MaskingSetting objects.
                 _maskingSetting[i] = _tmpMaskingSetting[i];
-                if (_maskingSetting[i].Enable == (int)MaskingEnable.Enable)
+                if (_maskingSetting[i].Enable == (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE)
                 {
                     // Bit i marks mask i + 1 as enabled. Masks 1 and 3 enabled give 1 | 4 = 5.
                     tmp = tmp | (1 << i);
@@ -468,9 +468,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             // need an extra confirmation.
             foreach (var maskSettingIndex in _tmpMaskingSetting.Select((v, cnt) => new { Value = v, Index = cnt }))
             {
-                if (maskSettingIndex.Value.Enable == (int)MaskingEnable.Enable)
+                if (maskSettingIndex.Value.Enable == (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE)
                 {
-                    if (maskSettingIndex.Value.Detect == (int)MaskingMode.ALLOCATE)
+                    if (maskSettingIndex.Value.Detect == (int)MASKINGSETTING_DETECT.ALLOCATING)
                     {
                         bool isExistArea = false;
                         var data = maskSettingIndex.Value.Cell;
@@ -483,7 +483,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             for (int d1 = data.GetLowerBound(1); d1 <= d1max; d1++)
                             {
                                 byte cell = data[d0, d1];
-                                if (cell != (byte)MaskingAllocation.UNALLOCATED)
+                                if (cell != (byte)MASKINGSETTING_CELLFLAGS.NONE)
                                 {
                                     isExistArea = true;
                                     break;
@@ -506,7 +506,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // Cancelling returns the user to the mask page and nothing is written.
                 if (MessageBox.Show(maskSetInfo, RLS2020ISettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
-                    this._showPageNumber = (int)PAGE.MASK_SETTING;
+                    this._showPageNumber = (int)PAGE.MASKAREA_SETTING;
                     this.ChangeWindowState();
                     return;
                 }

@@ -22,8 +22,8 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // Returns null when no button is checked, which the setter then treats as bad
                 // input.
                 if (this.rdbIndoor.Checked) return ((int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR).ToString("d");
-                else if (this.rdbIndoorHighRes.Checked) return ((int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR_HIGH_RES).ToString("d");
-                else if (this.rdbIndoorThrowin.Checked) return ((int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR_THROW_IN).ToString("d");
+                else if (this.rdbIndoorHighRes.Checked) return ((int)SEARCHUSR_NAMES.SETTING_SITUATION.INWALL).ToString("d");
+                else if (this.rdbIndoorThrowin.Checked) return ((int)SEARCHUSR_NAMES.SETTING_SITUATION.INTHROW).ToString("d");
                 else if (this.rdbOutdoor.Checked) return ((int)SEARCHUSR_NAMES.SETTING_SITUATION.OUTDOOR).ToString("d");
                 else return null;
             }
@@ -78,7 +78,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             break;
 
                         //屋内高精細
-                        case (int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR_HIGH_RES:
+                        case (int)SEARCHUSR_NAMES.SETTING_SITUATION.INWALL:
                             //設置状況
                             this.rdbIndoor.Checked = false;
                             this.rdbIndoorHighRes.Checked = true;
@@ -110,7 +110,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             break;
 
                         //屋内中継
-                        case (int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR_THROW_IN:
+                        case (int)SEARCHUSR_NAMES.SETTING_SITUATION.INTHROW:
                             //設置状況
                             this.rdbIndoor.Checked = false;
                             this.rdbIndoorHighRes.Checked = false;
@@ -237,8 +237,8 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // Returns null when no mode is checked; passing that back to the setter ends in
                 // its catch.
                 if (this.rdbAuto.Checked) return ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO).ToString("d");
-                else if (this.rdbHorizontal.Checked) return ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL).ToString("d");
-                else if (this.rdbVertical.Checked) return ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL).ToString("d");
+                else if (this.rdbHorizontal.Checked) return ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.H).ToString("d");
+                else if (this.rdbVertical.Checked) return ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.V).ToString("d");
                 else return null;
             }
             set
@@ -321,7 +321,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                                 this.lblSearchVHeightLimitRange.Visible = false;
                             }
                             break;
-                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL:
+                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.V:
                             this.rdbVertical.Checked = true;
                             this.rdbAuto.Checked = this.rdbHorizontal.Checked = false;
                             this.tblNonDetectionZone.Visible = true;
@@ -344,7 +344,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             this.nudSearchVHeightLimit.Visible = true;
                             this.lblSearchVHeightLimitRange.Visible = true;
                             break;
-                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL:
+                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.H:
                             this.rdbHorizontal.Checked = true;
                             this.rdbAuto.Checked = this.rdbVertical.Checked = false;
                             this.tblNonDetectionZone.Visible = false;
@@ -687,7 +687,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     {
                         // In the high-resolution situation, a value that matches no default but
                         // equals the range minimum (100) is still shown as preset H.
-                        if (this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR_HIGH_RES).ToString("d"))
+                        if (this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.INWALL).ToString("d"))
                         {
                             if (num == (int)nudDetectAlertMobJudgeTime.Minimum)
                             {

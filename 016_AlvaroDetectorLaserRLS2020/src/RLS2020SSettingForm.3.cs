@@ -266,8 +266,8 @@ namespace Alvaro.Detector.Laser.RLS2020
             // confirmation is shown.
             if (detectedNoMessage != "")
             {
-                detectedNoMessage+= RLS2020SSettingFormCustomRes.MESSAGE_NO_ALLOCATING_AREA;
-                if (MessageBox.Show(detectedNoMessage, RLS2020SSettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
+                detectedNoMessage+= RLS2020ISettingFormCustomRes.MESSAGE_NO_ALLOCATING_AREA;
+                if (MessageBox.Show(detectedNoMessage, RLS2020ISettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     // 未選択エリアを表示した状態でキャンセル選択をする場合、
                     // 保存ボタンを子画面側で消し、OKに変更する
@@ -282,7 +282,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             else
             {
                 // 保存の確認 - YES/NO
-                if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_CONFIRM_SAVE, RLS2020SSettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
+                if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_CONFIRM_SAVE, RLS2020ISettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     return;
                 }
@@ -296,7 +296,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             // The flag is set before OnSave so handlers of the save event already see it.
             this._saveClick = true;
-            OnSave(new SettingFormSaveClicked());
+            OnSave(new SettingFormSaveClicked(_needAreaSet));
         }
 
         public void SetMapData(MapData data)
@@ -363,7 +363,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             if (this.rdbMouseMode.Checked)
             {
-                this._mapConfig.MaskingMapConfig.Operation = OPERATION_TYPE.Mouse;
+                this._mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.POINTER;
                 this.pnlColor1.BackColor = System.Drawing.Color.Transparent;
                 this.pnlColor2.BackColor = System.Drawing.Color.Transparent;
                 this.pnlColor3.BackColor = System.Drawing.Color.Transparent;
@@ -371,13 +371,13 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             else if (this.rdbSelectMode.Checked)
             {
-                this._mapConfig.MaskingMapConfig.Operation = OPERATION_TYPE.Select;
+                this._mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.SELECTION;
                 switch (this.tabControl.SelectedIndex)
                 {
                     case 0:
                         if (this.rdbMask1ModeMask.Checked)
                         {
-                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASKING;
+                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
                         }
                         else
                         {
@@ -385,51 +385,51 @@ namespace Alvaro.Detector.Laser.RLS2020
                             // selected) is kept. Only no brush, or the mask brush left over from
                             // mask mode, is replaced with ALLOCATING.
                             if (this._maskingFlag == MASKINGSETTING_CELLFLAGS.NONE ||
-                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASKING)
+                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASK)
                             {
-                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.ALLOCATING;
+                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                             }
                         }
                         break;
                     case 1:
                         if (this.rdbMask2ModeMask.Checked)
                         {
-                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASKING;
+                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
                         }
                         else
                         {
                             if (this._maskingFlag == MASKINGSETTING_CELLFLAGS.NONE ||
-                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASKING)
+                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASK)
                             {
-                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.ALLOCATING;
+                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                             }
                         }
                         break;
                     case 2:
                         if (this.rdbMask3ModeMask.Checked)
                         {
-                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASKING;
+                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
                         }
                         else
                         {
                             if (this._maskingFlag == MASKINGSETTING_CELLFLAGS.NONE ||
-                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASKING)
+                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASK)
                             {
-                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.ALLOCATING;
+                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                             }
                         }
                         break;
                     case 3:
                         if (this.rdbMask4ModeMask.Checked)
                         {
-                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASKING;
+                            this._maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
                         }
                         else
                         {
                             if (this._maskingFlag == MASKINGSETTING_CELLFLAGS.NONE ||
-                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASKING)
+                                this._maskingFlag == MASKINGSETTING_CELLFLAGS.MASK)
                             {
-                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.ALLOCATING;
+                                this._maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                             }
                         }
                         break;
@@ -442,19 +442,19 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // share the first swatch.
                 switch (this._maskingFlag)
                 {
-                    case MASKINGSETTING_CELLFLAGS.ALLOCATING:
+                    case MASKINGSETTING_CELLFLAGS.A1:
                         this.pnlColor3.BackColor = System.Drawing.Color.Red;
                         break;
-                    case MASKINGSETTING_CELLFLAGS.UNMASKED:
+                    case MASKINGSETTING_CELLFLAGS.A2:
                         this.pnlColor4.BackColor = System.Drawing.Color.Red;
                         break;
-                    case MASKINGSETTING_CELLFLAGS.MASKED:
+                    case MASKINGSETTING_CELLFLAGS.B1:
                         this.pnlColor2.BackColor = System.Drawing.Color.Red;
                         break;
-                    case MASKINGSETTING_CELLFLAGS.SELECTED:
+                    case MASKINGSETTING_CELLFLAGS.B2:
                         this.pnlColor1.BackColor = System.Drawing.Color.Red;
                         break;
-                    case MASKINGSETTING_CELLFLAGS.MASKING:
+                    case MASKINGSETTING_CELLFLAGS.MASK:
                         this.pnlColor1.BackColor = System.Drawing.Color.Red;
                         break;
                 }
@@ -463,7 +463,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 // With neither mode checked, selection stays on but no brush is set, so clicks
                 // mark nothing.
-                this._mapConfig.MaskingMapConfig.Operation = OPERATION_TYPE.Select;
+                this._mapConfig.MaskingMapConfig.Operation = (int)MASKING_OPERATIONS.SELECTION;
                 this._maskingFlag = MASKINGSETTING_CELLFLAGS.NONE;
                 this.pnlColor1.BackColor = System.Drawing.Color.Transparent;
                 this.pnlColor2.BackColor = System.Drawing.Color.Transparent;

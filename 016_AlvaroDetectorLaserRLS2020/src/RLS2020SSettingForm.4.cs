@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Alvaro.Detector.Laser.RLS2020.Properties;
 using System.Drawing;
 using Alvaro.Detector.Laser.Map;
+using Alvaro.Detector.Laser.RLS3060;
 
 namespace Alvaro.Detector.Laser.RLS2020
 {
@@ -105,7 +106,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 //検知エリアが２点以上であれば、自動設定ボタンを使用可能にする
                 btnConfirm1.Enabled = (_map.DetectionAreaPoints.Count >= 2) ? true : false;
             }
-            else if (_maskingAreaMode == AREA_EDIT)
+            else if (_maskingAreaMode == 1)
             {
                 // tabControl.SelectedIndex indexes _tmpMaskingSetting, so there must be an entry
                 // for each tab. Painting happens only on tabs whose Enable is 1.
@@ -122,7 +123,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                         }
                         else if (e.Button == MouseButtons.Right)
                         {
-                            _map.AddMaskingData((byte)MASKINGSETTING_CELLFLAGS.FLAG_02_CANCEL);
+                            _map.AddMaskingData((byte)MASKINGSETTING_CELLFLAGS.NONE);
                         }
                     }
                 }
@@ -221,7 +222,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 
                 
             }
-            else if (_maskingAreaMode == AREA_EDIT)
+            else if (_maskingAreaMode == 1)
             {
                 // On a tab whose Enable is not 1 the view neither paints nor pans.
                 if (_tmpMaskingSetting[tabControl.SelectedIndex].Enable == 1)
@@ -234,7 +235,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                         }
                         else if (e.Button == MouseButtons.Right)
                         {
-                            _map.AddMaskingData((byte)MASKINGSETTING_CELLFLAGS.FLAG_02_CANCEL);
+                            _map.AddMaskingData((byte)MASKINGSETTING_CELLFLAGS.NONE);
                         }
                     }
                     else
@@ -452,7 +453,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             catch
             {
                 //ファイルが見つからない、または取得失敗時のエラー通知
-                MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_NOTFOUND_HELP, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_ERROR, MessageBoxButtons.OK);
+                MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_NOTFOUND_HELP, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_ERROR, MessageBoxButtons.OK);
             }
         }
 
@@ -587,19 +588,19 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // Format "d" gives the enum's numeric value as text, so DetectType holds a number
             // string, not a name.
-            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.MODE_0.ToString("d");
+            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.V.ToString("d");
             lblView.Invalidate();
         }
 
         private void rdbHorizontal_Click(object sender, EventArgs e)
         {
-            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.MODE_1.ToString("d");
+            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.H.ToString("d");
             lblView.Invalidate();
         }
 
         private void rdbAuto_Click(object sender, EventArgs e)
         {
-            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.MODE_3.ToString("d");
+            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO.ToString("d");
             lblView.Invalidate();
         }
 
@@ -634,7 +635,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 // In masked display only one legend entry is shown and the other three are
                 // blanked.
-                lblColor1.Text = RLS2020SSettingFormCustomRes.CMBLIST_MASK_MASK; ;
+                lblColor1.Text = RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK; ;
                 lblColor1.ForeColor = Color.White;
                 lblColor1.FillColor = Color.Black;
                 lblColor2.Text = "";
@@ -664,7 +665,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         private void btnInitDetectionSettings1_Click(object sender, EventArgs e)
         {
             //確認用メッセージを表示
-            if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_RESTORESETTINGS
+            if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_RESTORESETTINGS
                             , Resources.TITLE_CONFIRM
                             , MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
@@ -676,7 +677,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         private void btnInitDetectionAreaSetting_Click(object sender, EventArgs e)
         {
             //確認用メッセージを表示
-            if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_RESTORESETTINGS
+            if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_RESTORESETTINGS
                             , Resources.TITLE_CONFIRM
                             , MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
@@ -754,7 +755,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
 
             // Only Cancel aborts the change. Closing the message box also returns Cancel.
-            if (System.Windows.Forms.MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_MASKMODECHANGE
+            if (System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE
                                         , Resources.TITLE_CONFIRM
                                         , MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
@@ -791,19 +792,19 @@ namespace Alvaro.Detector.Laser.RLS2020
             if(rdbSelectMode.Checked)
             {
                 //マスク設定色を2-Aの色にする
-                _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_14_2A;
+                _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
             }
             else if (rdbDeleteMode.Checked)
             {
                 //マスク設定色を2-Aの色にする
-                _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_01_OBS | MASKINGSETTING_CELLFLAGS.FLAG_14_2A;
+                _maskingFlag = MASKINGSETTING_CELLFLAGS.A1 | MASKINGSETTING_CELLFLAGS.MASK;
             }
         }
 
         private void rdbMaskModeAllocate_Click(object sender, EventArgs e)
         {
 
-            if (System.Windows.Forms.MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_MASKMODECHANGE
+            if (System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE
                                         , Resources.TITLE_CONFIRM
                                         , MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
@@ -843,12 +844,12 @@ namespace Alvaro.Detector.Laser.RLS2020
             if (rdbSelectMode.Checked)
             {
                 //マスク設定色を1-Bの色にする
-                _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_01_OBS;
+                _maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
             }
             else if (rdbDeleteMode.Checked)
             {
                 //マスク設定色を2-Aの色にする
-                _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_01_OBS | MASKINGSETTING_CELLFLAGS.FLAG_14_2A;
+                _maskingFlag = MASKINGSETTING_CELLFLAGS.A1 | MASKINGSETTING_CELLFLAGS.MASK;
             }
         }
 
@@ -862,13 +863,13 @@ namespace Alvaro.Detector.Laser.RLS2020
             if (tblAdvanced.Visible)
             {
                 tblAdvanced.Visible = false;
-                lblAdvancedSettings.Text = RLS2020SSettingFormCustomRes.LBL_SHOW_ADVANCED_SETTINGS;
+                lblAdvancedSettings.Text = RLS2020ISettingFormCustomRes.LBL_SHOW_ADVANCED_SETTINGS;
                 pnlAdvancedSettings.BackgroundImage = Resources.ic_hide_advanced_settings;
             }
             else
             {
                 tblAdvanced.Visible = true;
-                lblAdvancedSettings.Text = RLS2020SSettingFormCustomRes.LBL_HIDE_ADVANCED_SETTINGS;
+                lblAdvancedSettings.Text = RLS2020ISettingFormCustomRes.LBL_HIDE_ADVANCED_SETTINGS;
                 pnlAdvancedSettings.BackgroundImage = Resources.ic_show_advanced_settings;
             }
             Invalidate();
@@ -963,7 +964,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_11_2B;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B2;
                         }
                     }
                     break;
@@ -977,7 +978,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_11_2B;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B2;
                         }
                     }
                     break;
@@ -991,7 +992,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_11_2B;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B2;
                         }
                     }
                     break;
@@ -1005,7 +1006,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_11_2B;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B2;
                         }
                     }
                     break;
@@ -1031,7 +1032,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Red;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_12_2A;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B1;
                         }
                     }
                     break;
@@ -1045,7 +1046,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Red;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_12_2A;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B1;
                         }
                     }
                     break;
@@ -1059,7 +1060,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Red;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_12_2A;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B1;
                         }
                     }
                     break;
@@ -1073,7 +1074,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Red;
                             pnlColor3.BackColor = Color.Transparent;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_00_CLEAR | MASKINGSETTING_CELLFLAGS.FLAG_12_2A;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A2 | MASKINGSETTING_CELLFLAGS.B1;
                         }
                     }
                     break;
@@ -1097,7 +1098,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Red;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_01_OBS;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                         }
                     }
                     break;
@@ -1111,7 +1112,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Red;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_01_OBS;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                         }
                     }
                     break;
@@ -1125,7 +1126,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Red;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_01_OBS;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                         }
                     }
                     break;
@@ -1139,7 +1140,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Red;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = MASKINGSETTING_CELLFLAGS.FLAG_01_OBS;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
                         }
                     }
                     break;

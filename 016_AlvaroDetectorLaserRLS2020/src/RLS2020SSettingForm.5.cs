@@ -3,21 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using System.Drawing;
-using Alvaro.Utils.CsvParse;
-using Alvaro.Utils.FolderBrowserLib;
 using Alvaro.Utils.Lists;
-using Alvaro.Utils.Communication;
-using CommonUtils;
-using Plugin;
-using Plugin.Setting;
-using Plugin.Gui;
 using Alvaro.Detector.Laser.RLS2020.Properties;
-using Common;
 using Alvaro.Utils.TimerCtrl;
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Utils.ErrorList;
-using RLS2020S;
-using RLS2020SS;
 
 namespace Alvaro.Detector.Laser.RLS2020
 {
@@ -45,7 +34,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 				pnlColor2.BackColor = Color.Transparent;
 				pnlColor3.BackColor = Color.Transparent;
 				pnlColor4.BackColor = Color.Red;
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_ALLOCATE2;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.A2;
 			}
 		}
 
@@ -85,7 +74,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// After a save the form closes without asking; otherwise Cancel keeps the form open.
 			if (!_saveClick)
 			{
-				if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_CLOSING_FORM, RLS2020SSettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
+				if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_CLOSING_FORM, RLS2020ISettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
 				{
 					e.Cancel = true;
 				}
@@ -194,42 +183,42 @@ namespace Alvaro.Detector.Laser.RLS2020
 				btnDetectionSetting.MaximumSize = new Size(75, 0);
 				btnDetectionSetting.MinimumSize = new Size(75, 0);
 				btnDetectionSetting.Image = Resources.ic_Detection_mode;
-				btnDetectionSetting.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_DETECTIONMODE;
+				btnDetectionSetting.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_DETECTIONMODE;
 
 				btnDetectionAreaSetting.MaximumSize = new Size(75, 0);
 				btnDetectionAreaSetting.MinimumSize = new Size(75, 0);
 				btnDetectionAreaSetting.Image = Resources.ic_Detection_area;
-				btnDetectionAreaSetting.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_DETECTIONAREA;
+				btnDetectionAreaSetting.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_DETECTIONAREA;
 
 				btnMaskingSetting.MaximumSize = new Size(75, 0);
 				btnMaskingSetting.MinimumSize = new Size(75, 0);
 				btnMaskingSetting.Image = Resources.ic_Masking;
-				btnMaskingSetting.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_MASKING;
+				btnMaskingSetting.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_MASKING;
 
 				btnExportSave.MaximumSize = new Size(75, 0);
 				btnExportSave.MinimumSize = new Size(75, 0);
 				btnExportSave.Image = Resources.ic_Save;
-				btnExportSave.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_SAVE;
+				btnExportSave.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_SAVE;
 
 				btnZoomOut.MaximumSize = new Size(75, 0);
 				btnZoomOut.MinimumSize = new Size(75, 0);
 				btnZoomOut.Image = Resources.ic_Zoom_out;
-				btnZoomOut.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_ZOOMOUT;
+				btnZoomOut.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_ZOOMOUT;
 
 				btnZoomIn.MaximumSize = new Size(75, 0);
 				btnZoomIn.MinimumSize = new Size(75, 0);
 				btnZoomIn.Image = Resources.ic_Zoom_in;
-				btnZoomIn.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_ZOOMIN;
+				btnZoomIn.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_ZOOMIN;
 
 				btnHome.MaximumSize = new Size(75, 0);
 				btnHome.MinimumSize = new Size(75, 0);
 				btnHome.Image = Resources.ic_Home1;
-				btnHome.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_HOME;
+				btnHome.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_HOME;
 
 				btnHelp.MaximumSize = new Size(75, 0);
 				btnHelp.MinimumSize = new Size(75, 0);
 				btnHelp.Image = Resources.ic_Help;
-				btnHelp.Text = RLS2020SSettingFormCustomRes.MENUICON_TEXT_HELP;
+				btnHelp.Text = RLS2020ISettingFormCustomRes.MENUICON_TEXT_HELP;
 			}
 		}
 
@@ -240,7 +229,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// leaves the value as entered.
 			if (nudDetectAlertMobSize.Value < int.Parse(_searchUsrDefSettings.GetValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MIN)))
 			{
-				MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_MOBSIZEMIN_NEEDCHANGE, RLS2020SSettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OK);
+				MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MOBSIZEMIN_NEEDCHANGE, RLS2020ISettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OK);
 			}
 		}
 
@@ -267,7 +256,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 					pnlColor2.BackColor = Color.Transparent;
 					pnlColor3.BackColor = Color.Transparent;
 					pnlColor4.BackColor = Color.Transparent;
-					_maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK;
+					_maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
 				}
 				else
 				{
@@ -275,12 +264,12 @@ namespace Alvaro.Detector.Laser.RLS2020
 					pnlColor2.BackColor = Color.Transparent;
 					pnlColor3.BackColor = Color.Red;
 					pnlColor4.BackColor = Color.Transparent;
-					_maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_ALLOCATE1;
+					_maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
 				}
 			}
 			else if (rdbDeleteMode.Checked)
 			{
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_DELETE;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.NONE;
 			}
 		}
 
@@ -307,7 +296,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 					pnlColor2.BackColor = Color.Transparent;
 					pnlColor3.BackColor = Color.Transparent;
 					pnlColor4.BackColor = Color.Transparent;
-					_maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_MASK;
+					_maskingFlag = MASKINGSETTING_CELLFLAGS.MASK;
 				}
 				else
 				{
@@ -315,12 +304,12 @@ namespace Alvaro.Detector.Laser.RLS2020
 					pnlColor2.BackColor = Color.Transparent;
 					pnlColor3.BackColor = Color.Red;
 					pnlColor4.BackColor = Color.Transparent;
-					_maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_ALLOCATE1;
+					_maskingFlag = MASKINGSETTING_CELLFLAGS.A1;
 				}
 			}
 			else if (rdbDeleteMode.Checked)
 			{
-				_maskingFlag = MASKINGSETTING_CELLFLAGS.MASKINGSETTING_CELLFLAGS_DELETE;
+				_maskingFlag = MASKINGSETTING_CELLFLAGS.NONE;
 			}
 		}
 
@@ -388,7 +377,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
 			if (nudDetectAlertMobJudgeTime.Value > 60000)
 			{
-				if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_SENSITIVITY_CHANGE, RLS2020SSettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) == DialogResult.OK)
+				if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_SENSITIVITY_CHANGE, RLS2020ISettingFormCustomRes.MESSAGE_TITLE_CONFIRM, MessageBoxButtons.OKCancel) == DialogResult.OK)
 				{
 					SetAutoRefreshControls(false);
 					ControlAutoRefreshControls(false);

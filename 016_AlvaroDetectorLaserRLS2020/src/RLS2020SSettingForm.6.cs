@@ -17,7 +17,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         //表示部の表示初期化処理
         #region 表示部の表示初期化処理
-        private enum TabPage
+        private enum PAGE
         {
             DETECT_SETTING1,
             DETECTAREA_SETTING1,

@@ -15,20 +15,6 @@ namespace Alvaro.Detector.Laser.RLS2020
     public partial class RLS2020SSettingForm : Form
     {
         /// <summary>
-        /// Click on Save
-        /// </summary>
-        /// <param name="autoSave">If it is "true", auto saving start</param>
-        /// <param name="fileName">Name of theconfiguration file to be written(CFG file of auto saving)</param>
-        /// <param name="retCode">Return code for Save processing. 0:OK,1:NG</param>
-        public delegate void SaveClickedEventHandler(object sender, ref bool autoSave,ref string fileName,bool updateDateFlag,ref int retCode);
-
-        /// <summary>
-        /// If detection pattern or area pattern are not set correctly by method to start area update, this event execute to get values manually.
-        /// </summary>
-        /// <param name="sender">Caller object</param>
-        public delegate void UpdateAreaEventHandler(object sender);
-
-        /// <summary>
         /// Type of the Save button-click event
         /// </summary>
         public event SaveClickedEventHandler Save;
@@ -92,7 +78,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// This is the only settings object created when the form is constructed. The fields around
         /// it start as null until something assigns them.
         /// </summary>
-        private RLS2020SearchSetting _searchInfo = new RLS2020SearchSetting();
+        private RLS2020SearchSetting _searchInfo = null;
         /// <summary>
         /// This starts as null, unlike _searchInfo, which is created at construction.
         /// </summary>
