@@ -76,12 +76,15 @@ namespace RLSManager.Tests
             }
         }
 
-        static string DeviceScript()
+        string DeviceScript()
         {
-            for (var d = new DirectoryInfo(Path.GetDirectoryName(typeof(RLS2020BaseTests).Assembly.Location)); d != null; d = d.Parent)
+            foreach (string start in new[] { Path.GetDirectoryName(typeof(RLS2020BaseTests).Assembly.Location), _oldDir })
             {
-                string path = Path.Combine(d.FullName, "stubs", "devices", "rls2020.py");
-                if (File.Exists(path)) return path;
+                for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
+                {
+                    string path = Path.Combine(d.FullName, "stubs", "devices", "rls2020.py");
+                    if (File.Exists(path)) return path;
+                }
             }
             throw new FileNotFoundException("stubs/devices/rls2020.py");
         }
@@ -165,12 +168,15 @@ namespace RLSManager.Tests
                 var plugin = new RLS2020Base();
                 var failed = new ManualResetEvent(false);
                 string message = null;
-                plugin.Failed += (s, e) => { message = e.Message; failed.Set(); };
+                int count = 0;
+                plugin.Failed += (s, e) => { message = e.Message; Interlocked.Increment(ref count); failed.Set(); };
 
                 plugin.Connect(IPAddress.Loopback, port, "<FTP_USER>", "<FTP_PASSWORD>", new CommRequests(), FreeUdpPort());
 
                 Assert.True(failed.WaitOne(8000), "no Failed");
+                Thread.Sleep(1500);
                 Assert.Equal("The detector did not answer. The connection was closed.", message);
+                Assert.Equal(1, count);
                 Assert.False(plugin.IsConnected);
             }
         }

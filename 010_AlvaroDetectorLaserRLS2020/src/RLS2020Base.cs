@@ -920,8 +920,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 		/// </summary>
 		protected virtual void CommandTimeoutProc(string command)
 		{
-			DisConnect();
-			OnPluginFailedEvent(RLS2020CustomRes.MESSAGE_COMMAND_TIMEOUT);
+			ConnectionLostProc();
 		}
 
 		/// <summary>
@@ -929,7 +928,23 @@ namespace Alvaro.Detector.Laser.RLS2020
 		/// </summary>
 		protected virtual void ResponseNoDataProc()
 		{
-			DisConnect();
+			ConnectionLostProc();
+		}
+
+		/// <summary>
+		/// Several watches can run out at once (PI, AI and SI are sent together); only the first
+		/// closes the connection and raises Failed.
+		/// </summary>
+		private void ConnectionLostProc()
+		{
+			lock (_lockObject)
+			{
+				if (IsConnected == false)
+				{
+					return;
+				}
+				DisConnect();
+			}
 			OnPluginFailedEvent(RLS2020CustomRes.MESSAGE_COMMAND_TIMEOUT);
 		}
 
