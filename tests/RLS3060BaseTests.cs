@@ -1,0 +1,198 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Alvaro.Detector.Laser.Map;
+using Alvaro.Detector.Laser.RLS3060;
+using Alvaro.RLSManager.Plugins;
+using Xunit;
+
+namespace RLSManager.Tests
+{
+    /// <summary>
+    /// Setting plug-ins for the RLS-3060 model choice; the test assembly is copied into the model
+    /// folder.
+    /// </summary>
+    public class FakeRLS3060LSetting : ILaserDetectorSetting
+    {
+        public event EventHandler<SaveEvent> Save;
+        public event EventHandler<UpdateSettingDataEvent> UpdateSettingData;
+        public int Unit { get; set; }
+        public int MenuIconSize { get; set; }
+        public MapData SensingMapData { get; set; }
+        public string Version { get; set; }
+        public virtual string ProductModel { get { return "RLS-3060L"; } }
+        public string ProductCompany { get { return ""; } }
+        public void ShowSettingWindow(bool vertical, bool horizontal, float zoom) { }
+        public void ShowIOSettingWindow() { }
+    }
+
+    public class FakeRLS3060SHSetting : FakeRLS3060LSetting
+    {
+        public override string ProductModel { get { return "RLS-3060SH"; } }
+    }
+
+    public class ProbeRLS3060Base : RLS3060Base
+    {
+        public string ChosenModel { get { return _detectorSetting == null ? null : _detectorSetting.ProductModel; } }
+    }
+
+    /// <summary>
+    /// The RLS-3060 base plug-in (012) against the stand-in device stubs/devices/rls3060.py on a
+    /// loopback address of its own, run from a scratch folder holding the plug-in folders.
+    /// </summary>
+    public class RLS3060BaseTests : IDisposable
+    {
+        readonly string _oldDir = Environment.CurrentDirectory;
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "rls3060base-" + Guid.NewGuid().ToString("N"));
+        Process _device;
+
+        public RLS3060BaseTests()
+        {
+            string model = Path.Combine(_dir, "plugin\\detector\\rls3060\\model\\");
+            Directory.CreateDirectory(model);
+            Directory.CreateDirectory(Path.Combine(_dir, "plugin\\detector\\rls3060\\settings\\"));
+            File.Copy(typeof(FakeRLS3060LSetting).Assembly.Location, Path.Combine(model, "Fake.RLS3060Settings.dll"));
+            Environment.CurrentDirectory = _dir;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = _oldDir;
+            if (_device != null && !_device.HasExited)
+            {
+                _device.Kill();
+                _device.WaitForExit(3000);
+            }
+            try { Directory.Delete(_dir, true); } catch { }
+        }
+
+        static int FreeUdpPort()
+        {
+            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                return ((IPEndPoint)s.Client.LocalEndPoint).Port;
+            }
+        }
+
+        // A loopback address of the device's own, so that its FTP server can take port 21.
+        static IPAddress DeviceAddress()
+        {
+            byte[] own = IPAddress.Loopback.GetAddressBytes();
+            own[3] = (byte)new Random().Next(100, 250);
+            return new IPAddress(own);
+        }
+
+        string DeviceScript()
+        {
+            foreach (string start in new[] { Path.GetDirectoryName(typeof(RLS3060BaseTests).Assembly.Location), _oldDir })
+            {
+                for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
+                {
+                    string path = Path.Combine(d.FullName, "stubs", "devices", "rls3060.py");
+                    if (File.Exists(path)) return path;
+                }
+            }
+            throw new FileNotFoundException("stubs/devices/rls3060.py");
+        }
+
+        void StartDevice(IPAddress ip, string model, int port, int eventPort, string password)
+        {
+            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
+                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} --password {5} --root \"{6}\"",
+                    DeviceScript(), ip, port, eventPort, model, password, Path.Combine(_dir, "device")))
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            _device.OutputDataReceived += (s, e) => { };
+            _device.BeginOutputReadLine();
+            Thread.Sleep(1000);
+        }
+
+        [Fact]
+        public void Connect_StandIn_FillsInfoChoosesModelRefreshesViewAndLightsLEDs()
+        {
+            IPAddress ip = DeviceAddress();
+            int port = FreeUdpPort(), rec = FreeUdpPort();
+            StartDevice(ip, "SH", port, rec, "pw");
+            var plugin = new ProbeRLS3060Base();
+            var success = new ManualResetEvent(false);
+            var refreshed = new ManualResetEvent(false);
+            var led = new ManualResetEvent(false);
+            string failed = null;
+            plugin.Success += (s, e) => success.Set();
+            plugin.Failed += (s, e) => failed = e.Message;
+            plugin.RefreshView += (s, e) => refreshed.Set();
+            plugin.BlinkDetectLED += (s, e) => { if (e.LEDStatus != 0) led.Set(); };
+
+            plugin.Run(null);
+            plugin.Connect(ip, port, 0, "<FTP_USER>", "pw", new CommRequests { RD = true, IA = true }, rec);
+            try
+            {
+                Assert.True(success.WaitOne(8000), "no Success; Failed: " + failed);
+                Assert.True(refreshed.WaitOne(5000), "no RefreshView");
+                Assert.True(led.WaitOne(8000), "no area LED");
+                Assert.Equal("RLS-3060SH", plugin.ChosenModel);
+                Assert.Equal("RLS-3060SH", plugin.DetectorInfo.GetValue("Model"));
+                Assert.Equal("Ver 8.1.0", plugin.DetectorInfo.GetValue("Version"));
+                Assert.Equal(ip.ToString(), plugin.DetectorInfo.GetValue("IP address"));
+                Assert.Equal("Outdoor", plugin.DetectorParam.GetValue("Situation"));
+                Assert.True(plugin.IsAreaSet, "search.init was not fetched over FTP");
+                Assert.True(plugin.IsConnected);
+                Assert.Null(failed);
+            }
+            finally
+            {
+                plugin.DisConnect();
+            }
+            Assert.False(plugin.IsConnected);
+        }
+
+        [Fact]
+        public void Connect_WrongPassword_RaisesAuthFailed()
+        {
+            IPAddress ip = DeviceAddress();
+            int port = FreeUdpPort();
+            StartDevice(ip, "L", port, FreeUdpPort(), "secret");
+            var plugin = new ProbeRLS3060Base();
+            var authFailed = new ManualResetEvent(false);
+            bool passwordRejected = false;
+            int successes = 0;
+            plugin.AuthFailed += (s, e) => { passwordRejected = e.Password; authFailed.Set(); };
+            plugin.Success += (s, e) => Interlocked.Increment(ref successes);
+            plugin.Failed += (s, e) => { };
+
+            plugin.Connect(ip, port, 0, "<FTP_USER>", "wrong", new CommRequests(), FreeUdpPort());
+            try
+            {
+                Assert.True(authFailed.WaitOne(10000), "no AuthFailed");
+                Assert.True(passwordRejected);
+                Assert.Equal(0, successes);
+                Assert.Equal("RLS-3060L", plugin.ChosenModel);
+            }
+            finally
+            {
+                plugin.DisConnect();
+            }
+        }
+
+        [Fact]
+        public void Connect_SilentDevice_CommandTimeoutEndsInFailed()
+        {
+            using (var silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                int port = ((IPEndPoint)silent.Client.LocalEndPoint).Port;
+                var plugin = new RLS3060Base();
+                var failed = new ManualResetEvent(false);
+                string message = null;
+                plugin.Failed += (s, e) => { message = e.Message; failed.Set(); };
+
+                plugin.Connect(IPAddress.Loopback, port, 0, "<FTP_USER>", "<FTP_PASSWORD>", new CommRequests(), FreeUdpPort());
+
+                Assert.True(failed.WaitOne(15000), "no Failed");
+                Assert.Equal("The detector did not answer. The connection was closed.", message);
+                Assert.False(plugin.IsConnected);
+            }
+        }
+    }
+}
