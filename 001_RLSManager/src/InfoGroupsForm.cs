@@ -287,7 +287,7 @@ namespace RLSManager
 
         private void ClearLstDetector()
         {
-            dgvDetectorList.DataSource = "";
+            dgvDetectorList.DataSource = null;
         }
 
         private void OpenInfoDetectorForm()
