@@ -249,6 +249,50 @@ namespace RLSManager.Tests
         }
 
         [Fact]
+        public void Client_QuickAcknowledgementsLeaveNoWatchRunning()
+        {
+            using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                var client = Client(IPAddress.Loopback, device);
+                int timeouts = 0, acks = 0;
+                client.CommandTimeout += (s, e) => Interlocked.Increment(ref timeouts);
+                client.ResponseReceive += (s, e) => Interlocked.Increment(ref acks);
+                var echo = new Thread(() =>
+                {
+                    var rs = Frame("RS\nSI\n");
+                    try
+                    {
+                        while (true)
+                        {
+                            var from = new IPEndPoint(IPAddress.Any, 0);
+                            device.Receive(ref from);
+                            device.Send(rs, rs.Length, from);
+                        }
+                    }
+                    catch (SocketException) { }
+                    catch (ObjectDisposedException) { }
+                }) { IsBackground = true };
+                echo.Start();
+                try
+                {
+                    for (int i = 0; i < 200; i++)
+                    {
+                        int before = Volatile.Read(ref acks);
+                        client.SendSICommand(new Alvaro.Detector.Laser.RLS2020.Comm.Data.RLS2020SIRequestParam(1));
+                        SpinWait.SpinUntil(() => Volatile.Read(ref acks) > before, 2000);
+                    }
+                    Thread.Sleep(3500);
+                    Assert.Equal(200, acks);
+                    Assert.Equal(0, timeouts);
+                }
+                finally
+                {
+                    client.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void Client_RaisesTheFirstFinishedMask()
         {
             using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))

@@ -543,153 +543,140 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm
         }
         
         /// <summary>
-        /// Each Send method sends first and then arms a 3-second watch keyed by the command's ASCII
-        /// text. A reply that arrives before the watch is added will not clear it.
+        /// Each Send method arms a 3-second watch keyed by the command's ASCII text and then sends,
+        /// so a quick reply finds the watch to clear.
         /// </summary>
         public void SendPICommand(RLS2020PIRequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.PI, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020PIRequest command = new RLS2020PIRequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             // A second send of the same command before its reply arrives adds the same key again.
             // How TimerCtrl treats a duplicate key decides whether this fails or restarts the
             // watch.
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.PI), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendAICommand(RLS2020AIRequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.AI, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020AIRequest command = new RLS2020AIRequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.AI), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendAUCommand(RLS2020AURequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.AU, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020AURequest command = new RLS2020AURequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.AU), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendSICommand(RLS2020SIRequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.SI, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020SIRequest command = new RLS2020SIRequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.SI), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendRDCommand(RLS2020RDRequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.RD, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020RDRequest command = new RLS2020RDRequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.RD), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendD1Command(RLS2020D1RequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.D1, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020D1Request command = new RLS2020D1Request(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.D1), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendD2Command(RLS2020D2RequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.D2, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020D2Request command = new RLS2020D2Request(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.D2), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendLVCommand(RLS2020LVRequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.LV, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020LVRequest command = new RLS2020LVRequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.LV), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendL2Command(RLS2020L2RequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.L2, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020L2Request command = new RLS2020L2Request(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.L2), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendHACommand(RLS2020HARequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.HA, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020HARequest command = new RLS2020HARequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.HA), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendIACommand(RLS2020IARequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.IA, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020IARequest command = new RLS2020IARequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.IA), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendMOCommand(RLS2020MORequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.MO, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020MORequest command = new RLS2020MORequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.MO), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         public void SendDMCommand(RLS2020DMRequestParam param)
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.DM, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020DMRequest command = new RLS2020DMRequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.DM), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         /// <summary>
@@ -717,11 +704,10 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm
         {
             RLS2020RequestHeader header = new RLS2020RequestHeader(RLS2020Constants.Identifier.REQUEST, RLS2020Commands.LS, Encoding.ASCII.GetBytes(ID), Encoding.ASCII.GetBytes(Password));
             RLS2020LSRequest command = new RLS2020LSRequest(header, param);
-            SendCommand(command.MakeCommandBytes());
-
             const int requestTimeout = 3000;
 
             _commTimer.Add(Encoding.ASCII.GetString(RLS2020Commands.LS), requestTimeout);
+            SendCommand(command.MakeCommandBytes());
         }
 
         /// <summary>
