@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Alvaro.Plugin;
-using Alvaro.Detector.Laser.MAP;
 using Alvaro.Utils.Converter;
-using Alvaro.Component;
 
 namespace Alvaro.Detector.Laser.RLS3060
 {

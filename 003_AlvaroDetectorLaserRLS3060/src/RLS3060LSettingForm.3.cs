@@ -5,7 +5,6 @@ using Alvaro.Detector.Laser.Map;
 using Alvaro.Utils.Lists;
 using Alvaro.Utils.TimerCtrl;
 using System.Drawing;
-using Alvaro.Detector.Laser.PluginBase;
 
 namespace Alvaro.Detector.Laser.RLS3060
 {
@@ -114,6 +113,8 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// <param name="tp">対象のツールチップ</param>
         private void SetToolTipWidth(ToolTip tp)
         {
+            // Mono's ToolTip has no native tooltip window (nor Handle) to send the width message to.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             // ToolTip has no public window handle, so the non-public Handle property is read
             // through reflection. This depends on that member existing in the framework.
             object obj = typeof(ToolTip).InvokeMember("Handle",

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Alvaro.CustomControls.AlertDialogView;
-using Alvaro.CustomControls.ErrorInfoDialog;
-using Alvaro.CustomControls.NumericUpDownEx.Base;
-using Alvaro.CustomControls.VersionManageDialog;
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Utils.Configs;
 using Alvaro.Utils.IO;
 using Alvaro.Utils.Lists;
 

@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using DotNum;
 using Alvaro.Detector.Laser.Map;
-using SR710LLib;
 using System.Diagnostics;
-using GCL;
 
 namespace Alvaro.Detector.Laser.RLS3060
 {

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Utils;
 
 #endregion
 
@@ -144,10 +143,10 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor8.BackColor = Color.Transparent;
                             // Colour 1 sets the hide flags of masks 1 to 4 together. Colours 2 to
                             // 8 each set only their own mask's hide flag.
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK1_HIDE |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK2_HIDE |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK3_HIDE |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK4_HIDE;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK1_HIDE |
+                                           MASKINGSETTING_CELLFLAGS.MASK2_HIDE |
+                                           MASKINGSETTING_CELLFLAGS.MASK3_HIDE |
+                                           MASKINGSETTING_CELLFLAGS.MASK4_HIDE;
                         }
                     }
                     break;
@@ -177,7 +176,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor6.BackColor = Color.Transparent;
                             pnlColor7.BackColor = Color.Transparent;
                             pnlColor8.BackColor = Color.Transparent;
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK2_HIDE;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK2_HIDE;
                         }
                     }
                     break;
@@ -207,7 +206,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor6.BackColor = Color.Transparent;
                             pnlColor7.BackColor = Color.Transparent;
                             pnlColor8.BackColor = Color.Transparent;
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK3_HIDE;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK3_HIDE;
                         }
                     }
                     break;
@@ -237,7 +236,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor6.BackColor = Color.Transparent;
                             pnlColor7.BackColor = Color.Transparent;
                             pnlColor8.BackColor = Color.Transparent;
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK4_HIDE;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK4_HIDE;
                         }
                     }
                     break;
@@ -465,10 +464,10 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor4.BackColor = Color.Transparent;
                             // With mask 1 enabled, select mode hides masks 1 and 2 and shows 3 and
                             // 4. Without it, only mask 3 is hidden and panel 3 is highlighted.
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK1_HIDE |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK2_HIDE |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK1_HIDE |
+                                           MASKINGSETTING_CELLFLAGS.MASK2_HIDE |
+                                           MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
+                                           MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
                         }
                         else
                         {
@@ -476,17 +475,17 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor2.BackColor = Color.Transparent;
                             pnlColor3.BackColor = Color.Red;
                             pnlColor4.BackColor = Color.Transparent;
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK3_HIDE;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK3_HIDE;
                         }
                     }
                     else if (rdbDeleteMode.Checked)
                     {
                         // Delete mode carries the show flag of all four masks and changes no
                         // colour panel.
-                        _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK1_SHOW |
-                                       Classes.MASKINGSETTING_CELLFLAGS.MASK2_SHOW |
-                                       Classes.MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
-                                       Classes.MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
+                        _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK1_SHOW |
+                                       MASKINGSETTING_CELLFLAGS.MASK2_SHOW |
+                                       MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
+                                       MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
                     }
                     break;
             }
@@ -757,10 +756,10 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor6.BackColor = Color.Transparent;
                             pnlColor7.BackColor = Color.Transparent;
                             pnlColor8.BackColor = Color.Transparent;
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK1_HIDE |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK2_HIDE |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
-                                           Classes.MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK1_HIDE |
+                                           MASKINGSETTING_CELLFLAGS.MASK2_HIDE |
+                                           MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
+                                           MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
                         }
                         else
                         {
@@ -772,15 +771,15 @@ namespace Alvaro.Detector.Laser.RLS3060
                             pnlColor6.BackColor = Color.Transparent;
                             pnlColor7.BackColor = Color.Transparent;
                             pnlColor8.BackColor = Color.Transparent;
-                            _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK3_HIDE;
+                            _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK3_HIDE;
                         }
                     }
                     else if (rdbDeleteMode.Checked)
                     {
-                        _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK1_SHOW |
-                                       Classes.MASKINGSETTING_CELLFLAGS.MASK2_SHOW |
-                                       Classes.MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
-                                       Classes.MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
+                        _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK1_SHOW |
+                                       MASKINGSETTING_CELLFLAGS.MASK2_SHOW |
+                                       MASKINGSETTING_CELLFLAGS.MASK3_SHOW |
+                                       MASKINGSETTING_CELLFLAGS.MASK4_SHOW;
                     }
                     break;
             }
@@ -814,7 +813,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                                 pnlColor6.BackColor = Color.Transparent;
                                 pnlColor7.BackColor = Color.Transparent;
                                 pnlColor8.BackColor = Color.Transparent;
-                                _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK5_HIDE;
+                                _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK5_HIDE;
                             }
                         }
                         break;
@@ -848,7 +847,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                                 pnlColor6.BackColor = Color.Red;
                                 pnlColor7.BackColor = Color.Transparent;
                                 pnlColor8.BackColor = Color.Transparent;
-                                _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK6_HIDE;
+                                _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK6_HIDE;
                             }
                         }
                         break;
@@ -882,7 +881,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                                 pnlColor6.BackColor = Color.Transparent;
                                 pnlColor7.BackColor = Color.Red;
                                 pnlColor8.BackColor = Color.Transparent;
-                                _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK7_HIDE;
+                                _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK7_HIDE;
                             }
                         }
                         break;
@@ -916,7 +915,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                                 pnlColor6.BackColor = Color.Transparent;
                                 pnlColor7.BackColor = Color.Transparent;
                                 pnlColor8.BackColor = Color.Red;
-                                _maskingFlag = Classes.MASKINGSETTING_CELLFLAGS.MASK8_HIDE;
+                                _maskingFlag = MASKINGSETTING_CELLFLAGS.MASK8_HIDE;
                             }
                         }
                         break;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Alvaro.Utils;
-using Alvaro.Detector.Laser.RLS3060.Lang;
 using Alvaro.Detector.Laser.Map;
 using System.Diagnostics;
 

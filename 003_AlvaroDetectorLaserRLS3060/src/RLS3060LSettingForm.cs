@@ -150,16 +150,16 @@ namespace Alvaro.Detector.Laser.RLS3060
         #region コントロール
         private Panel pnlSettingItems;
         private TabControl tabSettings;
-        private TabPage tabPageDetection1;
+        private System.Windows.Forms.TabPage tabPageDetection1;
         private Button btnPrevious;
         private Button btnNext;
         private RadioButton rdbIndoor;
-        private TabPage tabPageArea;
+        private System.Windows.Forms.TabPage tabPageArea;
         private TableLayoutPanel tblPage5;
         private Button btnConfirm1;
         private Button btnResetDetectionArea;
         private Button btnClearDetectionArea;
-        private TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage7;
         private TableLayoutPanel tblPage8;
         private Button btnCancel;
         private Button btnSave;
@@ -381,12 +381,12 @@ namespace Alvaro.Detector.Laser.RLS3060
         private Label lblAutoAdjustingHeight;
         private RibbonButton btnMaskingSetting;
         private RibbonButton lblOrder4;
-        private TabPage tabPageMasking;
+        private System.Windows.Forms.TabPage tabPageMasking;
         private TableLayoutPanel tblPage7;
         private TableLayoutPanel tableLayoutPanel66;
         private Label label32;
         private TabControl tabControl;
-        private TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage8;
         private TableLayoutPanel tableLayoutPanel7;
         private TableLayoutPanel tableLayoutPanel51;
         private Label label28;

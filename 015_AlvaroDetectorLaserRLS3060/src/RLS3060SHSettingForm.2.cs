@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 
 using Alvaro.Utils.Converter;
-using Alvaro.Utils.FileAccessEx;
-using Alvaro.Utils.ProgressBar;
 using Alvaro.Utils.TimerCtrl;
 using Alvaro.Utils.Lists;
 using Alvaro.Detector.Laser.Map;
@@ -368,6 +366,8 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 		/// read through reflection.
 		/// </summary>
 		private void SetToolTipWidth( ToolTip tp ) {
+			// Mono's ToolTip has no native tooltip window (nor Handle) to send the width message to.
+			if( Environment.OSVersion.Platform != PlatformID.Win32NT ) return;
 			Object dummy = tp.GetType().InvokeMember( "Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Instance, null	, tp, null );
 			IntPtr v = (IntPtr)dummy;
 			// 文字数調整ではなく、ボックスのサイズを広げる命令

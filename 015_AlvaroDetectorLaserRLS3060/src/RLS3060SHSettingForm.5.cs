@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Utils;
 
 namespace Alvaro.Detector.Laser.RLS3060
 {

@@ -1,6 +1,4 @@
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Plugin.Setting;
-using Alvaro.Plugin.Setting.MCUData;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Alvaro.CustomControls;
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Plugin;
 using Alvaro.Utils.Converter;
-using Alvaro.Utils.Logger;
 
 namespace Alvaro.Detector.Laser.RLS3060
 {
