@@ -2,8 +2,15 @@ namespace RLSManager
 {
     partial class InfoDetectorForm
     {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -13,9 +20,15 @@ namespace RLSManager
             base.Dispose(disposing);
         }
 
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディターで変更しないでください。
+        /// </summary>
         private void InitializeComponent()
         {
-            this.tblDetector = new System.Windows.Forms.TableLayoutPanel();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InfoDetectorForm));
             this.lblName = new System.Windows.Forms.Label();
             this.txtName = new System.Windows.Forms.TextBox();
             this.lblModel = new System.Windows.Forms.Label();
@@ -23,177 +36,137 @@ namespace RLSManager
             this.lblIPv4 = new System.Windows.Forms.Label();
             this.txtIPv4 = new System.Windows.Forms.TextBox();
             this.lblUdpPort = new System.Windows.Forms.Label();
-            this.nudUdpPort = new System.Windows.Forms.NumericUpDown();
+            this.txtUdpPort = new System.Windows.Forms.TextBox();
             this.lblRecPort = new System.Windows.Forms.Label();
-            this.nudRecPort = new System.Windows.Forms.NumericUpDown();
+            this.txtRecPort = new System.Windows.Forms.TextBox();
             this.lblID = new System.Windows.Forms.Label();
             this.txtID = new System.Windows.Forms.TextBox();
             this.lblPassword = new System.Windows.Forms.Label();
             this.txtPassword = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.tblDetector.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // tblDetector
-            // 
-            this.tblDetector.ColumnCount = 2;
-            this.tblDetector.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 110F));
-            this.tblDetector.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblDetector.Controls.Add(this.lblName, 0, 0);
-            this.tblDetector.Controls.Add(this.txtName, 1, 0);
-            this.tblDetector.Controls.Add(this.lblModel, 0, 1);
-            this.tblDetector.Controls.Add(this.cmbModel, 1, 1);
-            this.tblDetector.Controls.Add(this.lblIPv4, 0, 2);
-            this.tblDetector.Controls.Add(this.txtIPv4, 1, 2);
-            this.tblDetector.Controls.Add(this.lblUdpPort, 0, 3);
-            this.tblDetector.Controls.Add(this.nudUdpPort, 1, 3);
-            this.tblDetector.Controls.Add(this.lblRecPort, 0, 4);
-            this.tblDetector.Controls.Add(this.nudRecPort, 1, 4);
-            this.tblDetector.Controls.Add(this.lblID, 0, 5);
-            this.tblDetector.Controls.Add(this.txtID, 1, 5);
-            this.tblDetector.Controls.Add(this.lblPassword, 0, 6);
-            this.tblDetector.Controls.Add(this.txtPassword, 1, 6);
-            this.tblDetector.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tblDetector.Name = "tblDetector";
-            this.tblDetector.RowCount = 7;
-            this.tblDetector.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblDetector.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblDetector.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblDetector.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblDetector.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblDetector.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblDetector.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblDetector.Size = new System.Drawing.Size(344, 200);
             // 
             // lblName
             // 
-            this.lblName.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblName.AutoSize = true;
+            resources.ApplyResources(this.lblName, "lblName");
             this.lblName.Name = "lblName";
-            this.lblName.Text = "Name";
             // 
             // txtName
             // 
-            this.txtName.Dock = System.Windows.Forms.DockStyle.Fill;
+            resources.ApplyResources(this.txtName, "txtName");
             this.txtName.Name = "txtName";
             // 
             // lblModel
             // 
-            this.lblModel.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblModel.AutoSize = true;
+            resources.ApplyResources(this.lblModel, "lblModel");
             this.lblModel.Name = "lblModel";
-            this.lblModel.Text = "Model";
             // 
             // cmbModel
             // 
-            this.cmbModel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbModel.Name = "cmbModel";
+            resources.ApplyResources(this.cmbModel, "cmbModel");
             this.cmbModel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbModel.FormattingEnabled = true;
+            this.cmbModel.Name = "cmbModel";
             // 
             // lblIPv4
             // 
-            this.lblIPv4.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblIPv4.AutoSize = true;
+            resources.ApplyResources(this.lblIPv4, "lblIPv4");
             this.lblIPv4.Name = "lblIPv4";
-            this.lblIPv4.Text = "IPv4 address";
             // 
             // txtIPv4
             // 
-            this.txtIPv4.Dock = System.Windows.Forms.DockStyle.Fill;
+            resources.ApplyResources(this.txtIPv4, "txtIPv4");
             this.txtIPv4.Name = "txtIPv4";
             // 
             // lblUdpPort
             // 
-            this.lblUdpPort.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblUdpPort.AutoSize = true;
+            resources.ApplyResources(this.lblUdpPort, "lblUdpPort");
             this.lblUdpPort.Name = "lblUdpPort";
-            this.lblUdpPort.Text = "UDP port";
             // 
-            // nudUdpPort
+            // txtUdpPort
             // 
-            this.nudUdpPort.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.nudUdpPort.Name = "nudUdpPort";
-            this.nudUdpPort.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
-            this.nudUdpPort.Value = new decimal(new int[] { 10940, 0, 0, 0 });
+            resources.ApplyResources(this.txtUdpPort, "txtUdpPort");
+            this.txtUdpPort.Name = "txtUdpPort";
             // 
             // lblRecPort
             // 
-            this.lblRecPort.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblRecPort.AutoSize = true;
+            resources.ApplyResources(this.lblRecPort, "lblRecPort");
             this.lblRecPort.Name = "lblRecPort";
-            this.lblRecPort.Text = "REC port";
             // 
-            // nudRecPort
+            // txtRecPort
             // 
-            this.nudRecPort.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.nudRecPort.Name = "nudRecPort";
-            this.nudRecPort.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
-            this.nudRecPort.Value = new decimal(new int[] { 10941, 0, 0, 0 });
+            resources.ApplyResources(this.txtRecPort, "txtRecPort");
+            this.txtRecPort.Name = "txtRecPort";
             // 
             // lblID
             // 
-            this.lblID.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblID.AutoSize = true;
+            resources.ApplyResources(this.lblID, "lblID");
             this.lblID.Name = "lblID";
-            this.lblID.Text = "User";
             // 
             // txtID
             // 
-            this.txtID.Dock = System.Windows.Forms.DockStyle.Fill;
+            resources.ApplyResources(this.txtID, "txtID");
             this.txtID.Name = "txtID";
             // 
             // lblPassword
             // 
-            this.lblPassword.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblPassword.AutoSize = true;
+            resources.ApplyResources(this.lblPassword, "lblPassword");
             this.lblPassword.Name = "lblPassword";
-            this.lblPassword.Text = "Password";
             // 
             // txtPassword
             // 
-            this.txtPassword.Dock = System.Windows.Forms.DockStyle.Fill;
+            resources.ApplyResources(this.txtPassword, "txtPassword");
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.UseSystemPasswordChar = true;
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(176, 210);
+            resources.ApplyResources(this.btnOK, "btnOK");
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(75, 25);
-            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(257, 210);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(75, 25);
-            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // InfoDetectorForm
             // 
             this.AcceptButton = this.btnOK;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(344, 246);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.tblDetector);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Controls.Add(this.txtPassword);
+            this.Controls.Add(this.lblPassword);
+            this.Controls.Add(this.txtID);
+            this.Controls.Add(this.lblID);
+            this.Controls.Add(this.txtRecPort);
+            this.Controls.Add(this.lblRecPort);
+            this.Controls.Add(this.txtUdpPort);
+            this.Controls.Add(this.lblUdpPort);
+            this.Controls.Add(this.txtIPv4);
+            this.Controls.Add(this.lblIPv4);
+            this.Controls.Add(this.cmbModel);
+            this.Controls.Add(this.lblModel);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.lblName);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "InfoDetectorForm";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Detector";
-            this.Load += new System.EventHandler(this.InfoDetectorForm_Load);
-            this.tblDetector.ResumeLayout(false);
-            this.tblDetector.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
+
         }
 
-        private System.Windows.Forms.TableLayoutPanel tblDetector;
+        #endregion
+
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.Label lblModel;
@@ -201,9 +174,9 @@ namespace RLSManager
         private System.Windows.Forms.Label lblIPv4;
         private System.Windows.Forms.TextBox txtIPv4;
         private System.Windows.Forms.Label lblUdpPort;
-        private System.Windows.Forms.NumericUpDown nudUdpPort;
+        private System.Windows.Forms.TextBox txtUdpPort;
         private System.Windows.Forms.Label lblRecPort;
-        private System.Windows.Forms.NumericUpDown nudRecPort;
+        private System.Windows.Forms.TextBox txtRecPort;
         private System.Windows.Forms.Label lblID;
         private System.Windows.Forms.TextBox txtID;
         private System.Windows.Forms.Label lblPassword;

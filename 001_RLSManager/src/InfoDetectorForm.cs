@@ -1,34 +1,50 @@
 using System;
-using System.Net;
 using System.Text;
 using System.Windows.Forms;
+
+using Alvaro.Utils.InputCheck;
 
 namespace RLSManager
 {
     /// <summary>
-    /// 検出器情報入力画面: adds a detector entry (TargetInfoDetector null) or edits one.
-    /// OK raises Add with a new entry; the password is kept as Base64 of its ASCII bytes.
+    /// The add and edit dialog of one detector of a group. On OK it checks the entries and raises
+    /// Add with a new InfoDetector; the owner stores it.
     /// </summary>
     public partial class InfoDetectorForm : Form
     {
         public delegate void AddEventHandler(Object sender, InfoDetectorAddEvent e);
         public event AddEventHandler Add;
 
-        private InfoDetectorFormConfiguration _config;
+        private InfoDetectorFormConfiguration m_config { get; set; }
 
+        /// <summary>
+        /// TargetInfoDetector null opens an empty dialog to add; otherwise its values are shown.
+        /// </summary>
         public InfoDetectorForm(InfoDetectorFormConfiguration config)
         {
             InitializeComponent();
-            _config = config;
+            m_config = config;
+            UpdateControlValue();
         }
 
-        private void InfoDetectorForm_Load(object sender, EventArgs e)
+        // デリゲートイベント呼び出し
+        protected virtual void OnAdd(InfoDetectorAddEvent e)
         {
-            if (_config.ModelList != null)
+            if (Add != null)
             {
-                cmbModel.Items.AddRange(_config.ModelList.ToArray());
+                Add(this, e);
             }
-            InfoDetector target = _config.TargetInfoDetector;
+        }
+
+        private void UpdateControlValue()
+        {
+            cmbModel.Items.Clear();
+            foreach (string model in m_config.ModelList)
+            {
+                cmbModel.Items.Add(model);
+            }
+
+            InfoDetector target = m_config.TargetInfoDetector;
             if (target == null)
             {
                 return;
@@ -36,50 +52,88 @@ namespace RLSManager
             txtName.Text = target.DetectorName;
             cmbModel.SelectedItem = target.Model;
             txtIPv4.Text = target.IPv4Addr;
-            nudUdpPort.Value = target.UdpPort;
-            nudRecPort.Value = target.RecPort;
+            txtUdpPort.Text = target.UdpPort.ToString();
+            txtRecPort.Text = target.RecPort.ToString();
             txtID.Text = target.ID;
-            txtPassword.Text = target.Password == null ? "" : Encoding.ASCII.GetString(Convert.FromBase64String(target.Password));
+            // The password is kept as Base64 of its ASCII bytes.
+            try
+            {
+                txtPassword.Text = Encoding.ASCII.GetString(Convert.FromBase64String(target.Password ?? ""));
+            }
+            catch (FormatException)
+            {
+                txtPassword.Text = "";
+            }
         }
 
+        // OKボタン
         private void btnOK_Click(object sender, EventArgs e)
         {
-            IPAddress ip;
-            if (txtName.Text.Length == 0 || cmbModel.SelectedIndex == -1 || txtIPv4.Text.Length == 0)
+            int udpPort;
+            int recPort;
+
+            // 入力されていなければエラー
+            if (txtName.Text.Length == 0 || cmbModel.SelectedIndex < 0 || txtIPv4.Text.Length == 0 ||
+                txtUdpPort.Text.Length == 0 || txtRecPort.Text.Length == 0)
             {
-                MessageBox.Show(this, Properties.Resources.UncompleteInputItems, Properties.Resources.TITLE_ERROR);
-                return;
+                MessageBox.Show(RLSManager.Properties.Resources.UncompleteInputItems,
+                    RLSManager.Properties.Resources.TITLE_ERROR,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
             }
-            if (!IPAddress.TryParse(txtIPv4.Text, out ip))
+            // IPv4アドレスとポート番号が不正ならエラー
+            else if (!CheckAddress.IsIPAddress(txtIPv4.Text) ||
+                !IsPort(txtUdpPort.Text, out udpPort) || !IsPort(txtRecPort.Text, out recPort))
             {
-                MessageBox.Show(this, Properties.Resources.MESSAGE_ENTER_VALID_DATA, Properties.Resources.TITLE_ERROR);
-                return;
+                MessageBox.Show(RLSManager.Properties.Resources.MESSAGE_ENTER_VALID_DATA,
+                    RLSManager.Properties.Resources.TITLE_ERROR,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
             }
-            // 同名の検出器は登録不可 (the edited entry itself excepted)
-            foreach (InfoDetector det in _config.InfoDetectorList)
+            // 名称重複があれば追加しない
+            else if (IsExistSameDetectorName())
             {
-                if (det != _config.TargetInfoDetector && det.DetectorName == txtName.Text)
+                MessageBox.Show(RLSManager.Properties.Resources.ErrorSameNameDetector,
+                    RLSManager.Properties.Resources.TITLE_ERROR,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+            }
+            else
+            {
+                InfoDetectorAddEvent ev = new InfoDetectorAddEvent();
+                ev.m_infoDetector = new InfoDetector();
+                ev.m_infoDetector.DetectorName = txtName.Text;
+                ev.m_infoDetector.Model = cmbModel.SelectedItem.ToString();
+                ev.m_infoDetector.IPv4Addr = txtIPv4.Text;
+                ev.m_infoDetector.UdpPort = udpPort;
+                ev.m_infoDetector.RecPort = recPort;
+                ev.m_infoDetector.ID = txtID.Text;
+                ev.m_infoDetector.Password = Convert.ToBase64String(Encoding.ASCII.GetBytes(txtPassword.Text));
+                OnAdd(ev);
+
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+        }
+
+        private static bool IsPort(string text, out int port)
+        {
+            return int.TryParse(text, out port) && port >= 1 && port <= 65535;
+        }
+
+        /// <summary>
+        /// The detector being edited does not count as a clash with itself.
+        /// </summary>
+        private Boolean IsExistSameDetectorName()
+        {
+            foreach (InfoDetector obj in m_config.InfoDetectorList)
+            {
+                if (obj != m_config.TargetInfoDetector && obj.DetectorName.CompareTo(txtName.Text) == 0)
                 {
-                    MessageBox.Show(this, Properties.Resources.ErrorSameNameDetector, Properties.Resources.TITLE_ERROR);
-                    return;
+                    return true;
                 }
             }
-
-            InfoDetectorAddEvent ev = new InfoDetectorAddEvent();
-            ev.m_infoDetector = new InfoDetector();
-            ev.m_infoDetector.DetectorName = txtName.Text;
-            ev.m_infoDetector.Model = (string)cmbModel.SelectedItem;
-            ev.m_infoDetector.IPv4Addr = txtIPv4.Text;
-            ev.m_infoDetector.UdpPort = (int)nudUdpPort.Value;
-            ev.m_infoDetector.RecPort = (int)nudRecPort.Value;
-            ev.m_infoDetector.ID = txtID.Text;
-            ev.m_infoDetector.Password = Convert.ToBase64String(Encoding.ASCII.GetBytes(txtPassword.Text));
-            if (Add != null)
-            {
-                Add(this, ev);
-            }
-            this.DialogResult = DialogResult.OK;
-            this.Close();
+            return false;
         }
     }
 }

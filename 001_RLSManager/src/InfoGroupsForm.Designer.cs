@@ -50,7 +50,7 @@ namespace RLSManager
             this.cmbGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbGroup.FormattingEnabled = true;
             this.cmbGroup.Name = "cmbGroup";
-            this.cmbGroup.TextChanged += new System.EventHandler(this.cmbGroup_TextChanged);
+            this.cmbGroup.SelectedIndexChanged += new System.EventHandler(this.cmbGroup_TextChanged);
             // 
             // btnGroupEdit
             // 

@@ -2,8 +2,15 @@ namespace RLSManager
 {
     partial class OptionForm
     {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -13,244 +20,244 @@ namespace RLSManager
             base.Dispose(disposing);
         }
 
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディターで変更しないでください。
+        /// </summary>
         private void InitializeComponent()
         {
-            this.tblOption = new System.Windows.Forms.TableLayoutPanel();
-            this.lblColorMode = new System.Windows.Forms.Label();
-            this.cmbColorMode = new System.Windows.Forms.ComboBox();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionForm));
             this.lblUnit = new System.Windows.Forms.Label();
             this.cmbUnit = new System.Windows.Forms.ComboBox();
+            this.lblMenuIconSize = new System.Windows.Forms.Label();
+            this.cmbMenuIconSize = new System.Windows.Forms.ComboBox();
+            this.lblColorMode = new System.Windows.Forms.Label();
+            this.cmbColorMode = new System.Windows.Forms.ComboBox();
             this.lblPerformance = new System.Windows.Forms.Label();
             this.cmbPerformance = new System.Windows.Forms.ComboBox();
             this.lblObjectShape = new System.Windows.Forms.Label();
             this.cmbObjectShape = new System.Windows.Forms.ComboBox();
-            this.lblMenuIconSize = new System.Windows.Forms.Label();
-            this.cmbMenuIconSize = new System.Windows.Forms.ComboBox();
-            this.lblDrawEdge = new System.Windows.Forms.Label();
-            this.cmbDrawEdge = new System.Windows.Forms.ComboBox();
-            this.lblLanguage = new System.Windows.Forms.Label();
-            this.cmbLanguage = new System.Windows.Forms.ComboBox();
+            this.lblDrawEdgeDetectionArea = new System.Windows.Forms.Label();
+            this.cmbDrawEdgeDetectionArea = new System.Windows.Forms.ComboBox();
+            this.lblLang = new System.Windows.Forms.Label();
+            this.cmbLang = new System.Windows.Forms.ComboBox();
             this.lblSourcePort = new System.Windows.Forms.Label();
             this.nudSourcePort = new System.Windows.Forms.NumericUpDown();
             this.chkPropertiesHide = new System.Windows.Forms.CheckBox();
             this.chkLoginHide = new System.Windows.Forms.CheckBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.tblOption.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudSourcePort)).BeginInit();
             this.SuspendLayout();
-            // 
-            // tblOption
-            // 
-            this.tblOption.ColumnCount = 2;
-            this.tblOption.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
-            this.tblOption.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblOption.Controls.Add(this.lblColorMode, 0, 0);
-            this.tblOption.Controls.Add(this.cmbColorMode, 1, 0);
-            this.tblOption.Controls.Add(this.lblUnit, 0, 1);
-            this.tblOption.Controls.Add(this.cmbUnit, 1, 1);
-            this.tblOption.Controls.Add(this.lblPerformance, 0, 2);
-            this.tblOption.Controls.Add(this.cmbPerformance, 1, 2);
-            this.tblOption.Controls.Add(this.lblObjectShape, 0, 3);
-            this.tblOption.Controls.Add(this.cmbObjectShape, 1, 3);
-            this.tblOption.Controls.Add(this.lblMenuIconSize, 0, 4);
-            this.tblOption.Controls.Add(this.cmbMenuIconSize, 1, 4);
-            this.tblOption.Controls.Add(this.lblDrawEdge, 0, 5);
-            this.tblOption.Controls.Add(this.cmbDrawEdge, 1, 5);
-            this.tblOption.Controls.Add(this.lblLanguage, 0, 6);
-            this.tblOption.Controls.Add(this.cmbLanguage, 1, 6);
-            this.tblOption.Controls.Add(this.lblSourcePort, 0, 7);
-            this.tblOption.Controls.Add(this.nudSourcePort, 1, 7);
-            this.tblOption.Controls.Add(this.chkPropertiesHide, 1, 8);
-            this.tblOption.Controls.Add(this.chkLoginHide, 1, 9);
-            this.tblOption.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tblOption.Name = "tblOption";
-            this.tblOption.RowCount = 10;
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tblOption.Size = new System.Drawing.Size(384, 284);
-            // 
-            // lblColorMode
-            // 
-            this.lblColorMode.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblColorMode.AutoSize = true;
-            this.lblColorMode.Name = "lblColorMode";
-            this.lblColorMode.Text = "Colour";
-            // 
-            // cmbColorMode
-            // 
-            this.cmbColorMode.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbColorMode.Name = "cmbColorMode";
-            this.cmbColorMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbColorMode.Items.AddRange(new object[] { "Type 1", "Type 2" });
             // 
             // lblUnit
             // 
-            this.lblUnit.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblUnit.AutoSize = true;
+            resources.ApplyResources(this.lblUnit, "lblUnit");
             this.lblUnit.Name = "lblUnit";
-            this.lblUnit.Text = "Unit";
             // 
             // cmbUnit
             // 
-            this.cmbUnit.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbUnit.Name = "cmbUnit";
+            resources.ApplyResources(this.cmbUnit, "cmbUnit");
             this.cmbUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbUnit.Items.AddRange(new object[] { "Meter", "Feet" });
-            // 
-            // lblPerformance
-            // 
-            this.lblPerformance.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblPerformance.AutoSize = true;
-            this.lblPerformance.Name = "lblPerformance";
-            this.lblPerformance.Text = "Performance";
-            // 
-            // cmbPerformance
-            // 
-            this.cmbPerformance.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbPerformance.Name = "cmbPerformance";
-            this.cmbPerformance.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbPerformance.Items.AddRange(new object[] { "Normal", "Middle", "Low" });
-            // 
-            // lblObjectShape
-            // 
-            this.lblObjectShape.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblObjectShape.AutoSize = true;
-            this.lblObjectShape.Name = "lblObjectShape";
-            this.lblObjectShape.Text = "Object shape";
-            // 
-            // cmbObjectShape
-            // 
-            this.cmbObjectShape.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbObjectShape.Name = "cmbObjectShape";
-            this.cmbObjectShape.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbObjectShape.Items.AddRange(new object[] { "Circle", "Object" });
+            this.cmbUnit.FormattingEnabled = true;
+            this.cmbUnit.Items.AddRange(new object[] {
+            resources.GetString("cmbUnit.Items"),
+            resources.GetString("cmbUnit.Items1")});
+            this.cmbUnit.Name = "cmbUnit";
             // 
             // lblMenuIconSize
             // 
-            this.lblMenuIconSize.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblMenuIconSize.AutoSize = true;
+            resources.ApplyResources(this.lblMenuIconSize, "lblMenuIconSize");
             this.lblMenuIconSize.Name = "lblMenuIconSize";
-            this.lblMenuIconSize.Text = "Menu icons";
             // 
             // cmbMenuIconSize
             // 
-            this.cmbMenuIconSize.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbMenuIconSize.Name = "cmbMenuIconSize";
+            resources.ApplyResources(this.cmbMenuIconSize, "cmbMenuIconSize");
             this.cmbMenuIconSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbMenuIconSize.Items.AddRange(new object[] { "Default", "Small" });
+            this.cmbMenuIconSize.FormattingEnabled = true;
+            this.cmbMenuIconSize.Items.AddRange(new object[] {
+            resources.GetString("cmbMenuIconSize.Items"),
+            resources.GetString("cmbMenuIconSize.Items1")});
+            this.cmbMenuIconSize.Name = "cmbMenuIconSize";
             // 
-            // lblDrawEdge
+            // lblColorMode
             // 
-            this.lblDrawEdge.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblDrawEdge.AutoSize = true;
-            this.lblDrawEdge.Name = "lblDrawEdge";
-            this.lblDrawEdge.Text = "Detection area edge";
+            resources.ApplyResources(this.lblColorMode, "lblColorMode");
+            this.lblColorMode.Name = "lblColorMode";
             // 
-            // cmbDrawEdge
+            // cmbColorMode
             // 
-            this.cmbDrawEdge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbDrawEdge.Name = "cmbDrawEdge";
-            this.cmbDrawEdge.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbDrawEdge.Items.AddRange(new object[] { "Step", "Edge" });
+            resources.ApplyResources(this.cmbColorMode, "cmbColorMode");
+            this.cmbColorMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbColorMode.FormattingEnabled = true;
+            this.cmbColorMode.Items.AddRange(new object[] {
+            resources.GetString("cmbColorMode.Items"),
+            resources.GetString("cmbColorMode.Items1")});
+            this.cmbColorMode.Name = "cmbColorMode";
             // 
-            // lblLanguage
+            // lblPerformance
             // 
-            this.lblLanguage.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblLanguage.AutoSize = true;
-            this.lblLanguage.Name = "lblLanguage";
-            this.lblLanguage.Text = "Language (next start)";
+            resources.ApplyResources(this.lblPerformance, "lblPerformance");
+            this.lblPerformance.Name = "lblPerformance";
             // 
-            // cmbLanguage
+            // cmbPerformance
             // 
-            this.cmbLanguage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbLanguage.Name = "cmbLanguage";
-            this.cmbLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbLanguage.Items.AddRange(new object[] { "English", "French", "German", "Italian", "Spanish", "Portuguese", "Japanese", "Chinese" });
+            resources.ApplyResources(this.cmbPerformance, "cmbPerformance");
+            this.cmbPerformance.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPerformance.FormattingEnabled = true;
+            this.cmbPerformance.Items.AddRange(new object[] {
+            resources.GetString("cmbPerformance.Items"),
+            resources.GetString("cmbPerformance.Items1"),
+            resources.GetString("cmbPerformance.Items2")});
+            this.cmbPerformance.Name = "cmbPerformance";
+            // 
+            // lblObjectShape
+            // 
+            resources.ApplyResources(this.lblObjectShape, "lblObjectShape");
+            this.lblObjectShape.Name = "lblObjectShape";
+            // 
+            // cmbObjectShape
+            // 
+            resources.ApplyResources(this.cmbObjectShape, "cmbObjectShape");
+            this.cmbObjectShape.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbObjectShape.FormattingEnabled = true;
+            this.cmbObjectShape.Items.AddRange(new object[] {
+            resources.GetString("cmbObjectShape.Items"),
+            resources.GetString("cmbObjectShape.Items1")});
+            this.cmbObjectShape.Name = "cmbObjectShape";
+            // 
+            // lblDrawEdgeDetectionArea
+            // 
+            resources.ApplyResources(this.lblDrawEdgeDetectionArea, "lblDrawEdgeDetectionArea");
+            this.lblDrawEdgeDetectionArea.Name = "lblDrawEdgeDetectionArea";
+            // 
+            // cmbDrawEdgeDetectionArea
+            // 
+            resources.ApplyResources(this.cmbDrawEdgeDetectionArea, "cmbDrawEdgeDetectionArea");
+            this.cmbDrawEdgeDetectionArea.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDrawEdgeDetectionArea.FormattingEnabled = true;
+            this.cmbDrawEdgeDetectionArea.Items.AddRange(new object[] {
+            resources.GetString("cmbDrawEdgeDetectionArea.Items"),
+            resources.GetString("cmbDrawEdgeDetectionArea.Items1")});
+            this.cmbDrawEdgeDetectionArea.Name = "cmbDrawEdgeDetectionArea";
+            // 
+            // lblLang
+            // 
+            resources.ApplyResources(this.lblLang, "lblLang");
+            this.lblLang.Name = "lblLang";
+            // 
+            // cmbLang
+            // 
+            resources.ApplyResources(this.cmbLang, "cmbLang");
+            this.cmbLang.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbLang.FormattingEnabled = true;
+            this.cmbLang.Items.AddRange(new object[] {
+            resources.GetString("cmbLang.Items"),
+            resources.GetString("cmbLang.Items1"),
+            resources.GetString("cmbLang.Items2"),
+            resources.GetString("cmbLang.Items3"),
+            resources.GetString("cmbLang.Items4"),
+            resources.GetString("cmbLang.Items5"),
+            resources.GetString("cmbLang.Items6"),
+            resources.GetString("cmbLang.Items7")});
+            this.cmbLang.Name = "cmbLang";
             // 
             // lblSourcePort
             // 
-            this.lblSourcePort.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.lblSourcePort.AutoSize = true;
+            resources.ApplyResources(this.lblSourcePort, "lblSourcePort");
             this.lblSourcePort.Name = "lblSourcePort";
-            this.lblSourcePort.Text = "Source port (0: any)";
             // 
             // nudSourcePort
             // 
-            this.nudSourcePort.Dock = System.Windows.Forms.DockStyle.Fill;
+            resources.ApplyResources(this.nudSourcePort, "nudSourcePort");
+            this.nudSourcePort.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
             this.nudSourcePort.Name = "nudSourcePort";
-            this.nudSourcePort.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             // 
             // chkPropertiesHide
             // 
-            this.chkPropertiesHide.Dock = System.Windows.Forms.DockStyle.Fill;
+            resources.ApplyResources(this.chkPropertiesHide, "chkPropertiesHide");
             this.chkPropertiesHide.Name = "chkPropertiesHide";
-            this.chkPropertiesHide.Text = "Hide the side panel";
+            this.chkPropertiesHide.UseVisualStyleBackColor = true;
             // 
             // chkLoginHide
             // 
-            this.chkLoginHide.Dock = System.Windows.Forms.DockStyle.Fill;
+            resources.ApplyResources(this.chkLoginHide, "chkLoginHide");
             this.chkLoginHide.Name = "chkLoginHide";
-            this.chkLoginHide.Text = "Hide the login screen";
+            this.chkLoginHide.UseVisualStyleBackColor = true;
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(216, 294);
+            resources.ApplyResources(this.btnOK, "btnOK");
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(75, 25);
-            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(297, 294);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(75, 25);
-            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // OptionForm
             // 
             this.AcceptButton = this.btnOK;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(384, 330);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.tblOption);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Controls.Add(this.chkLoginHide);
+            this.Controls.Add(this.chkPropertiesHide);
+            this.Controls.Add(this.nudSourcePort);
+            this.Controls.Add(this.lblSourcePort);
+            this.Controls.Add(this.cmbLang);
+            this.Controls.Add(this.lblLang);
+            this.Controls.Add(this.cmbDrawEdgeDetectionArea);
+            this.Controls.Add(this.lblDrawEdgeDetectionArea);
+            this.Controls.Add(this.cmbObjectShape);
+            this.Controls.Add(this.lblObjectShape);
+            this.Controls.Add(this.cmbPerformance);
+            this.Controls.Add(this.lblPerformance);
+            this.Controls.Add(this.cmbColorMode);
+            this.Controls.Add(this.lblColorMode);
+            this.Controls.Add(this.cmbMenuIconSize);
+            this.Controls.Add(this.lblMenuIconSize);
+            this.Controls.Add(this.cmbUnit);
+            this.Controls.Add(this.lblUnit);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "OptionForm";
-            this.ShowInTaskbar = false;
-            this.Text = "Options";
-            this.Load += new System.EventHandler(this.OptionForm_Load);
-            this.tblOption.ResumeLayout(false);
-            this.tblOption.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudSourcePort)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
+
         }
 
-        private System.Windows.Forms.TableLayoutPanel tblOption;
-        private System.Windows.Forms.Label lblColorMode;
-        private System.Windows.Forms.ComboBox cmbColorMode;
+        #endregion
+
         private System.Windows.Forms.Label lblUnit;
         private System.Windows.Forms.ComboBox cmbUnit;
+        private System.Windows.Forms.Label lblMenuIconSize;
+        private System.Windows.Forms.ComboBox cmbMenuIconSize;
+        private System.Windows.Forms.Label lblColorMode;
+        private System.Windows.Forms.ComboBox cmbColorMode;
         private System.Windows.Forms.Label lblPerformance;
         private System.Windows.Forms.ComboBox cmbPerformance;
         private System.Windows.Forms.Label lblObjectShape;
         private System.Windows.Forms.ComboBox cmbObjectShape;
-        private System.Windows.Forms.Label lblMenuIconSize;
-        private System.Windows.Forms.ComboBox cmbMenuIconSize;
-        private System.Windows.Forms.Label lblDrawEdge;
-        private System.Windows.Forms.ComboBox cmbDrawEdge;
-        private System.Windows.Forms.Label lblLanguage;
-        private System.Windows.Forms.ComboBox cmbLanguage;
+        private System.Windows.Forms.Label lblDrawEdgeDetectionArea;
+        private System.Windows.Forms.ComboBox cmbDrawEdgeDetectionArea;
+        private System.Windows.Forms.Label lblLang;
+        private System.Windows.Forms.ComboBox cmbLang;
         private System.Windows.Forms.Label lblSourcePort;
         private System.Windows.Forms.NumericUpDown nudSourcePort;
         private System.Windows.Forms.CheckBox chkPropertiesHide;

@@ -1349,7 +1349,7 @@ namespace RLSManager
             this.cmbGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbGroup.FormattingEnabled = true;
             this.cmbGroup.Name = "cmbGroup";
-            this.cmbGroup.TextChanged += new System.EventHandler(this.cmbGroup_TextChanged);
+            this.cmbGroup.SelectedIndexChanged += new System.EventHandler(this.cmbGroup_TextChanged);
             // 
             // cmbDetector
             // 
@@ -1358,7 +1358,7 @@ namespace RLSManager
             this.cmbDetector.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDetector.FormattingEnabled = true;
             this.cmbDetector.Name = "cmbDetector";
-            this.cmbDetector.TextChanged += new System.EventHandler(this.cmbDetector_TextChanged);
+            this.cmbDetector.SelectedIndexChanged += new System.EventHandler(this.cmbDetector_TextChanged);
             // 
             // btnEdit
             // 
