@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RLSManager.Tests
+{
+    /// <summary>
+    /// Start-up and exit of the main window, in a run folder laid out as run.sh does.
+    /// </summary>
+    public class RLSManagerTests : IDisposable
+    {
+        readonly string _oldDir = Environment.CurrentDirectory;
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "rlsmanager-" + Guid.NewGuid().ToString("N"));
+
+        public RLSManagerTests()
+        {
+            string bin = Path.GetDirectoryName(typeof(RLSManagerTests).Assembly.Location);
+            Directory.CreateDirectory(Path.Combine(_dir, "info"));
+            foreach (string family in new[] { "RLS3060", "RLS2020" })
+            {
+                string folder = Path.Combine(_dir, "plugin\\detector", family.ToLower());
+                Directory.CreateDirectory(folder);
+                string dll = "Alvaro.Detector.Laser." + family + ".dll";
+                File.Copy(Path.Combine(bin, dll), Path.Combine(folder, dll));
+            }
+            Environment.CurrentDirectory = _dir;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = _oldDir;
+            try { Directory.Delete(_dir, true); } catch { }
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void MainWindowStartsWithRibbonDockedPanelAndPluginsAndSavesOnClose()
+        {
+            RLSManagerForm form = new RLSManagerForm();
+            form.Show();
+            Application.DoEvents();
+
+            Ribbon ribbon = Field<Ribbon>(form, "ctlRibbonMenu");
+            Assert.True(ribbon.Visible);
+            Assert.Equal(new[] { "Basic", "Advanced", "Tools", "View", "Options", "Develop" }, ribbon.Tabs.Select(t => t.Text).ToArray());
+            Assert.True(Field<RibbonButton>(form, "btnConnect").Enabled);
+            Assert.False(Field<RibbonButton>(form, "btnDisConnect").Enabled);
+
+            Panel docking = Field<Panel>(form, "pnlDocking");
+            Assert.True(docking.Visible);
+            Assert.Equal(DockStyle.Right, docking.Parent.Dock);
+            Assert.Same(form, docking.Parent.Parent);
+
+            InfoGroups groups = Field<InfoGroups>(form, "_infoGroups");
+            Assert.Contains("RLS-3060", groups.ModelList);
+            Assert.Contains("RLS-2020", groups.ModelList);
+
+            form.Close();
+            Application.DoEvents();
+            Assert.True(File.Exists("conf\\docking.xml"));
+            Assert.True(File.Exists("conf\\formConfig.xml"));
+            Assert.True(File.Exists("conf\\devConfig.xml"));
+        }
+    }
+}
