@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Xunit;
+
+namespace RLSManager.Tests
+{
+    /// <summary>
+    /// 001 groups: detectors entered through InfoDetectorForm, the group folder (one XML file per
+    /// group, as InfoGroupsForm saves it on close) and the .dgr export/import format.
+    /// </summary>
+    public class GroupTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "groups-" + Guid.NewGuid().ToString("N"));
+
+        public GroupTests()
+        {
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>
+        /// Fills the detector dialog as a user does and presses OK; returns what Add gave.
+        /// </summary>
+        static InfoDetector Enter(InfoGroup group, string name, string model, string ip, string password)
+        {
+            var conf = new InfoDetectorFormConfiguration();
+            conf.ModelList = new[] { "RLS-2020", "RLS-3060" }.ToList();
+            conf.InfoDetectorList = group.DetectorList;
+            InfoDetector added = null;
+            using (var form = new InfoDetectorForm(conf))
+            {
+                form.Add += (s, e) => added = e.m_infoDetector;
+                form.Shown += (s, e) => form.BeginInvoke(new Action(() =>
+                {
+                    form.Controls.Find("txtName", true)[0].Text = name;
+                    ((ComboBox)form.Controls.Find("cmbModel", true)[0]).SelectedItem = model;
+                    form.Controls.Find("txtIPv4", true)[0].Text = ip;
+                    form.Controls.Find("txtUdpPort", true)[0].Text = "10940";
+                    form.Controls.Find("txtRecPort", true)[0].Text = "10941";
+                    form.Controls.Find("txtID", true)[0].Text = "<FTP_USER>";
+                    form.Controls.Find("txtPassword", true)[0].Text = password;
+                    ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+                }));
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+            }
+            group.AddDetector(added);
+            return added;
+        }
+
+        [Fact]
+        public void GroupWithTwoDetectors_SavedAndLoadedBack()
+        {
+            var groups = new InfoGroups(_dir);
+            var hall = new InfoGroup("Hall");
+            Enter(hall, "North", "RLS-3060", "127.0.0.30", "secret");
+            Enter(hall, "South", "RLS-2020", "127.0.0.20", "pw2");
+            groups.AddGroup(hall);
+            groups.RemoveAllGroupFile();
+            groups.SaveAllGroupFile();
+
+            var loaded = new InfoGroups(_dir);
+            var group = Assert.Single(loaded.GroupList);
+            Assert.Equal("Hall", group.GroupName);
+            Assert.Equal(new[] { "North", "South" }, group.DetectorList.Select(d => d.DetectorName));
+            var south = group.DetectorList[1];
+            Assert.Equal(new object[] { "RLS-2020", "127.0.0.20", 10940, 10941, "<FTP_USER>", "cHcy" },
+                         new object[] { south.Model, south.IPv4Addr, south.UdpPort, south.RecPort, south.ID, south.Password });
+        }
+
+        [Fact]
+        public void DuplicateGroupName_Refused()
+        {
+            var groups = new InfoGroups(_dir);
+            groups.AddGroup(new InfoGroup("Hall"));
+            Assert.Throws<InfoGroupsExistSameGroupException>(() => groups.AddGroup(new InfoGroup("Hall")));
+            Assert.Single(groups.GroupList);
+        }
+
+        [Fact]
+        public void DgrExportThenImport_OverwritesTheGroupOfThatName()
+        {
+            // The .dgr file is InfoGroup through XmlSerializer, as InfoGroupsForm writes and reads it.
+            var exported = new InfoGroup("Hall");
+            Enter(exported, "North", "RLS-3060", "127.0.0.30", "secret");
+            var path = Path.Combine(_dir, "hall.dgr");
+            using (var s = File.Create(path))
+            {
+                new XmlSerializer(typeof(InfoGroup)).Serialize(s, exported);
+            }
+
+            var groups = new InfoGroups(Path.Combine(_dir, "none"));
+            groups.AddGroup(new InfoGroup("Other"));
+            groups.AddGroup(new InfoGroup("Hall"));
+            InfoGroup imported;
+            using (var s = File.OpenRead(path))
+            {
+                imported = (InfoGroup)new XmlSerializer(typeof(InfoGroup)).Deserialize(s);
+            }
+            Assert.Throws<InfoGroupsExistSameGroupException>(() => groups.AddGroup(imported));
+            groups.OverwriteAddGroup(imported);
+
+            Assert.Equal(new[] { "Other", "Hall" }, groups.GroupList.Select(g => g.GroupName));
+            Assert.Equal("c2VjcmV0", groups.GroupList[1].DetectorList.Single().Password);
+        }
+    }
+}
