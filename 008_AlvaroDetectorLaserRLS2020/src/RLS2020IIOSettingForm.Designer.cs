@@ -90,6 +90,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this.tblSettings.Location = new System.Drawing.Point(0, 0);
             this.tblSettings.Name = "tblSettings";
             this.tblSettings.RowCount = 15;
+            this.tblSettings.AutoSize = true;
             this.tblSettings.Size = new System.Drawing.Size(420, 435);
             this.tblSettings.TabIndex = 0;
             // 
