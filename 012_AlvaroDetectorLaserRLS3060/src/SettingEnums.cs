@@ -170,22 +170,22 @@ namespace Alvaro.Detector.Laser.RLS3060
     }
 
     /// <summary>
-    /// Detection sensitivity: 0 high, 1 standard, 2 low (the order of the remarks of the
-    /// sensitivities in SearchUsrConfFile).
+    /// Detection sensitivity (search.info PcDetectSens): 0 low, 1 middle, 2 high, as 012's
+    /// DetectSens and the RLS-2020's TRSENSITIVITY.
     /// </summary>
     public enum Sensitivities
     {
-        High = 0,
-        HIGH = 0,
-        SENSITIVITY_HIGH = 0,
+        Low = 0,
+        SENSITIVITY_LOW = 0,
         Middle = 1,
         SENSITIVITY_MIDDLE = 1,
-        Low = 2,
-        SENSITIVITY_LOW = 2
+        High = 2,
+        HIGH = 2,
+        SENSITIVITY_HIGH = 2
     }
 
     /// <summary>
-    /// Object size: 0 small, 1 middle, 2 large.
+    /// Object size (search.info PcObjectSize): 0 small, 1 middle, 2 large, as 012's ObjectSize.
     /// </summary>
     public enum ObjectSizes
     {
