@@ -147,14 +147,19 @@ namespace RLSManager.Tests
             var plugin = new RLS2020I::Alvaro.Detector.Laser.RLS2020.RLS2020I();
             Prepare(plugin);
             string name = null;
+            bool isMeter = false;
             RunWindow(() => plugin.ShowSettingWindow(false, false, 1f), form =>
             {
                 name = Find<TextBox>(form, "txtMask1Name").Text;
+                // Unit 0 is metres: the map is drawn in metres.
+                var config = (ConfigurationMapConfigure)form.GetType().GetField("_mapConfig", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                isMeter = config.MapDrawingConfig.IsMeter;
                 Find<NumericUpDown>(form, "nudAreaOffset").Value = 200;
                 Find<Button>(form, "btnSave").PerformClick();
             });
 
             Assert.Equal("Mask1", name);
+            Assert.True(isMeter);
             Assert.True(_saved != null && _saved.DetectionSetting);
             Assert.Equal("200", Value("AREA_OFFSET"));
         }

@@ -32,7 +32,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 _mapConfig.MapDrawingConfig.MapSize = lblView.Size;
             }
-            if (Unit == (int)Units.METER)
+            if (Unit != (int)Units.METER)
             {
                 _mapConfig.MapDrawingConfig.IsMeter = false;
             }
