@@ -787,8 +787,11 @@ namespace RLSManager
                 this._thread.Start(this._infoDetector);
             };
 
-            // Modeless, so key shortcuts and the map keep working while the dialog is open.
+            // Modeless, so key shortcuts and the map keep working while the dialog is open; while
+            // it is open the keys are the developer ones (RLSManagerForm_KeyDown).
             dialog.StartPosition = FormStartPosition.CenterParent;
+            _devMode = true;
+            dialog.FormClosed += delegate { _devMode = false; };
             dialog.Show();
         }
 
