@@ -39,6 +39,8 @@ namespace Alvaro.Detector.Laser.RLS2020
                         break;
                 }
             });
+            // The timer thread stops with the window.
+            this.FormClosed += (sender, e) => _timer.Remove(TimerNo.UPDATE_SENSING);
             // Every page table sits in the same panel; ChangeWindowState shows one at a time.
             this.tblAdvanced.Parent = this.pnlSettingItems;
             this.tblPage2.Parent = this.pnlSettingItems;
