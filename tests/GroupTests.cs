@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
@@ -108,6 +109,30 @@ namespace RLSManager.Tests
 
             Assert.Equal(new[] { "Other", "Hall" }, groups.GroupList.Select(g => g.GroupName));
             Assert.Equal("c2VjcmV0", groups.GroupList[1].DetectorList.Single().Password);
+        }
+
+        [Fact]
+        public void DetectorGrid_ShownAgainAfterTheLastRowIsDeleted()
+        {
+            // As btnDetectorDel_Click does: the current row is removed from the bound list, then the
+            // grid is shown again.
+            var groups = new InfoGroups(_dir);
+            var hall = new InfoGroup("Hall");
+            Enter(hall, "North", "RLS-3060", "127.0.0.30", "secret");
+            Enter(hall, "South", "RLS-2020", "127.0.0.20", "pw2");
+            groups.AddGroup(hall);
+            using (var form = new InfoGroupsForm(groups))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = (DataGridView)form.Controls.Find("dgvDetectorList", true)[0];
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                hall.DetectorList.RemoveAt(grid.CurrentRow.Index);
+                typeof(InfoGroupsForm).GetMethod("ShowLstDetector", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("Name", grid.Columns[0].HeaderText);
+            }
         }
     }
 }

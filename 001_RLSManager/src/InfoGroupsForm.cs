@@ -287,6 +287,12 @@ namespace RLSManager
 
         private void ClearLstDetector()
         {
+            // The bound list raises no change events: Refresh tells its CurrencyManager of a deleted
+            // row before unbinding (under Mono a stale position makes the next binding fail).
+            if (dgvDetectorList.DataSource != null)
+            {
+                ((CurrencyManager)BindingContext[dgvDetectorList.DataSource]).Refresh();
+            }
             dgvDetectorList.DataSource = null;
         }
 
