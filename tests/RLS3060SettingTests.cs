@@ -209,5 +209,28 @@ namespace RLSManager.Tests
             conf.LoadFile(Settings + "search_usr.conf", 1);
             Assert.Equal("127.0.0.5", conf.GetValue("GENERIC_UDP_IP"));
         }
+
+        [Fact]
+        public void SH_SettingWindow_LiveAreaUpdates_StopWhenTheWindowCloses()
+        {
+            DeviceFiles("SH");
+            var plugin = new SH.RLS3060SH();
+            Prepare(plugin);
+            int updates = 0;
+            plugin.UpdateSettingData += (s, e) => updates++;
+
+            string boxes = RunWindow(() => plugin.ShowSettingWindow(false, false, 1f), "RLS3060SHSettingForm", form =>
+            {
+                var live = Find<CheckBox>(form, "chkAreaUpdating");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(live, new object[] { EventArgs.Empty });
+                Assert.True(live.Checked);
+            });
+            Assert.Contains("The settings have not been saved. Close the window?", boxes);
+
+            int atClose = updates;
+            Thread.Sleep(2500);
+            Assert.Equal(atClose, updates);
+        }
     }
 }

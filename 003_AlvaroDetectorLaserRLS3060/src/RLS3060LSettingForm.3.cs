@@ -52,6 +52,8 @@ namespace Alvaro.Detector.Laser.RLS3060
                         break;
                 }
             };
+            // The area updates stop with the window.
+            FormClosed += (sender, e) => _timer.Remove(TimerNo.UPDATE_SENSING);
 
             //パネルにタブページを表示する
             tblAdvanced.Parent = pnlSettingItems;

@@ -311,6 +311,8 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 					break;
 				}
 			} );
+			// The area updates stop with the window.
+			this.FormClosed += ( sender, e ) => _timer.Remove( TimerNo.UPDATE_SENSING );
 			// The page tables are reparented into pnlSettingItems so that every page sits in the
 			// same panel.
 			this.tblAdvanced.Parent = this.pnlSettingItems;
