@@ -94,18 +94,4 @@ namespace RLSManager
             }
         }
     }
-
-    /// <summary>
-    /// DevelopModeForm changed the view settings; read them from the config.
-    /// </summary>
-    public class DevelopModeConfigChangedEvent : System.EventArgs
-    {
-    }
-
-    /// <summary>
-    /// DevelopModeForm changed the communication settings; read them from the config.
-    /// </summary>
-    public class DevelopModeCommConfigChangedEvent : System.EventArgs
-    {
-    }
 }

@@ -12,12 +12,4 @@ namespace RLSManager
         public List<InfoDetector> InfoDetectorList { get; set; }
         public InfoDetector TargetInfoDetector { get; set; }
     }
-
-    /// <summary>
-    /// Raised by InfoDetectorForm with the detector entered.
-    /// </summary>
-    public class InfoDetectorAddEvent : System.EventArgs
-    {
-        public InfoDetector m_infoDetector;
-    }
 }

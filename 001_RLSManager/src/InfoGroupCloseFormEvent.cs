@@ -9,14 +9,4 @@ namespace RLSManager
     {
         public IList<InfoGroup> m_infoGroupList;
     }
-
-    /// <summary>
-    /// A group of the same name already exists.
-    /// </summary>
-    public class InfoGroupsExistSameGroupException : System.Exception
-    {
-        public InfoGroupsExistSameGroupException()
-        {
-        }
-    }
 }
