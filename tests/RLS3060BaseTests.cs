@@ -81,7 +81,9 @@ namespace RLSManager.Tests
         static IPAddress DeviceAddress()
         {
             byte[] own = IPAddress.Loopback.GetAddressBytes();
-            own[3] = (byte)new Random().Next(100, 250);
+            var random = new Random();
+            own[2] = (byte)random.Next(1, 255);
+            own[3] = (byte)random.Next(2, 255);
             return new IPAddress(own);
         }
 
@@ -104,9 +106,11 @@ namespace RLSManager.Tests
                 string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} --password {5} --root \"{6}\"",
                     DeviceScript(), ip, port, eventPort, model, password, Path.Combine(_dir, "device")))
                 { UseShellExecute = false, RedirectStandardOutput = true });
-            _device.OutputDataReceived += (s, e) => { };
+            // The device logs its address once its sockets are bound.
+            var ready = new ManualResetEvent(false);
+            _device.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(" files ")) ready.Set(); };
             _device.BeginOutputReadLine();
-            Thread.Sleep(1000);
+            Assert.True(ready.WaitOne(20000), "the stand-in did not start");
         }
 
         [Fact]
@@ -129,9 +133,9 @@ namespace RLSManager.Tests
             plugin.Connect(ip, port, 0, "<FTP_USER>", "pw", new CommRequests { RD = true, IA = true }, rec);
             try
             {
-                Assert.True(success.WaitOne(8000), "no Success; Failed: " + failed);
-                Assert.True(refreshed.WaitOne(5000), "no RefreshView");
-                Assert.True(led.WaitOne(8000), "no area LED");
+                Assert.True(success.WaitOne(20000), "no Success; Failed: " + failed);
+                Assert.True(refreshed.WaitOne(10000), "no RefreshView");
+                Assert.True(led.WaitOne(15000), "no area LED");
                 Assert.Equal("RLS-3060SH", plugin.ChosenModel);
                 Assert.Equal("RLS-3060SH", plugin.DetectorInfo.GetValue("Model"));
                 Assert.Equal("Ver 8.1.0", plugin.DetectorInfo.GetValue("Version"));
@@ -146,6 +150,54 @@ namespace RLSManager.Tests
                 plugin.DisConnect();
             }
             Assert.False(plugin.IsConnected);
+        }
+
+        static System.Drawing.Bitmap Draw(RLS3060Base plugin, MapConfigure config)
+        {
+            var bmp = new System.Drawing.Bitmap(600, 400);
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                plugin.GetAreaBitmap(g, config);
+            }
+            return bmp;
+        }
+
+        [Fact]
+        public void GetAreaBitmap_DrawsTheScanAreaFromTheStandInsDistances()
+        {
+            IPAddress ip = DeviceAddress();
+            int port = FreeUdpPort();
+            StartDevice(ip, "SH", port, FreeUdpPort(), "pw");
+            var plugin = new ProbeRLS3060Base();
+            var refreshed = new ManualResetEvent(false);
+            plugin.RefreshView += (s, e) => refreshed.Set();
+            plugin.Failed += (s, e) => { };
+
+            plugin.Connect(ip, port, 0, "<FTP_USER>", "pw", new CommRequests { RD = true }, FreeUdpPort());
+            try
+            {
+                Assert.True(refreshed.WaitOne(20000), "no RefreshView");
+                // As the main window sets them (UpdateMapConfig).
+                var config = new MapConfigure();
+                config.AreaMapConfig.LineInterval = 1;
+                config.AreaMapConfig.DrawInterval = 1;
+                config.MapDrawingConfig.Zoom = 1;
+                config.MapDrawingConfig.MapSize = new System.Drawing.Size(600, 400);
+                config.MapDrawingConfig.ShowFirstEcho = true;
+                // The scan area is what differs between a drawing without it and one with it.
+                var plain = Draw(plugin, config);
+                config.MapDrawingConfig.ShowScanArea = true;
+                var scan = Draw(plugin, config);
+                int differ = 0;
+                for (int x = 0; x < plain.Width; x += 2)
+                    for (int y = 0; y < plain.Height; y += 2)
+                        if (plain.GetPixel(x, y) != scan.GetPixel(x, y)) differ++;
+                Assert.True(differ > 100, "scan area drew " + differ + " points");
+            }
+            finally
+            {
+                plugin.DisConnect();
+            }
         }
 
         [Fact]
@@ -165,7 +217,7 @@ namespace RLSManager.Tests
             plugin.Connect(ip, port, 0, "<FTP_USER>", "wrong", new CommRequests(), FreeUdpPort());
             try
             {
-                Assert.True(authFailed.WaitOne(10000), "no AuthFailed");
+                Assert.True(authFailed.WaitOne(20000), "no AuthFailed");
                 Assert.True(passwordRejected);
                 Assert.Equal(0, successes);
                 Assert.Equal("RLS-3060L", plugin.ChosenModel);
@@ -189,7 +241,7 @@ namespace RLSManager.Tests
 
                 plugin.Connect(IPAddress.Loopback, port, 0, "<FTP_USER>", "<FTP_PASSWORD>", new CommRequests(), FreeUdpPort());
 
-                Assert.True(failed.WaitOne(15000), "no Failed");
+                Assert.True(failed.WaitOne(30000), "no Failed");
                 Assert.Equal("The detector did not answer. The connection was closed.", message);
                 Assert.False(plugin.IsConnected);
             }

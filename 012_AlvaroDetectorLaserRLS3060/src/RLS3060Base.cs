@@ -1202,6 +1202,8 @@ namespace Alvaro.Detector.Laser.RLS3060
 			{
 				int activeStep = (int)(_rls3060Data.AreaConfig.EndStep - _rls3060Data.AreaConfig.StartStep + 1);
 				config.MapData.MapMeasureDt[0].Distance = new int[activeStep];
+				// The map draws the first echo from FirstDistance; the RLS-3060 has one echo, Distance.
+				config.MapData.MapMeasureDt[0].FirstDistance = config.MapData.MapMeasureDt[0].Distance;
 				config.MapData.MapMeasureDt[0].DetectionArea = new int[activeStep];
 				config.MapData.MapMeasureDt[0].InitialArea = new int[activeStep];
 				config.MapData.MapMeasureDt[0].FirstLevel = new int[activeStep];

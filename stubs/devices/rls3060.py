@@ -192,6 +192,7 @@ class Device:
         self.last_code = None
         self.last_code_time = 0.0
         self.ftp_restart = False
+        self.ftp_ready = threading.Event()
         os.makedirs(os.path.join(self.root, "conf_test"), exist_ok=True)
         self.write_default_files()
         self.sock = self.bind_udp()
@@ -400,6 +401,11 @@ class Device:
             self.telnet.listen(1)
             threading.Thread(target=self.serve_telnet, args=(self.telnet,), daemon=True).start()
         elif not enable and self.telnet is not None:
+            # shutdown wakes the thread waiting in accept, so the port closes at once.
+            try:
+                self.telnet.shutdown(socket.SHUT_RDWR)
+            except OSError:
+                pass
             self.telnet.close()
             self.telnet = None
         logging.info("telnet %s", "on" if enable else "off")
@@ -629,7 +635,13 @@ class Device:
         handler.banner = self.model + " ready."
         while True:
             self.ftp_restart = False
-            server = FTPServer((self.ip, self.args.ftp_port), handler)
+            try:
+                server = FTPServer((self.ip, self.args.ftp_port), handler)
+            except OSError as e:
+                logging.warning("ftp on %s:%d: %s, trying again", self.ip, self.args.ftp_port, e)
+                time.sleep(1.0)
+                continue
+            self.ftp_ready.set()
             while not self.ftp_restart:
                 server.ioloop.loop(timeout=0.5, blocking=False)
             server.close_all()
@@ -657,6 +669,9 @@ def main():
     device = Device(args)
     for target in ([device.serve_scan] + ([] if args.no_ftp else [device.serve_ftp])):
         threading.Thread(target=target, daemon=True).start()
+    # The start line below tells that the device answers, FTP included.
+    if not args.no_ftp:
+        device.ftp_ready.wait(10)
     logging.info("%s on %s udp %d ftp %s files %s", device.model, args.ip, args.port,
                  "off" if args.no_ftp else args.ftp_port, device.root)
     device.serve_udp()
