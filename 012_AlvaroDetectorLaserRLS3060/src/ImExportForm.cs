@@ -61,7 +61,17 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 // The alert and Pc* values are copied only when SearchUsrConf exists. A file
                 // without detection settings leaves them as they were.
-                SearchUsrConf = (SearchUsrConfFile)imexport.SearchUsrConf.Clone();
+                // An older file has no ConfList, and Clone cannot read the rates of an empty list,
+                // so such a block is taken as read with an empty list, filled below.
+                if (imexport.SearchUsrConf.ConfList == null || imexport.SearchUsrConf.ConfList.Count == 0)
+                {
+                    SearchUsrConf = imexport.SearchUsrConf;
+                    SearchUsrConf.ConfList = new ListTable();
+                }
+                else
+                {
+                    SearchUsrConf = (SearchUsrConfFile)imexport.SearchUsrConf.Clone();
+                }
                 AlertType = imexport.AlertType;
                 DistanceA = imexport.DistanceA;
                 DistanceB = imexport.DistanceB;
