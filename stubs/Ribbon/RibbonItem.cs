@@ -128,6 +128,11 @@ namespace System.Windows.Forms
                 }
                 g.DrawRectangle(Pens.Goldenrod, Bounds.X, Bounds.Y, Bounds.Width - 1, Bounds.Height - 1);
             }
+            else if (string.IsNullOrEmpty(_text))
+            {
+                // An image-only button: outline it, so that it shows where its image is blank.
+                g.DrawRectangle(Pens.LightSteelBlue, Bounds.X, Bounds.Y, Bounds.Width - 1, Bounds.Height - 1);
+            }
             int textTop = Bounds.Y + 4;
             Image img = DrawnImage;
             if (img != null)
