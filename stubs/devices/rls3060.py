@@ -243,7 +243,9 @@ class Device:
                 else:
                     d = 0
                 area.append(int(min(d, background[s] - 500)))
-            self.write_info({"alert": 0, "distance_a": 6000, "distance_b": 12000}, area)
+            # Alert type 0 is an SH type only: the L model starts on its first one (1).
+            alert = 0 if self.args.model == "SH" else 1
+            self.write_info({"alert": alert, "distance_a": 6000, "distance_b": 12000}, area)
         for n in range(1, 5):
             name = "search%d.mask" % n
             if not os.path.exists(self.path(name)):
