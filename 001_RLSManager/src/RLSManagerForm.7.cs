@@ -400,6 +400,8 @@ namespace RLSManager
                 this.btnDisConnect.PerformClick();
             }
             _selectedLaserDetector.ShowPlayWindow();
+            // PlayFormClosed brings the state back to DISCONNECTED.
+            this.AppState = appState.PLAYING;
         }
 
         /// <summary>

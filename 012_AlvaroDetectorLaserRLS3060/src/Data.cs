@@ -9,6 +9,11 @@ namespace Alvaro.Detector.Laser.RLS3060
     public class SavingData
     {
         public int Counter;
+        /// <summary>
+        /// The scan's RD distances and L1 levels, null when not saved.
+        /// </summary>
+        public ushort[] Distance;
+        public byte[] Level;
         public SavingData()
         {
             Counter = 0;

@@ -29,12 +29,19 @@ namespace Alvaro.Detector.Laser.RLS3060 {
                             // with Total 100 and Pre 10 the Maximum is 89, and at value 89 the
                             // check 90 >= 90 fires. PerformClick on Play while PLAYING switches
                             // back to IDLE.
+                            // Ticks can queue up behind a slow redraw; those still queued after a
+                            // stop neither send frames nor start the play again.
                             if (ret + 1 >= _recordFile.FileHeader.TotalDataNum - _recordFile.FileHeader.PreDataNum) {
                                 this.Invoke(new MethodInvoker(() => {
-                                    btnPlay.PerformClick();
+                                    if (State == Status.PLAYING) {
+                                        btnPlay.PerformClick();
+                                    }
                                 }));
                             } else {
                                 this.Invoke(new MethodInvoker(() => {
+                                    if (State != Status.PLAYING) {
+                                        return;
+                                    }
                                     SendNextData();
                                     // Cleared after each automatic step, so later timer frames are
                                     // sent with false. Only a manual Next sets it to true, and the
@@ -101,7 +108,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 
                     // Appending a separator makes GetDirectoryName return the chosen folder itself
                     // rather than its parent. The raw path is the fallback where it returns null.
-                    string path = Path.GetDirectoryName(dlg.SelectedPath + "\\");
+                    string path = Path.GetDirectoryName(dlg.SelectedPath + Path.DirectorySeparatorChar);
                     if (path == null) {
                         path = dlg.SelectedPath;
                     }
@@ -143,7 +150,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
             }
             string fname = (string)lstFileList.Items[lstFileList.SelectedIndex] + RLS3060Names.EXTENSION_RECORD;
 
-            string fileName = txtFolder.Text + "\\" + fname;
+            string fileName = Path.Combine(txtFolder.Text, fname);
             _recordFile = new RecordFile(fileName);
 
             // 取得したスタート時刻を表示

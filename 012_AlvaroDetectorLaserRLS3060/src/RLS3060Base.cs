@@ -548,6 +548,11 @@ namespace Alvaro.Detector.Laser.RLS3060
 								}
 								RDReceiveProc(e.Response);
 								_isReceiveRDData = true;
+								if (_saveSetting.SaveRDEnable
+									&& _saveDataCount < _saveSetting.SaveCount)
+								{
+									RDDataToSaveBuffer(e.Response);
+								}
 
 								if (_recordData != null)
 								{
@@ -642,7 +647,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 								if (_recordData != null)
 								{
 									_recordData.MOCnt = (ushort)e.Response.MOCnt;
-									_recordData.MOSize = (ushort)(e.Response.MOs.Length * 32);
+									_recordData.MOSize = (ushort)(e.Response.MOs.Length * 84);
 									_recordData.MODatas = e.Response.MOs;
 								}
 							}
@@ -1763,19 +1768,86 @@ namespace Alvaro.Detector.Laser.RLS3060
 		}
 
 		#endregion
+		/// <summary>
+		/// With enable other than 0, hands the data saved by SaveData so far to RecordDataUpdated
+		/// and returns its length in bytes; otherwise returns 0.
+		/// </summary>
 		public int GetRecordData(int enable)
 		{
-			return 0;
+			if (enable == 0 || _saveData == null)
+			{
+				return 0;
+			}
+			byte[] data = MakeRecordData();
+			OnRecordDataUpdated(data);
+			return data.Length;
 		}
 
 		/// <summary>
 		/// レコードデータの生成
+		/// The saved scans as comma-separated text: RD distances, then L1 levels. With
+		/// SaveFormatStepisColumn each line is one scan ("RD", counter, [layer,] one value per
+		/// step); otherwise each line is one step (step number, one value per scan) under header
+		/// lines of kind, counter and, with SaveLayerNumber, layer.
 		/// </summary>
 		/// <returns>レコードデータ</returns>
 		protected byte[] MakeRecordData()
 		{
-			byte[] recordData = new byte[100];
-			return recordData;
+			System.Collections.Generic.List<string> kinds = new System.Collections.Generic.List<string>();
+			System.Collections.Generic.List<int> counters = new System.Collections.Generic.List<int>();
+			System.Collections.Generic.List<Array> values = new System.Collections.Generic.List<Array>();
+			for (int kind = 0; kind < 2; kind++)
+			{
+				for (int i = 0; i < _saveDataCount; i++)
+				{
+					Array data = kind == 0 ? (_saveSetting.SaveRDEnable ? (Array)_saveData[i].Distance : null)
+										   : (_saveSetting.SaveL1Enable ? (Array)_saveData[i].Level : null);
+					if (data != null)
+					{
+						kinds.Add(kind == 0 ? "RD" : "L1");
+						counters.Add(_saveData[i].Counter);
+						values.Add(data);
+					}
+				}
+			}
+
+			StringBuilder sb = new StringBuilder();
+			if (_saveSetting.SaveFormatStepisColumn)
+			{
+				for (int i = 0; i < values.Count; i++)
+				{
+					sb.Append(kinds[i]).Append(',').Append(counters[i]);
+					if (_saveSetting.SaveLayerNumber)
+					{
+						sb.Append(",0");
+					}
+					foreach (object v in values[i])
+					{
+						sb.Append(',').Append(v);
+					}
+					sb.Append("\r\n");
+				}
+			}
+			else
+			{
+				sb.Append("Kind,").Append(string.Join(",", kinds)).Append("\r\n");
+				sb.Append("Counter,").Append(string.Join(",", counters)).Append("\r\n");
+				if (_saveSetting.SaveLayerNumber)
+				{
+					sb.Append("Layer,").Append(string.Join(",", Enumerable.Repeat("0", values.Count))).Append("\r\n");
+				}
+				int steps = values.Count == 0 ? 0 : values.Max(v => v.Length);
+				for (int j = 0; j < steps; j++)
+				{
+					sb.Append((long)_rls3060Data.AreaConfig.StartStep + j);
+					foreach (Array v in values)
+					{
+						sb.Append(',').Append(j < v.Length ? v.GetValue(j) : "");
+					}
+					sb.Append("\r\n");
+				}
+			}
+			return Encoding.ASCII.GetBytes(sb.ToString());
 		}
 		/// <summary>
 		/// タイムアウトプロシージャ
@@ -2131,19 +2203,53 @@ namespace Alvaro.Detector.Laser.RLS3060
 		{
 			_rls3060Data.EventCode = eventcode.Code;
 		}
+		/// <summary>
+		/// One scan's distances into the save buffer; the last scan asked for writes the file.
+		/// </summary>
 		protected void RDDataToSaveBuffer(RLS3060RDResponse response)
 		{
-
+			_saveData[_saveDataCount].Counter = _saveDataCount;
+			_saveData[_saveDataCount].Distance = response.Distance;
+			_saveDataCount++;
+			if (_saveDataCount >= _saveSetting.SaveCount)
+			{
+				SaveBufferToFile();
+			}
 		}
 
+		/// <summary>
+		/// One scan's levels into the save buffer. When RD is saved too, the levels join the
+		/// entry that the next RD fills and RD counts the scans.
+		/// </summary>
 		protected void LVDataToSaveBuffer(RLS3060LVResponse response)
 		{
-
+			_saveData[_saveDataCount].Level = response.Level;
+			if (_saveSetting.SaveRDEnable == false)
+			{
+				_saveData[_saveDataCount].Counter = _saveDataCount;
+				_saveDataCount++;
+				if (_saveDataCount >= _saveSetting.SaveCount)
+				{
+					SaveBufferToFile();
+				}
+			}
 		}
 
+		/// <summary>
+		/// Writes the save buffer (MakeRecordData) to the current folder: appended to SaveData.csv
+		/// when SaveSameFile is set, else to a new SaveData_yyyyMMddHHmmss.csv. The save is then
+		/// over, so IsFactoryRecording turns false.
+		/// </summary>
 		protected void SaveBufferToFile()
 		{
-
+			byte[] data = MakeRecordData();
+			string path = _saveSetting.SaveSameFile ? "SaveData.csv"
+					  : string.Format("SaveData_{0}.csv", DateTime.Now.ToString("yyyyMMddHHmmss"));
+			using (FileStream fs = new FileStream(path, FileMode.Append))
+			{
+				fs.Write(data, 0, data.Length);
+			}
+			_saveSetting.SaveCount = 0;
 		}
 		protected void AddDetectorInfoList(string name, string val)
 		{
@@ -2695,7 +2801,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 					recordFileSensor.SerialSize = (ushort)_rls3060Data.VRConfig.SerialNo.Length;
 					recordFileSensor.Serial = _rls3060Data.VRConfig.SerialNo;
 
-					_recording.SavePath = string.Format("{0}\\{1}", e.Config.Path, e.Config.Filename);
+					_recording.SavePath = System.IO.Path.Combine(e.Config.Path, e.Config.Filename);
 					_isRecordForced = true;
 					_recording.Start(rc, recordFileSensor);
 				};
@@ -2708,7 +2814,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 					_saveRecordConfig.PreRecordCnt = e.Config.PreRecordTime * e.Config.FPS;
 					_saveRecordConfig.RecordCnt = e.Config.RecordTime * e.Config.FPS;
 					_recording.Triggers = e.Config.Trigger;
-					_recording.SavePath = string.Format("{0}\\{1}", e.Config.Path, e.Config.Filename);
+					_recording.SavePath = System.IO.Path.Combine(e.Config.Path, e.Config.Filename);
 					_isRecordForced = false;
 				};
 

@@ -44,7 +44,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 
         /// <summary>
         /// Saves the whole recording, replacing any file already at path. RecordDatas must not be
-        /// null, and every frame needs its arrays, REC and SettingsDatas set.
+        /// null, and every frame needs its arrays (but the mask), REC and SettingsDatas set.
         /// </summary>
         public void Save(string path)
         {
@@ -116,11 +116,11 @@ namespace Alvaro.Detector.Laser.RLS3060
                     }
                     // The mask grid follows with no dimensions stored, and Load always reads 109
                     // by 200 bytes, so MaskData must be exactly 109 x 200 (21800 bytes), row by
-                    // row.
+                    // row. A frame from before the first mask data gets an empty grid.
                     sw.Write(BitConverter.GetBytes(RecordDatas[index].MaskSize), 0, 2);
                     sw.Write(BitConverter.GetBytes(RecordDatas[index].MaskEnable), 0, 2);
 
-                    byte[,] mask = RecordDatas[index].MaskData;
+                    byte[,] mask = RecordDatas[index].MaskData ?? new byte[109, 200];
                     int bound0 = mask.GetUpperBound(0);
                     int bound1 = mask.GetUpperBound(1);
                     for (int row = mask.GetLowerBound(0); row <= bound0; row++)
@@ -183,9 +183,8 @@ namespace Alvaro.Detector.Laser.RLS3060
                     sw.Write(BitConverter.GetBytes(RecordDatas[index].SettingsDatas.DMaskMode), 0, 2);
                     sw.Write(BitConverter.GetBytes(RecordDatas[index].SettingsDatas.DMaskZoneSelect), 0, 2);
                     sw.Write(BitConverter.GetBytes(RecordDatas[index].SettingsDatas.DMaskFileSelect), 0, 2);
-                    // Exactly 10 bytes are written, so DMaskFileName must be at least 10 ASCII
-                    // characters, or Write throws.
-                    sw.Write(Encoding.ASCII.GetBytes(RecordDatas[index].SettingsDatas.DMaskFileName), 0, 10);
+                    // Exactly 10 bytes are written; a shorter name is padded with spaces.
+                    sw.Write(Encoding.ASCII.GetBytes(RecordDatas[index].SettingsDatas.DMaskFileName.PadRight(10)), 0, 10);
                     // Reserved is written as two-byte items; Load skips Reserved.Length * 2 bytes,
                     // so both sides depend on the length of a fresh SettingsData's Reserved array.
                     foreach (var item in RecordDatas[index].SettingsDatas.Reserved)

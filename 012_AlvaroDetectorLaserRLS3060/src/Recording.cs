@@ -148,9 +148,14 @@ namespace Alvaro.Detector.Laser.RLS3060
 
 				_sheader = ( RecordFileSensorHeader ) header.Clone();
 
+				// A save FPS above the buffer FPS saves every buffered frame, at the buffer FPS.
+				if ( _saveRecordConfig.FPS > _recordConfig.FPS )
+				{
+					_saveRecordConfig.FPS = _recordConfig.FPS;
+				}
+
 				// Integer ratio of buffer rate to save rate; e.g. 30 over 10 gives 3, so every
-				// third buffered frame is kept. A save FPS of zero throws, and a save FPS above
-				// the buffer FPS gives zero.
+				// third buffered frame is kept. A save FPS of zero throws.
 				int steps = ( _recordConfig.FPS / _saveRecordConfig.FPS );
 
 				_datas = new List<RecordData>();
