@@ -143,7 +143,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
             }
             string fname = (string)lstFileList.Items[lstFileList.SelectedIndex] + RLS2020Names.EXTENSION_RECORD;
 
-            string fileName = txtFolder.Text + "\\" + fname;
+            string fileName = Path.Combine(txtFolder.Text, fname);
             _recordFile = new RecordFile(fileName);
 
             // 取得したスタート時刻を表示

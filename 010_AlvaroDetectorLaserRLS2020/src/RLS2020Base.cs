@@ -25,7 +25,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 	/// It follows RLS3060Base (012) with the RLS-2020 classes: RLS2020Client (005), the frames of
 	/// 013, RLS2020Data, and the setting plug-ins (RLS-2020I, RLS-2020S) found in Directories.MODEL.
 	/// </summary>
-	public class RLS2020Base : ILaserDetector
+	public partial class RLS2020Base : ILaserDetector
 	{
 		#region プロパティ
 
@@ -546,14 +546,6 @@ namespace Alvaro.Detector.Laser.RLS2020
 		}
 
 		/// <summary>
-		/// インポート/エクスポート画面を表示 (no RLS-2020 import/export window exists)
-		/// </summary>
-		public void ShowImportExportWindow()
-		{
-			OnPluginIncompatibleEvent(RLS2020CustomRes.MESSAGE_IMCOMPATIBLE_FUNCTION);
-		}
-
-		/// <summary>
 		/// エリアセット画面を表示 (no RLS-2020 area set window or command exists)
 		/// </summary>
 		public virtual void SetArea()
@@ -910,11 +902,6 @@ namespace Alvaro.Detector.Laser.RLS2020
 		}
 		#endregion
 
-		public int GetRecordData(int enable)
-		{
-			return 0;
-		}
-
 		/// <summary>
 		/// タイムアウトプロシージャ
 		/// </summary>
@@ -1166,12 +1153,9 @@ namespace Alvaro.Detector.Laser.RLS2020
 			int layer = response.LayerNumber % 4;
 			_rls2020Data.LayerDt[layer].Distance = response.DistanceData;
 
-			if (_saveData != null && _saveDataCount < _saveSetting.SaveCount && _saveSetting.SaveRDEnable && IsSaveLayer(layer))
+			if (_saveData != null && _saveDataCount < _saveSetting.SaveCount && IsSaveLayer(layer))
 			{
-				_saveData[_saveDataCount].Layer = layer;
-				_saveData[_saveDataCount].Counter = response.Counter;
-				_saveData[_saveDataCount].LayerDt.Distance = response.DistanceData;
-				_saveDataCount++;
+				SaveScan(layer, response.Counter);
 			}
 
 			if (layer == _rls2020Data.CurrentLayer)
@@ -1182,6 +1166,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 					_recordData.DistSize = (ushort)(response.DistanceData.Length * 2);
 					_recordData.Distance = response.DistanceData;
 				}
+				RecordFrame();
 				OnRefreshView();
 			}
 		}
@@ -1299,6 +1284,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 				_recordData.RECSize = (ushort)code.Length;
 				_recordData.REC = code;
 			}
+			StartRecordByTrigger(eventcode.Code);
 			_timer.Add((object)TimerNo.CLEAR_REC, 2000);
 		}
 
@@ -1463,14 +1449,6 @@ namespace Alvaro.Detector.Laser.RLS2020
 				string[] border = { "", RLS2020CustomRes.PARAM_BORDER_SENS_NORMAL, RLS2020CustomRes.PARAM_BORDER_SENS_NARROW, RLS2020CustomRes.PARAM_BORDER_SENS_SUPERNARROW };
 				AddDetectorParamList(RLS2020CustomRes.PARAM_BORDER_SENS, s.BorderSens < border.Length ? border[s.BorderSens] : s.BorderSens.ToString());
 			}
-		}
-
-		/// <summary>
-		/// レコーディング設定ウィンドウ表示 (no RLS-2020 record window exists)
-		/// </summary>
-		public virtual void ShowRecordWindow()
-		{
-			OnPluginIncompatibleEvent(RLS2020CustomRes.MESSAGE_IMCOMPATIBLE_FUNCTION);
 		}
 
 		/// <summary>

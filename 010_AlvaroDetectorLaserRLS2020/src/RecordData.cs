@@ -145,9 +145,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
 			dat.SettingsSize		  = SettingsSize;
 			dat.SettingsDatas		  = new SettingsData();
-			// The settings object is shared by reference, so changes to SettingsDatas show in both
-			// records.
-			dat.SettingsDatas		  = SettingsDatas;
+			dat.SettingsDatas		  = SettingsDatas == null ? null : SettingsDatas.Clone();
 
 			dat.MOSize				  = MOSize;
 			dat.MOCnt				  = MOCnt;

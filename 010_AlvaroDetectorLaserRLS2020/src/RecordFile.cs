@@ -101,7 +101,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
                     fs.Write(System.BitConverter.GetBytes((UInt16)this.RecordDatas[i].MaskSize), 0, 2);
                     fs.Write(System.BitConverter.GetBytes((UInt16)this.RecordDatas[i].MaskEnable), 0, 2);
-                    var datas = this.RecordDatas[i].MaskData;
+                    var datas = this.RecordDatas[i].MaskData ?? new byte[0, 0];
                     int row0 = datas.GetUpperBound(0);
                     int col0 = datas.GetUpperBound(1);
                     for (int y = datas.GetLowerBound(0); y <= row0; y++)
@@ -300,13 +300,12 @@ namespace Alvaro.Detector.Laser.RLS2020
                         }
                         fs.Read(bytes, 0, 2); this.RecordDatas[i].MaskSize = System.BitConverter.ToUInt16(bytes, 0);
                         fs.Read(bytes, 0, 2); this.RecordDatas[i].MaskEnable = System.BitConverter.ToUInt16(bytes, 0);
-                        // The mask is always read as 105 by 105 bytes (11025), whatever MaskSize
-                        // says. Save writes whatever MaskData holds, so a mask of any other shape
-                        // gives a file whose later fields are misread.
-                        this.RecordDatas[i].MaskData = new byte[105, 105]; 
-                        for (int j = 0; j < 105; j++)
+                        // The mask is a square grid of MaskSize cells (105 by 105 on the device).
+                        int side = (int)Math.Sqrt(this.RecordDatas[i].MaskSize);
+                        this.RecordDatas[i].MaskData = new byte[side, side]; 
+                        for (int j = 0; j < side; j++)
                         {
-                            for (int k = 0; k < 105; k++)
+                            for (int k = 0; k < side; k++)
                             {
                                 this.RecordDatas[i].MaskData[j, k] = (byte)fs.ReadByte();
                             }

@@ -196,6 +196,8 @@ namespace Alvaro.Detector.Laser.RLS2020
                         break;
                     }
                 }
+                // The file's PreDataNum is the number of pre-trigger frames actually taken.
+                _saveRecordConfig.PreRecordCnt = _datas.Count;
 
 
                 //カウンタ初期化
@@ -288,8 +290,6 @@ namespace Alvaro.Detector.Laser.RLS2020
                 savePath = string.Format("{0}_{1}{2}", this.SavePath, date.ToString("yyyyMMddHHmmss"), RLS2020Names.EXTENSION_RECORD);
             }
 
-            // PreDataNum in the header is the raised pre-record count. It is not the number of
-            // pre-trigger frames actually taken, which can be smaller.
             rec.Save(savePath);
         }
 

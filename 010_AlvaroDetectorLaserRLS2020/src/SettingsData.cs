@@ -72,6 +72,14 @@ namespace Alvaro.Detector.Laser.RLS2020
 		/// <summary>
 		/// Always returns the fixed 1024-byte size, not a size computed from the fields.
 		/// </summary>
+		/// <summary>
+		/// A copy of the values, so that a recorded frame keeps the settings of its time.
+		/// </summary>
+		public SettingsData Clone()
+		{
+			return (SettingsData)MemberwiseClone();
+		}
+
 		public int GetBytes()
 		{
 			int size = 1024;

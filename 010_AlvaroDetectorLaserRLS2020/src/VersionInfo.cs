@@ -19,9 +19,9 @@ namespace Alvaro.Detector.Laser.RLS2020
     #region Constructor
     public VersionInfo() { }
     /// <summary>
-    /// Three dot parts, as "2.1.5 x": Build comes from the text before the space only when there is
-    /// exactly one space, otherwise it stays 0. Two parts, as "1.6b3": Minor is the text before 'b'
-    /// and Build is always 0. A null string, one part or non-numeric text throws.
+    /// Three dot parts, as "2.1.5 x" or "3.2.1": Build is the text before any space. Two parts, as
+    /// "1.6b3" or "2.1": Minor is the text before any 'b' and Build is 0. A null string, one part
+    /// or non-numeric text throws.
     /// </summary>
     public VersionInfo(string version)
     {
@@ -31,20 +31,14 @@ namespace Alvaro.Detector.Laser.RLS2020
         Major = int.Parse(strVersions[0]);
         Minor = int.Parse(strVersions[1]);
         var strBuilds = strVersions[2].Split(' ');
-        if (strBuilds != null && strBuilds.Count() == 2)
-        {
-          Build = int.Parse(strBuilds[0]);
-        }
+        Build = int.Parse(strBuilds[0]);
         this.Version = version;
       }
       else
       {
         Major = int.Parse(strVersions[0]);
         var strBuilds = strVersions[1].Split('b');
-        if (strBuilds != null && strBuilds.Count() == 2)
-        {
-          Minor = int.Parse(strBuilds[0]);
-        }
+        Minor = int.Parse(strBuilds[0]);
         Build = 0;
         this.Version = version;
       }
