@@ -101,7 +101,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
 
                     // Appending a separator makes GetDirectoryName return the chosen folder itself
                     // rather than its parent. The raw path is the fallback where it returns null.
-                    string path = Path.GetDirectoryName(dlg.SelectedPath + "\\");
+                    string path = Path.GetDirectoryName(dlg.SelectedPath + Path.DirectorySeparatorChar);
                     if (path == null) {
                         path = dlg.SelectedPath;
                     }
