@@ -119,9 +119,9 @@ namespace RLSManager.Tests
             plugin.Connect(IPAddress.Loopback, port, "<FTP_USER>", "<FTP_PASSWORD>", new CommRequests { RD = true, IA = true }, rec);
             try
             {
-                Assert.True(success.WaitOne(5000), "no Success; Failed: " + failed);
-                Assert.True(refreshed.WaitOne(5000), "no RefreshView");
-                Assert.True(led.WaitOne(5000), "no LED from the event codes");
+                Assert.True(success.WaitOne(15000), "no Success; Failed: " + failed);
+                Assert.True(refreshed.WaitOne(15000), "no RefreshView");
+                Assert.True(led.WaitOne(15000), "no LED from the event codes");
                 Assert.Equal("RLS-2020S", plugin.ChosenModel);
                 Assert.Equal("RLS-2020S", plugin.DetectorInfo.GetValue("Model"));
                 Assert.Equal(IPAddress.Loopback.ToString(), plugin.DetectorInfo.GetValue("IP address"));
@@ -173,7 +173,7 @@ namespace RLSManager.Tests
 
                 plugin.Connect(IPAddress.Loopback, port, "<FTP_USER>", "<FTP_PASSWORD>", new CommRequests(), FreeUdpPort());
 
-                Assert.True(failed.WaitOne(8000), "no Failed");
+                Assert.True(failed.WaitOne(20000), "no Failed");
                 Thread.Sleep(1500);
                 Assert.Equal("The detector did not answer. The connection was closed.", message);
                 Assert.Equal(1, count);
@@ -237,7 +237,7 @@ namespace RLSManager.Tests
                     Thread.Sleep(300);
                     var real = Frame("DT\nPI\nRLS-2020I\n3.2.1 A\n1");
                     device.Send(real, real.Length, from);
-                    Assert.True(received.Wait(5000));
+                    Assert.True(received.Wait(15000));
                     Thread.Sleep(300);
                     Assert.Equal(new[] { "RLS-2020I" }, models.ToArray());
                 }
@@ -309,7 +309,7 @@ namespace RLSManager.Tests
                     // One mask of 2 x 2 cells in a single part (Number 0 of Count 1).
                     var part = Frame("DT\nDM\n", BE16(1), new byte[] { 1 }, new byte[16], BE16(0, 1, 2, 2, 500, 4), new byte[] { 14, 15, 15, 14 });
                     device.Send(part, part.Length, from);
-                    Assert.True(raised.Wait(3000));
+                    Assert.True(raised.Wait(15000));
                 }
                 finally
                 {

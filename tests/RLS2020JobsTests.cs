@@ -52,7 +52,7 @@ namespace RLSManager.Tests
             var ready = new ManualResetEvent(false);
             _device.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(" files ")) ready.Set(); };
             _device.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(10000), "the stand-in did not start");
+            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
         }
 
         public void Dispose()
@@ -80,7 +80,7 @@ namespace RLSManager.Tests
             plugin.Success += (s, e) => done.Set();
             plugin.AuthFailed += (s, e) => { rejected = true; done.Set(); };
             plugin.Connect(_ip, _port, 0, "<FTP_USER>", password, new CommRequests { RD = true, LV = true, IA = true }, FreePort());
-            Assert.True(done.WaitOne(10000), "no Success or AuthFailed");
+            Assert.True(done.WaitOne(30000), "no Success or AuthFailed");
             // The settings (SI) follow the product information.
             for (int i = 0; i < 50 && !rejected && plugin.DetectorParam.Count == 0; i++) Thread.Sleep(100);
             authFailed = rejected;

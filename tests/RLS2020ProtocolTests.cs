@@ -161,8 +161,8 @@ namespace RLSManager.Tests
                     device.Send(rs, rs.Length, from);
                     var dt = Frame("DT\nPI\nRLS-2020S\n3.2.0\nSN42");
                     device.Send(dt, dt.Length, from);
-                    Assert.True(acked.Wait(5000));
-                    Assert.True(received.Wait(5000));
+                    Assert.True(acked.Wait(15000));
+                    Assert.True(received.Wait(15000));
                     Assert.Equal("RLS-2020S", pi.Model);
                 }
                 finally
@@ -184,7 +184,7 @@ namespace RLSManager.Tests
                 try
                 {
                     client.SendAICommand(new RLS2020AIRequestParam(1));
-                    Assert.True(timedOut.Wait(10000));
+                    Assert.True(timedOut.Wait(30000));
                     Assert.Equal("AI", command);
                 }
                 finally

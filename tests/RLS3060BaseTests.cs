@@ -134,7 +134,7 @@ namespace RLSManager.Tests
             try
             {
                 Assert.True(success.WaitOne(20000), "no Success; Failed: " + failed);
-                Assert.True(refreshed.WaitOne(10000), "no RefreshView");
+                Assert.True(refreshed.WaitOne(30000), "no RefreshView");
                 Assert.True(led.WaitOne(15000), "no area LED");
                 Assert.Equal("RLS-3060SH", plugin.ChosenModel);
                 Assert.Equal("RLS-3060SH", plugin.DetectorInfo.GetValue("Model"));

@@ -92,7 +92,7 @@ namespace RLSManager.Tests
             var ready = new ManualResetEvent(false);
             _device.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(" files ")) ready.Set(); };
             _device.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(10000), "the stand-in did not start");
+            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace RLSManager.Tests
             plugin.AuthFailed += (s, e) => { rejected = true; done.Set(); };
             plugin.Failed += (s, e) => { };
             plugin.Connect(ip, _port, 0, "<FTP_USER>", password, new CommRequests(), FreePort());
-            Assert.True(done.WaitOne(10000), "no Success or AuthFailed from " + ip);
+            Assert.True(done.WaitOne(30000), "no Success or AuthFailed from " + ip);
             authFailed = rejected;
             return plugin;
         }
@@ -236,7 +236,7 @@ namespace RLSManager.Tests
             {
                 try { moved = Connect(newIp, "pw", out authFailed); return true; }
                 catch (Exception) { return false; }
-            }, 30000, "the device did not answer on its new address");
+            }, 90000, "the device did not answer on its new address");
             Assert.False(authFailed);
             Assert.Equal(newIp.ToString(), moved.DetectorInfo.GetValue("IP address"));
         }

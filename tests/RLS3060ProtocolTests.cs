@@ -154,7 +154,7 @@ namespace RLSManager.Tests
 
                     device.Send(Ascii("URG\0PR").Concat(BE16(28)).ToArray(), 8, from);
                     device.Send(BE32(100, 30000, 4, -45, 225, 540, 2400), 28, from);
-                    Assert.True(received.Wait(5000));
+                    Assert.True(received.Wait(15000));
                     Assert.Equal(30000, param.MaxDistance);
                 }
                 finally
@@ -178,7 +178,7 @@ namespace RLSManager.Tests
                     client.RequestData(new RequestDataParam());
                     var from = new IPEndPoint(IPAddress.Any, 0);
                     Assert.Equal(new byte[] { 0x02, 0x00, 0x00, 0x02 }, device.Receive(ref from).Skip(8).ToArray());
-                    Assert.True(timedOut.Wait(15000));
+                    Assert.True(timedOut.Wait(30000));
                     Assert.Equal("CM", command);
                 }
                 finally

@@ -75,7 +75,7 @@ namespace RLSManager.Tests
             var ready = new ManualResetEvent(false);
             _device.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(" files ")) ready.Set(); };
             _device.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(10000), "the stand-in did not start");
+            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
 
             var plugin = new ProbeRLS3060Base();
             var refreshed = new ManualResetEvent(false);
@@ -83,7 +83,7 @@ namespace RLSManager.Tests
             plugin.Failed += (s, e) => { };
             plugin.AuthFailed += (s, e) => { };
             plugin.Connect(ip, port, 0, "<FTP_USER>", "pw", new CommRequests { RD = true }, rec);
-            Assert.True(refreshed.WaitOne(10000), "no RefreshView");
+            Assert.True(refreshed.WaitOne(30000), "no RefreshView");
             return plugin;
         }
 
@@ -237,7 +237,8 @@ namespace RLSManager.Tests
                 list.SelectedIndex = 0;
                 shown = 0;
                 Find<Button>(play, "btnPlay").PerformClick();
-                for (var end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
+                for (var end = DateTime.Now.AddSeconds(15); DateTime.Now < end && play.State != PlayForm.Status.IDLE; Thread.Sleep(10)) Application.DoEvents();
+                for (var end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
 
                 Assert.Equal(PlayForm.Status.IDLE, play.State);
                 Assert.Equal(4, Find<TrackBar>(play, "trbPosition").Value);

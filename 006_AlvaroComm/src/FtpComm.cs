@@ -49,7 +49,7 @@ namespace Alvaro.Comm
             request.Credentials = new NetworkCredential(_config.ID, _config.Password);
             request.Method = WebRequestMethods.Ftp.DownloadFile;
             request.KeepAlive = false;
-            request.Timeout = 3000;
+            request.Timeout = 10000;
             request.UseBinary = _config.binary;
             request.UsePassive = _config.passive;
             request.CachePolicy = new RequestCachePolicy(RequestCacheLevel.NoCacheNoStore);

@@ -170,6 +170,7 @@ class Device:
         self.last_code = None
         self.last_code_time = 0.0
         self.first_seen = None
+        self.ftp_ready = threading.Event()
         self.sock = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
         self.sock.bind((args.ip, args.port))
         self.write_default_files()
@@ -550,6 +551,7 @@ class Device:
         handler.banner = self.model + " ready."
         handler.auth_failed_timeout = 0.1
         server = FTPServer((self.args.ip, self.args.ftp_port), handler)
+        self.ftp_ready.set()
         server.serve_forever()
 
 
@@ -574,6 +576,9 @@ def main():
     device = Device(args)
     for target in ([device.serve_scan] + ([] if args.no_ftp else [device.serve_ftp])):
         threading.Thread(target=target, daemon=True).start()
+    # The start line below tells that the device answers, FTP included.
+    if not args.no_ftp:
+        device.ftp_ready.wait(10)
     logging.info("%s on %s udp %d ftp %s files %s", device.model, args.ip, args.port,
                  "off" if args.no_ftp else args.ftp_port, args.root)
     device.serve_udp()
