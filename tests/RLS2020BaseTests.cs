@@ -96,9 +96,10 @@ namespace RLSManager.Tests
                     DeviceScript(), IPAddress.Loopback, port, eventPort, model,
                     ftpPort == 0 ? "--no-ftp" : "--ftp-port " + ftpPort, Path.Combine(_dir, "device")))
                 { UseShellExecute = false, RedirectStandardOutput = true });
-            _device.OutputDataReceived += (s, e) => { };
-            _device.BeginOutputReadLine();
-            Thread.Sleep(1000);
+            var ready = new ManualResetEvent(false);
+            var output = _device.StandardOutput;
+            new Thread(() => { string line; while ((line = output.ReadLine()) != null) if (line.Contains(" files ")) ready.Set(); }) { IsBackground = true }.Start();
+            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
         }
 
         [Fact]

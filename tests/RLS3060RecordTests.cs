@@ -73,8 +73,9 @@ namespace RLSManager.Tests
                     script, ip, port, rec, Path.Combine(_dir, "device")))
                 { UseShellExecute = false, RedirectStandardOutput = true });
             var ready = new ManualResetEvent(false);
-            _device.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(" files ")) ready.Set(); };
-            _device.BeginOutputReadLine();
+            // A thread of its own reads the output: a busy thread pool could hold back async reads.
+            var output = _device.StandardOutput;
+            new Thread(() => { string line; while ((line = output.ReadLine()) != null) if (line.Contains(" files ")) ready.Set(); }) { IsBackground = true }.Start();
             Assert.True(ready.WaitOne(30000), "the stand-in did not start");
 
             var plugin = new ProbeRLS3060Base();
