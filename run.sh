@@ -5,6 +5,8 @@
 set -e
 cd "$(dirname "$0")"
 export DISPLAY="${DISPLAY:-:99}"
+# No sound card: ALSA's null device (stubs/asound.conf) takes the program's beeps.
+[ -d /proc/asound/card0 ] || export ALSA_CONFIG_PATH="$PWD/stubs/asound.conf"
 
 family3060=012_AlvaroDetectorLaserRLS3060/bin/Debug/Alvaro.Detector.Laser.RLS3060.dll
 family2020=010_AlvaroDetectorLaserRLS2020/bin/Debug/Alvaro.Detector.Laser.RLS2020.dll
