@@ -239,6 +239,8 @@ namespace RLSManager.Tests
                 catch (Exception) { return false; }
             }, 90000, "the device did not answer on its new address");
             Assert.False(authFailed);
+            // The plug-in fills DetectorInfo just after it raises Success.
+            WaitFor(() => moved.DetectorInfo.GetValue("IP address") != null, 10000, "no detector information");
             Assert.Equal(newIp.ToString(), moved.DetectorInfo.GetValue("IP address"));
         }
 
