@@ -8,6 +8,7 @@ using Alvaro.Detector.Laser.Map;
 using Alvaro.Detector.Laser.RLS2020;
 using Alvaro.RLSManager.Plugins;
 using Xunit;
+using static RLSManager.Tests.TestSupport;
 
 namespace RLSManager.Tests
 {
@@ -68,38 +69,11 @@ namespace RLSManager.Tests
             try { Directory.Delete(_dir, true); } catch { }
         }
 
-        static int FreeUdpPort()
-        {
-            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                return ((IPEndPoint)s.Client.LocalEndPoint).Port;
-            }
-        }
-
-        string DeviceScript()
-        {
-            foreach (string start in new[] { Path.GetDirectoryName(typeof(RLS2020BaseTests).Assembly.Location), _oldDir })
-            {
-                for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
-                {
-                    string path = Path.Combine(d.FullName, "stubs", "devices", "rls2020.py");
-                    if (File.Exists(path)) return path;
-                }
-            }
-            throw new FileNotFoundException("stubs/devices/rls2020.py");
-        }
-
         void StartDevice(string model, int port, int eventPort, int ftpPort = 0)
         {
-            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} {5} --root \"{6}\"",
-                    DeviceScript(), IPAddress.Loopback, port, eventPort, model,
-                    ftpPort == 0 ? "--no-ftp" : "--ftp-port " + ftpPort, Path.Combine(_dir, "device")))
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            var ready = new ManualResetEvent(false);
-            var output = _device.StandardOutput;
-            new Thread(() => { string line; while ((line = output.ReadLine()) != null) if (line.Contains(" files ")) ready.Set(); }) { IsBackground = true }.Start();
-            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
+            _device = StartStandIn("rls2020.py", string.Format("--ip {0} --port {1} --event-port {2} --model {3} {4} --root \"{5}\"",
+                IPAddress.Loopback, port, eventPort, model,
+                ftpPort == 0 ? "--no-ftp" : "--ftp-port " + ftpPort, Path.Combine(_dir, "device")));
         }
 
         [Fact]

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Alvaro.Detector.Laser.RLS2020;
 using Alvaro.RLSManager.Plugins;
 using Xunit;
+using static RLSManager.Tests.TestSupport;
 
 namespace RLSManager.Tests
 {
@@ -36,24 +37,11 @@ namespace RLSManager.Tests
             File.Copy(typeof(FakeRLS2020ISetting).Assembly.Location, Path.Combine(model, "Fake.RLS2020Settings.dll"));
             Environment.CurrentDirectory = _dir;
 
-            string script = null;
-            for (var d = new DirectoryInfo(Path.GetDirectoryName(typeof(RLS2020JobsTests).Assembly.Location)); d != null && script == null; d = d.Parent)
-            {
-                string path = Path.Combine(d.FullName, "stubs", "devices", "rls2020.py");
-                if (File.Exists(path)) script = path;
-            }
             var random = new Random(Guid.NewGuid().GetHashCode());
             _ip = new IPAddress(new byte[] { 127, (byte)random.Next(1, 255), (byte)random.Next(1, 255), (byte)random.Next(2, 255) });
-            _port = FreePort();
-            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model I --root \"{4}\"",
-                    script, _ip, _port, FreePort(), Path.Combine(_dir, "device")))
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            var ready = new ManualResetEvent(false);
-            // A thread of its own reads the output: a busy thread pool could hold back async reads.
-            var output = _device.StandardOutput;
-            new Thread(() => { string line; while ((line = output.ReadLine()) != null) if (line.Contains(" files ")) ready.Set(); }) { IsBackground = true }.Start();
-            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
+            _port = FreeUdpPort();
+            _device = StartStandIn("rls2020.py", string.Format("--ip {0} --port {1} --event-port {2} --model I --root \"{3}\"",
+                _ip, _port, FreeUdpPort(), Path.Combine(_dir, "device")));
         }
 
         public void Dispose()
@@ -64,14 +52,6 @@ namespace RLSManager.Tests
             try { Directory.Delete(_dir, true); } catch { }
         }
 
-        static int FreePort()
-        {
-            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                return ((IPEndPoint)s.Client.LocalEndPoint).Port;
-            }
-        }
-
         RLS2020Base Connect(string password, out bool authFailed)
         {
             var plugin = new RLS2020Base();
@@ -80,7 +60,7 @@ namespace RLSManager.Tests
             bool rejected = false;
             plugin.Success += (s, e) => done.Set();
             plugin.AuthFailed += (s, e) => { rejected = true; done.Set(); };
-            plugin.Connect(_ip, _port, 0, "<FTP_USER>", password, new CommRequests { RD = true, LV = true, IA = true }, FreePort());
+            plugin.Connect(_ip, _port, 0, "<FTP_USER>", password, new CommRequests { RD = true, LV = true, IA = true }, FreeUdpPort());
             Assert.True(done.WaitOne(30000), "no Success or AuthFailed");
             // The settings (SI) follow the product information.
             for (int i = 0; i < 50 && !rejected && plugin.DetectorParam.Count == 0; i++) Thread.Sleep(100);
@@ -123,11 +103,6 @@ namespace RLSManager.Tests
             };
             timer.Start();
             try { show(); } finally { timer.Stop(); }
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static void Pump(int ms)

@@ -13,6 +13,7 @@ using Alvaro.Detector.Laser.Map;
 using Alvaro.RLSManager.Plugins;
 using Alvaro.Utils.Lists;
 using Xunit;
+using static RLSManager.Tests.TestSupport;
 
 namespace RLSManager.Tests
 {
@@ -45,15 +46,9 @@ namespace RLSManager.Tests
         /// </summary>
         void DeviceFiles(string model)
         {
-            string script = null;
-            for (var d = new DirectoryInfo(Path.GetDirectoryName(GetType().Assembly.Location)); d != null && script == null; d = d.Parent)
-            {
-                string path = Path.Combine(d.FullName, "stubs", "devices", "rls2020.py");
-                if (File.Exists(path)) script = path;
-            }
+            string script = StandInScript("rls2020.py");
             string root = Path.Combine(_dir, "device");
-            int port;
-            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) port = ((IPEndPoint)s.Client.LocalEndPoint).Port;
+            int port = FreeUdpPort();
             var device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
                 string.Format("\"{0}\" --ip {1} --port {2} --model {3} --no-ftp --root \"{4}\"", script, IPAddress.Loopback, port, model, root))
                 { UseShellExecute = false });
@@ -126,11 +121,6 @@ namespace RLSManager.Tests
                 boxTimer.Stop();
             }
             return boxes;
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static string Value(string key)

@@ -8,6 +8,7 @@ using Alvaro.Detector.Laser.Map;
 using Alvaro.Detector.Laser.RLS3060;
 using Alvaro.RLSManager.Plugins;
 using Xunit;
+using static RLSManager.Tests.TestSupport;
 
 namespace RLSManager.Tests
 {
@@ -69,14 +70,6 @@ namespace RLSManager.Tests
             try { Directory.Delete(_dir, true); } catch { }
         }
 
-        static int FreeUdpPort()
-        {
-            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                return ((IPEndPoint)s.Client.LocalEndPoint).Port;
-            }
-        }
-
         // A loopback address of the device's own, so that its FTP server can take port 21.
         static IPAddress DeviceAddress()
         {
@@ -87,31 +80,10 @@ namespace RLSManager.Tests
             return new IPAddress(own);
         }
 
-        string DeviceScript()
-        {
-            foreach (string start in new[] { Path.GetDirectoryName(typeof(RLS3060BaseTests).Assembly.Location), _oldDir })
-            {
-                for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
-                {
-                    string path = Path.Combine(d.FullName, "stubs", "devices", "rls3060.py");
-                    if (File.Exists(path)) return path;
-                }
-            }
-            throw new FileNotFoundException("stubs/devices/rls3060.py");
-        }
-
         void StartDevice(IPAddress ip, string model, int port, int eventPort, string password)
         {
-            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} --password {5} --root \"{6}\"",
-                    DeviceScript(), ip, port, eventPort, model, password, Path.Combine(_dir, "device")))
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            // The device logs its address once its sockets are bound.
-            var ready = new ManualResetEvent(false);
-            // A thread of its own reads the output: a busy thread pool could hold back async reads.
-            var output = _device.StandardOutput;
-            new Thread(() => { string line; while ((line = output.ReadLine()) != null) if (line.Contains(" files ")) ready.Set(); }) { IsBackground = true }.Start();
-            Assert.True(ready.WaitOne(20000), "the stand-in did not start");
+            _device = StartStandIn("rls3060.py", string.Format("--ip {0} --port {1} --event-port {2} --model {3} --password {4} --root \"{5}\"",
+                ip, port, eventPort, model, password, Path.Combine(_dir, "device")));
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using System.Xml.Linq;
 using Alvaro.Detector.Laser.RLS3060;
 using Alvaro.RLSManager.Plugins;
 using Xunit;
+using static RLSManager.Tests.TestSupport;
 
 namespace RLSManager.Tests
 {
@@ -76,24 +77,11 @@ namespace RLSManager.Tests
 
         void StartDevice(string password)
         {
-            string script = null;
-            for (var d = new DirectoryInfo(Path.GetDirectoryName(typeof(RLS3060JobsTests).Assembly.Location)); d != null && script == null; d = d.Parent)
-            {
-                string path = Path.Combine(d.FullName, "stubs", "devices", "rls3060.py");
-                if (File.Exists(path)) script = path;
-            }
             _ip = LoopbackAddress();
             _port = FreePort();
             _telnetPort = FreePort();
-            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --telnet-port {4} --model SH --password {5} --root \"{6}\"",
-                    script, _ip, _port, FreePort(), _telnetPort, password, Path.Combine(_dir, "device")))
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            var ready = new ManualResetEvent(false);
-            // A thread of its own reads the output: a busy thread pool could hold back async reads.
-            var output = _device.StandardOutput;
-            new Thread(() => { string line; while ((line = output.ReadLine()) != null) if (line.Contains(" files ")) ready.Set(); }) { IsBackground = true }.Start();
-            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
+            _device = StartStandIn("rls3060.py", string.Format("--ip {0} --port {1} --event-port {2} --telnet-port {3} --model SH --password {4} --root \"{5}\"",
+                _ip, _port, FreePort(), _telnetPort, password, Path.Combine(_dir, "device")));
         }
 
         /// <summary>
@@ -174,11 +162,6 @@ namespace RLSManager.Tests
                 closer.Stop();
             }
             return boxes;
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static object Call(object target, string method, params object[] args)

@@ -10,6 +10,7 @@ using Alvaro.Detector.Laser.RLS3060;
 using Alvaro.Detector.Laser.RLS3060.Comm.Data;
 using Alvaro.RLSManager.Plugins;
 using Xunit;
+using static RLSManager.Tests.TestSupport;
 
 namespace RLSManager.Tests
 {
@@ -43,14 +44,6 @@ namespace RLSManager.Tests
             try { Directory.Delete(_dir, true); } catch { }
         }
 
-        static int FreeUdpPort()
-        {
-            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                return ((IPEndPoint)s.Client.LocalEndPoint).Port;
-            }
-        }
-
         /// <summary>
         /// Starts the stand-in on a loopback address of its own and connects the plug-in to it.
         /// </summary>
@@ -62,21 +55,8 @@ namespace RLSManager.Tests
             own[3] = (byte)random.Next(2, 255);
             var ip = new IPAddress(own);
             int port = FreeUdpPort(), rec = FreeUdpPort();
-            string script = null;
-            for (var d = new DirectoryInfo(Path.GetDirectoryName(typeof(RLS3060RecordTests).Assembly.Location)); d != null && script == null; d = d.Parent)
-            {
-                string path = Path.Combine(d.FullName, "stubs", "devices", "rls3060.py");
-                if (File.Exists(path)) script = path;
-            }
-            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model SH --password pw --no-ftp --root \"{4}\"",
-                    script, ip, port, rec, Path.Combine(_dir, "device")))
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            var ready = new ManualResetEvent(false);
-            // A thread of its own reads the output: a busy thread pool could hold back async reads.
-            var output = _device.StandardOutput;
-            new Thread(() => { string line; while ((line = output.ReadLine()) != null) if (line.Contains(" files ")) ready.Set(); }) { IsBackground = true }.Start();
-            Assert.True(ready.WaitOne(30000), "the stand-in did not start");
+            _device = StartStandIn("rls3060.py", string.Format("--ip {0} --port {1} --event-port {2} --model SH --password pw --no-ftp --root \"{3}\"",
+                ip, port, rec, Path.Combine(_dir, "device")));
 
             var plugin = new ProbeRLS3060Base();
             var refreshed = new ManualResetEvent(false);
@@ -106,11 +86,6 @@ namespace RLSManager.Tests
             };
             timer.Start();
             try { show(); } finally { timer.Stop(); }
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         [Fact]

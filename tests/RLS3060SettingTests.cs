@@ -15,6 +15,7 @@ using Alvaro.Utils.Lists;
 using Xunit;
 using L = RLS3060L::Alvaro.Detector.Laser.RLS3060;
 using SH = RLS3060SH::Alvaro.Detector.Laser.RLS3060;
+using static RLSManager.Tests.TestSupport;
 
 namespace RLSManager.Tests
 {
@@ -42,25 +43,12 @@ namespace RLSManager.Tests
             try { Directory.Delete(_dir, true); } catch { }
         }
 
-        static int FreeUdpPort()
-        {
-            using (var s = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                return ((IPEndPoint)s.Client.LocalEndPoint).Port;
-            }
-        }
-
         /// <summary>
         /// Lets the stand-in write its device files, then puts them where the windows read them.
         /// </summary>
         void DeviceFiles(string model)
         {
-            string script = null;
-            for (var d = new DirectoryInfo(Path.GetDirectoryName(typeof(RLS3060SettingTests).Assembly.Location)); d != null && script == null; d = d.Parent)
-            {
-                string path = Path.Combine(d.FullName, "stubs", "devices", "rls3060.py");
-                if (File.Exists(path)) script = path;
-            }
+            string script = StandInScript("rls3060.py");
             string root = Path.Combine(_dir, "device");
             var device = Process.Start(new ProcessStartInfo("/usr/bin/python3",
                 string.Format("\"{0}\" --ip {1} --port {2} --event-port {3} --model {4} --no-ftp --root \"{5}\"",
@@ -126,11 +114,6 @@ namespace RLSManager.Tests
                 boxTimer.Stop();
             }
             return boxes;
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static void Prepare(ILaserDetectorSetting plugin)
