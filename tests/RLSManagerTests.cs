@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -67,6 +68,44 @@ namespace RLSManager.Tests
             Assert.True(File.Exists("conf\\docking.xml"));
             Assert.True(File.Exists("conf\\formConfig.xml"));
             Assert.True(File.Exists("conf\\devConfig.xml"));
+        }
+
+        // The main window with one group "Site" holding the given RLS-3060 entries, the first chosen.
+        static RLSManagerForm StartWith(params string[] addresses)
+        {
+            var groups = new InfoGroups("info");
+            var group = new InfoGroup("Site");
+            foreach (string address in addresses)
+            {
+                group.AddDetector(new InfoDetector { DetectorName = address, Model = "RLS-3060", IPv4Addr = address,
+                    UdpPort = TestSupport.FreeUdpPort(), RecPort = TestSupport.FreeUdpPort(), ID = "<FTP_USER>", Password = "cHc=" });
+            }
+            groups.AddGroup(group);
+            groups.SaveGroupFile(group);
+            var form = new RLSManagerForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void FailedConnect_ClosesProgressWindowAndEnablesConnectAgain()
+        {
+            // An address where nothing answers, then one that is not valid.
+            RLSManagerForm form = StartWith(IPAddress.Loopback.ToString(), "127.0.0.300");
+            var connect = Field<RibbonButton>(form, "btnConnect");
+            var detectors = Field<ComboBox>(form, "cmbDetector");
+            for (int i = 0; i < 2; i++)
+            {
+                detectors.SelectedIndex = i;
+                var started = DateTime.Now;
+                connect.PerformClick();   // returns once the progress window has closed
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(25));
+                Application.DoEvents();
+                Assert.Equal("DISCONNECTED", form.GetType().GetProperty("AppState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form).ToString());
+                Assert.True(connect.Enabled);
+            }
+            form.Close();
         }
     }
 }

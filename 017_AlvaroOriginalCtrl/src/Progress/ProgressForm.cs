@@ -5,7 +5,8 @@ namespace Alvaro.OriginalCtrl.Progress
 {
     /// <summary>
     /// Modal progress window. The bar moves in tic steps over ms milliseconds, then Timeout is raised.
-    /// Stop shows a final message; Release closes the window. Both may be called from any thread.
+    /// Stop shows a final message and closes the window at the next tick; Release closes it at once.
+    /// Both may be called from any thread.
     /// </summary>
     public partial class ProgressForm : Form
     {
@@ -15,6 +16,7 @@ namespace Alvaro.OriginalCtrl.Progress
         private int _tic;
         private int _count;
         private bool _released;
+        private bool _stopped;
 
         public ProgressForm(string title, string message, int tic, int ms)
         {
@@ -38,6 +40,12 @@ namespace Alvaro.OriginalCtrl.Progress
 
         private void tmrProgress_Tick(object sender, EventArgs e)
         {
+            if (_stopped)
+            {
+                this.tmrProgress.Stop();
+                this.Close();
+                return;
+            }
             _count++;
             this.prgProgress.Value = Math.Min(_count, _tic);
             if (_count >= _tic)
@@ -51,7 +59,7 @@ namespace Alvaro.OriginalCtrl.Progress
         }
 
         /// <summary>
-        /// Stops the progress and shows the message.
+        /// Stops the progress and shows the message; the window closes by itself at the next tick.
         /// </summary>
         public void Stop(string message)
         {
@@ -63,6 +71,12 @@ namespace Alvaro.OriginalCtrl.Progress
             this.tmrProgress.Stop();
             this.lblMessage.Text = message;
             this.lblMessage.Refresh();
+            _stopped = true;
+            this.tmrProgress.Interval = 2000;
+            if (this.IsHandleCreated)
+            {
+                this.tmrProgress.Start();
+            }
         }
 
         /// <summary>
