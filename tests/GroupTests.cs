@@ -112,6 +112,34 @@ namespace RLSManager.Tests
         }
 
         [Fact]
+        public void GroupList_ShowsTheNamesAfterTheLastGroupIsDeleted()
+        {
+            var list = new System.Collections.Generic.List<InfoGroup>();
+            using (var form = new InfoGroupForm(list))
+            using (var confirm = new Timer { Interval = 200 })
+            {
+                form.Show();
+                foreach (string name in new[] { "North", "South", "Temp" })
+                {
+                    form.Controls.Find("txtGroup", true)[0].Text = name;
+                    ((Button)form.Controls.Find("btnAdd", true)[0]).PerformClick();
+                }
+                var box = (ListBox)form.Controls.Find("lstGroup", true)[0];
+                box.SelectedIndex = 2;
+                // The delete confirmation is answered OK.
+                confirm.Tick += (s, e) =>
+                {
+                    var ok = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "OK");
+                    if (ok != null) ok.PerformClick();
+                };
+                confirm.Start();
+                ((Button)form.Controls.Find("btnDel", true)[0]).PerformClick();
+
+                Assert.Equal(new[] { "North", "South" }, box.Items.Cast<object>().Select(box.GetItemText));
+            }
+        }
+
+        [Fact]
         public void DetectorGrid_ShownAgainAfterTheLastRowIsDeleted()
         {
             // As btnDetectorDel_Click does: the current row is removed from the bound list, then the

@@ -127,6 +127,12 @@ namespace RLSManager
 
         private void clearLstGroup()
         {
+            // The bound list raises no change events: Refresh tells its CurrencyManager of a deleted
+            // row before unbinding (under Mono a stale position makes the list show type names).
+            if (lstGroup.DataSource != null)
+            {
+                ((CurrencyManager)BindingContext[lstGroup.DataSource]).Refresh();
+            }
             lstGroup.DataSource = null;
             lstGroup.DisplayMember = "";
             lstGroup.Items.Clear();
