@@ -1,8 +1,11 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,6 +71,81 @@ namespace RLSManager.Tests
             Assert.True(File.Exists("conf\\docking.xml"));
             Assert.True(File.Exists("conf\\formConfig.xml"));
             Assert.True(File.Exists("conf\\devConfig.xml"));
+        }
+
+        [Fact]
+        public void ViewTabs_SetTheViewMode()
+        {
+            RLSManagerForm form = StartWith();
+            var tabs = Field<TabControl>(form, "tblView");
+            var config = Field<DevelopModeFormConfig>(form, "_devFormConfig");
+            tabs.SelectedIndex = 1;
+            Application.DoEvents();
+            Assert.Equal(4, config.ViewMode);
+            Assert.True(Field<TableLayoutPanel>(form, "tblViewPage2").Visible);
+            tabs.SelectedIndex = 0;
+            Application.DoEvents();
+            Assert.Equal(1, config.ViewMode);
+            Assert.True(Field<Panel>(form, "pnlViewPage1").Visible);
+            form.Close();
+        }
+
+        [Fact]
+        public void ChangedAddressAndPassword_AreWrittenToTheGroupFile()
+        {
+            RLSManagerForm form = StartWith(IPAddress.Loopback.ToString());
+            object plugin = Field<object>(form, "_selectedLaserDetector");
+            Action<string, object[]> raise = (name, args) =>
+                plugin.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plugin, args);
+            raise("OnChangeNetwork", new object[] { IPAddress.Loopback.ToString(), null, "127.0.0.2", null });
+            raise("OnChangePassword", new object[] { "<FTP_USER>", "newpw" });
+            form.Close();
+
+            InfoDetector saved = new InfoGroups("info").GroupList.Single().DetectorList.Single();
+            Assert.Equal("127.0.0.2", saved.IPv4Addr);
+            Assert.Equal(Convert.ToBase64String(Encoding.ASCII.GetBytes("newpw")), saved.Password);
+        }
+
+        [Fact]
+        public void BackgroundButton_InTheRibbon_ShowsTheChosenJpgBehindTheMap()
+        {
+            string jpg = Path.Combine(_dir, "yard.jpg");
+            using (var bmp = new Bitmap(8, 8))
+            {
+                Graphics.FromImage(bmp).Clear(Color.Red);
+                bmp.Save(jpg, ImageFormat.Jpeg);
+            }
+            RLSManagerForm form = StartWith(IPAddress.Loopback.ToString());
+            var button = Field<RibbonButton>(form, "btnBackGround");
+            Assert.Contains(button, Field<Ribbon>(form, "ctlRibbonMenu").Tabs.SelectMany(t => t.Panels).SelectMany(p => p.Items));
+
+            // The file dialog is answered with the file's name.
+            var answer = new Timer { Interval = 300 };
+            answer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null) return;
+                answer.Stop();
+                All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = jpg;
+                All(dialog).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+            };
+            answer.Start();
+            button.PerformClick();
+
+            // The map drawn over it leaves the image visible in its corner.
+            var view = Field<Label>(form, "lblView1");
+            using (var shot = new Bitmap(view.Width, view.Height))
+            {
+                view.DrawToBitmap(shot, new Rectangle(Point.Empty, view.Size));
+                Color corner = shot.GetPixel(2, 2);
+                Assert.True(corner.R > 200 && corner.G < 80, corner.ToString());
+            }
+            form.Close();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         // The main window with one group "Site" holding the given RLS-3060 entries, the first chosen.

@@ -255,6 +255,15 @@ namespace RLSManager
             chkCommLV.Checked = _config.CommLVEnable;
             chkCommL2.Checked = _config.CommL2Enable;
         }
+
+        /// <summary>
+        /// Shows the view mode that the main window's tabs have set.
+        /// </summary>
+        public void ShowViewMode()
+        {
+            rdbAll.Checked = _config.ViewMode == 1;
+            rdbMulti.Checked = !rdbAll.Checked;
+        }
         #endregion
         #region 各種クリックイベント
         /// <summary>

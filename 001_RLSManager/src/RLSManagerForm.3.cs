@@ -99,6 +99,8 @@ namespace RLSManager
 
                     // 表示エリアの背景色を透明にする
                     this.lblView1.BackColor = Color.Transparent;
+                    // The map is drawn on a transparent background, so that the image shows behind it.
+                    this._mapConfig.MapColors.BackGround = Color.Transparent;
 
                     // 表示エリアを、読み込んだ画像に変更する
                     this.lblView1.BackgroundImage = bmp;

@@ -47,6 +47,26 @@ namespace RLSManager
 					tblViewPage2.Visible = true;
 					break;
 			}
+			// The tab that holds the view shown is selected.
+			tblView.SelectedIndex = _devFormConfig.ViewMode == 4 ? 1 : 0;
+		}
+
+		/// <summary>
+		/// The chosen tab sets the view mode (Single view 1, Four views 4), also in an open
+		/// develop-mode window.
+		/// </summary>
+		private void tblView_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			_devFormConfig.ViewMode = tblView.SelectedIndex == 1 ? 4 : 1;
+			ChangeViewMode();
+			DrawView();
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form is DevelopModeForm)
+				{
+					((DevelopModeForm)form).ShowViewMode();
+				}
+			}
 		}
 		
 		/// <summary>

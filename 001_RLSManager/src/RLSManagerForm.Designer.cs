@@ -980,6 +980,7 @@ namespace RLSManager
             this.ribbonPanel13.ButtonMoreVisible = false;
             this.ribbonPanel13.Items.Add(this.rbnTelnetEnable);
             this.ribbonPanel13.Items.Add(this.rbnTelnetDisable);
+            this.ribbonPanel13.Items.Add(this.btnBackGround);
             resources.ApplyResources(this.ribbonPanel13, "ribbonPanel13");
             // 
             // rbnTelnetEnable
@@ -1390,6 +1391,7 @@ namespace RLSManager
             resources.ApplyResources(this.tblView, "tblView");
             this.tblView.Name = "tblView";
             this.tblView.SelectedIndex = 0;
+            this.tblView.SelectedIndexChanged += new System.EventHandler(this.tblView_SelectedIndexChanged);
             // 
             // tabPage1
             // 

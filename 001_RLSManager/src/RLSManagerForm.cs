@@ -417,6 +417,7 @@ namespace RLSManager
                 {
                     _infoGroups.GroupList[cmbGroup.SelectedIndex].DetectorList[cmbDetector.SelectedIndex].IPv4Addr = ev.SubNewIPAddr;
                 }
+                _infoGroups.SaveGroupFile(_infoGroups.GroupList[cmbGroup.SelectedIndex]);
             };
 
             detector.ChangePassword += (send, ev) =>
@@ -425,6 +426,7 @@ namespace RLSManager
                 // Passwords are kept Base64-encoded from ASCII bytes; characters outside ASCII are
                 // lost in this conversion.
                 _infoDetector.Password = System.Convert.ToBase64String(Encoding.ASCII.GetBytes(ev.Password));
+                SaveGroupOf(_infoDetector);
             };
 
             // 認証Failed
@@ -467,6 +469,7 @@ namespace RLSManager
                         {
                             info.ID = f.ID;
                             info.Password = System.Convert.ToBase64String(Encoding.ASCII.GetBytes(f.Password));
+                            SaveGroupOf(info);
                             this.Invoke(new MethodInvoker(() =>
                             {
                                 this.btnConnect.PerformClick();

@@ -1,6 +1,6 @@
 // Stand-in for the Office-style ribbon control library (System.Windows.Forms.Ribbon*):
 // the ribbon control itself. It docks to the top of its form, draws a row of tabs and the
-// active tab's panels and items, and routes clicks to them.
+// active tab's panels and items, each panel's caption below its items, and routes clicks to them.
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -106,6 +106,14 @@ namespace System.Windows.Forms
             get { return _themeColor == RibbonTheme.Black ? Color.White : Color.FromArgb(21, 66, 139); }
         }
 
+        /// <summary>
+        /// Room for the panel captions below the items: at least one line of text.
+        /// </summary>
+        private int CaptionHeight
+        {
+            get { return Math.Max(PanelCaptionHeight, Font.Height + 2); }
+        }
+
         private Rectangle OrbBounds
         {
             get { return new Rectangle(2, 2, ORB_WIDTH, TAB_HEIGHT - 3); }
@@ -141,7 +149,7 @@ namespace System.Windows.Forms
                 return;
             }
             int top = TAB_HEIGHT + 2;
-            int itemHeight = Math.Max(16, Height - top - 3 - PanelCaptionHeight);
+            int itemHeight = Math.Max(16, Height - top - 3 - CaptionHeight);
             x = 4;
             foreach (RibbonPanel panel in active.Panels)
             {
@@ -168,7 +176,7 @@ namespace System.Windows.Forms
                     item.Bounds = new Rectangle(x, top, w, itemHeight);
                     x += w + 2;
                 }
-                x = Math.Max(x + 3, px + 24);
+                x = Math.Max(x + 3, px + Math.Max(24, (int)g.MeasureString(panel.Text, Font).Width + 6));
                 panel.Bounds = new Rectangle(px, top - 1, x - px, Height - top - 2);
                 x += 2;
             }
@@ -226,13 +234,10 @@ namespace System.Windows.Forms
                         item.Draw(g, Font, item == _hotItem);
                     }
                 }
-                if (PanelCaptionHeight > 0)
-                {
-                    StringFormat sf = new StringFormat();
-                    sf.Alignment = StringAlignment.Center;
-                    g.DrawString(panel.Text, Font, Brushes.Gray,
-                        new Rectangle(panel.Bounds.X, panel.Bounds.Bottom - PanelCaptionHeight, panel.Bounds.Width, PanelCaptionHeight), sf);
-                }
+                StringFormat sf = new StringFormat();
+                sf.Alignment = StringAlignment.Center;
+                g.DrawString(panel.Text, Font, Brushes.Gray,
+                    new Rectangle(panel.Bounds.X, panel.Bounds.Bottom - CaptionHeight, panel.Bounds.Width, CaptionHeight), sf);
                 g.DrawLine(Pens.LightSteelBlue, panel.Bounds.Right, panel.Bounds.Top + 4, panel.Bounds.Right, panel.Bounds.Bottom - 4);
             }
         }
