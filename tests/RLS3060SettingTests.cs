@@ -129,40 +129,42 @@ namespace RLSManager.Tests
             };
         }
 
-        void SettingWindow_ChangedSensitivity_SavedAndSaveRaised(ILaserDetectorSetting plugin, string formType)
+        void SettingWindow_SavesFilesBackUnchanged_ChangedSensitivityReadsBack(ILaserDetectorSetting plugin, string formType)
         {
             Prepare(plugin);
             SaveEvent saved = null;
             plugin.Save += (s, e) => saved = e;
-            Assert.NotEqual(2, new RLS3060SearchSetting(Settings + "search.info").Config.PcDetectSens);
+            string conf = File.ReadAllText(Settings + "search_usr.conf");
+            Action show = () => plugin.ShowSettingWindow(false, false, 1f);
 
-            RunWindow(() => plugin.ShowSettingWindow(false, false, 1f), formType, form =>
-            {
-                Find<RadioButton>(form, "rdbSensL").Checked = true;
-                Find<Button>(form, "btnSave").PerformClick();
-            });
-
+            RunWindow(show, formType, form => Find<Button>(form, "btnSave").PerformClick());
             Assert.NotNull(saved);
             Assert.True(saved.DetectionSetting);
-            Assert.Equal((int)Sensitivities.Low, new RLS3060SearchSetting(Settings + "search.info").Config.PcDetectSens);
+            Assert.Equal(conf, File.ReadAllText(Settings + "search_usr.conf"));
+
+            RunWindow(show, formType, form =>
+            {
+                Find<RadioButton>(form, "rdbSensH").Checked = true;
+                Find<Button>(form, "btnSave").PerformClick();
+            });
+            Assert.Equal((int)Sensitivities.High, new RLS3060SearchSetting(Settings + "search.info").Config.PcDetectSens);
+            bool high = false;
+            RunWindow(show, formType, form => high = Find<RadioButton>(form, "rdbSensH").Checked);
+            Assert.True(high);
         }
 
         [Fact]
-        public void L_SettingWindow_LoadsDeviceFiles_SavesChangedSensitivity_RaisesSave()
+        public void L_SettingWindow_SavesDeviceFilesBackUnchanged_ChangedSensitivityReadsBack()
         {
             DeviceFiles("L");
-            // The stand-in serves the alert type 0 (H1), which only SH offers; L has H2, V, H3 and H4.
-            var info = new RLS3060SearchSetting(Settings + "search.info");
-            info.Config.AlertType = (int)AlertTypes.DEFAULT_MONITORING;
-            info.WriteFile();
-            SettingWindow_ChangedSensitivity_SavedAndSaveRaised(new L.RLS3060L(), "RLS3060LSettingForm");
+            SettingWindow_SavesFilesBackUnchanged_ChangedSensitivityReadsBack(new L.RLS3060L(), "RLS3060LSettingForm");
         }
 
         [Fact]
-        public void SH_SettingWindow_LoadsDeviceFiles_SavesChangedSensitivity_RaisesSave()
+        public void SH_SettingWindow_SavesDeviceFilesBackUnchanged_ChangedSensitivityReadsBack()
         {
             DeviceFiles("SH");
-            SettingWindow_ChangedSensitivity_SavedAndSaveRaised(new SH.RLS3060SH(), "RLS3060SHSettingForm");
+            SettingWindow_SavesFilesBackUnchanged_ChangedSensitivityReadsBack(new SH.RLS3060SH(), "RLS3060SHSettingForm");
         }
 
         [Fact]

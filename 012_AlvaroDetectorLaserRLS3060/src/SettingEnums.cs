@@ -170,33 +170,34 @@ namespace Alvaro.Detector.Laser.RLS3060
     }
 
     /// <summary>
-    /// Detection sensitivity (search.info PcDetectSens): 0 low, 1 middle, 2 high, as 012's
-    /// DetectSens and the RLS-2020's TRSENSITIVITY.
+    /// Detection sensitivity (search.info PcDetectSens): 0 high, 1 middle, 2 low, the numbers of
+    /// the SH form's Sensitivity setter; 012's DetectSens is the same.
     /// </summary>
     public enum Sensitivities
     {
-        Low = 0,
-        SENSITIVITY_LOW = 0,
+        High = 0,
+        HIGH = 0,
+        SENSITIVITY_HIGH = 0,
         Middle = 1,
         SENSITIVITY_MIDDLE = 1,
-        High = 2,
-        HIGH = 2,
-        SENSITIVITY_HIGH = 2
+        Low = 2,
+        SENSITIVITY_LOW = 2
     }
 
     /// <summary>
-    /// Object size (search.info PcObjectSize): 0 small, 1 middle, 2 large, as 012's ObjectSize.
+    /// Object size (search.info PcObjectSize): 0 large, 1 middle, 2 small, the numbers of the SH
+    /// form's ObjectSize setter; 012's ObjectSize is the same.
     /// </summary>
     public enum ObjectSizes
     {
-        Small = 0,
-        OBJECT_SIZE_SMALL = 0,
+        Large = 0,
+        LARGE = 0,
+        OBJECT_SIZE_LARGE = 0,
         Middle = 1,
         Medium = 1,
         OBJECT_SIZE_MIDDLE = 1,
-        Large = 2,
-        LARGE = 2,
-        OBJECT_SIZE_LARGE = 2
+        Small = 2,
+        OBJECT_SIZE_SMALL = 2
     }
 
     /// <summary>

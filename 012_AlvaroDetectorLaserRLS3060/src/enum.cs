@@ -55,23 +55,25 @@ namespace Alvaro.Detector.Laser.RLS3060
 	}
 
 	/// <summary>
-	/// 検知感度 (AC DetectSens, search.info PcDetectSens)
+	/// 検知感度 (AC DetectSens, search.info PcDetectSens): 0 high, 1 middle, 2 low, as the
+	/// setting windows' Sensitivities.
 	/// </summary>
 	public enum DetectSens : byte
 	{
-		Low = 0,
+		High = 0,
 		Middle = 1,
-		High = 2,
+		Low = 2,
 	}
 
 	/// <summary>
-	/// 物体サイズ (AC ObjectSize, search.info PcObjectSize)
+	/// 物体サイズ (AC ObjectSize, search.info PcObjectSize): 0 large, 1 middle, 2 small, as the
+	/// setting windows' ObjectSizes.
 	/// </summary>
 	public enum ObjectSize : byte
 	{
-		Small = 0,
+		Large = 0,
 		Middle = 1,
-		Large = 2,
+		Small = 2,
 	}
 
 	/// <summary>

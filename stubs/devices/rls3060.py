@@ -66,18 +66,22 @@ EIGHT_AREA_TYPES = (9, 11, 13)
 MASKED = 14
 NO_AREA = 15
 
+# New files hold values the setting windows can show, so that saving an untouched window writes
+# search_usr.conf back as it was: situation 0 (outdoor, the only code they give with the start alert
+# types), a DQ output delay within their 1..600 s, and no comment line (the program drops it).
+# search.info starts on sensitivity and object size 1 (middle; 0 is high/large, 2 low/small).
 DEFAULT_USR_CONF = [
     ("GENERIC_ENABLE", "6"), ("GENERIC_MODE", "0"), ("GENERIC_UDP_IP", "0.0.0.0"),
     ("GENERIC_UDP_PORT", None), ("GENERIC_UDP_SEND_MAX", "0"), ("GENERIC_TCP_IP", "0.0.0.0"),
     ("GENERIC_TCP_PORT", "0"), ("GENERIC_TCP_TIMEOUT", "0"), ("GENERIC_TA_ENABLE", "0"),
     ("GENERIC_TR_INTERVAL", "1"), ("GENERIC_ANY_ID_ENABLE", "0"), ("GENERIC_SENSOR_ID", "1"),
     ("GENERIC_STOP_CD_DELAY_TIME", "0"), ("GENERIC_DM_ENABLE", "0"), ("AREA_TYPE", "8"),
-    ("STATE_SETTING_SITUATION", "1"), ("STATE_SETTING_CUSTOM", "0"),
+    ("STATE_SETTING_SITUATION", "0"), ("STATE_SETTING_CUSTOM", "0"),
     ("STATE_MASK_ENABLE", "1"), ("STATE_MASK_TIME", "60"), ("STATE_MASK_RATE", "0.1"),
     ("STATE_MASK_SENS", "1"), ("STATE_AREA_CHANGE_ENABLE", "1"), ("STATE_AREA_CHANGE_TIME", "300"),
     ("STATE_AREA_CHANGE_RATE", "0.4"), ("STATE_DIRT_ENABLE", "1"), ("STATE_DIRT_DETECT_TIME", "300"),
     ("STATE_DIRT_RATE", "0.4"), ("STATE_DIRT_SENS", "1"), ("STATE_DQ_OUTPUT_ENABLE", "1"),
-    ("STATE_DQ_OUTPUT_DELAY_TIME", "0"), ("OBJECT_ALERT_TIME", "3"), ("ALERT_BEHIND_MAX", "1000"),
+    ("STATE_DQ_OUTPUT_DELAY_TIME", "120"), ("OBJECT_ALERT_TIME", "3"), ("ALERT_BEHIND_MAX", "1000"),
     ("ALERT_H4_CYCLE_TIME", "10"), ("DETECT_V_LINE", "1500"), ("DETECT_MASK_ENABLE", "1"),
     ("DETECT_MASK_FILE_SELECT", "1"), ("SEARCH_H_INTERVAL_ENABLE", "1"),
     ("SEARCH_V_HEIGHT_LIMIT", "1000"), ("SEARCH_H_RADIUS_LIMIT", "5000"),
@@ -210,7 +214,7 @@ class Device:
     def write_default_files(self):
         limit = 30000
         if not os.path.exists(self.path("search_usr.conf")):
-            lines = ["# search_usr.conf of the " + self.model + " stand-in"]
+            lines = []
             for key, value in DEFAULT_USR_CONF:
                 if key == "GENERIC_UDP_PORT":
                     value = str(self.args.event_port)
