@@ -78,10 +78,11 @@ namespace RLSManager.Tests
 
         /// <summary>
         /// Runs a job that opens windows: each named window is acted on once when it opens; message
-        /// boxes are answered OK.
+        /// boxes are answered OK and counted.
         /// </summary>
-        static void Drive(Action show, Dictionary<string, Action<Form>> acts)
+        static int Drive(Action show, Dictionary<string, Action<Form>> acts)
         {
+            int boxes = 0;
             var acted = new HashSet<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>
@@ -93,6 +94,7 @@ namespace RLSManager.Tests
                     if (f.GetType().Name == "MessageBoxForm" && ok != null)
                     {
                         ok.PerformClick();
+                        boxes++;
                     }
                     else if (acts.TryGetValue(f.GetType().Name, out act) && acted.Add(f))
                     {
@@ -103,6 +105,7 @@ namespace RLSManager.Tests
             };
             timer.Start();
             try { show(); } finally { timer.Stop(); }
+            return boxes;
         }
 
         static void Pump(int ms)
@@ -112,15 +115,25 @@ namespace RLSManager.Tests
         }
 
         [Fact]
-        public void Password_ChangedOnTheDevice_NewOneConnects_OldOneRefused()
+        public void Password_WrongCurrentRefused_ChangedOnTheDevice_NewOneConnects_OldOneRefused()
         {
             var plugin = Connect();
             string changed = null;
             plugin.ChangePassword += (s, e) => changed = e.ID + "/" + e.Password;
-            Drive(() => plugin.ShowPasswordSettingWindow(), new Dictionary<string, Action<Form>>
+            int boxes = Drive(() => plugin.ShowPasswordSettingWindow(), new Dictionary<string, Action<Form>>
             {
                 { "PasswordForm", form =>
                     {
+                        if (Find<Panel>(form, "pnlCfmPassword").Visible)
+                        {
+                            // Confirm mode: a wrong current password is refused with a message.
+                            Find<TextBox>(form, "txtCurUser").Text = "<FTP_USER>";
+                            Find<TextBox>(form, "txtCurPassword").Text = "wrong";
+                            Find<Button>(form, "btnOK").PerformClick();
+                            Find<TextBox>(form, "txtCurPassword").Text = "<FTP_PASSWORD>";
+                            Find<Button>(form, "btnOK").PerformClick();
+                            return;
+                        }
                         Find<TextBox>(form, "txtNewUser").Text = "<FTP_USER>";
                         Find<TextBox>(form, "txtNew").Text = "newpw";
                         Find<TextBox>(form, "txtNewA").Text = "newpw";
@@ -128,6 +141,7 @@ namespace RLSManager.Tests
                     } },
             });
             Pump(1500);
+            Assert.Equal(1, boxes);
             Assert.Equal("<FTP_USER>/newpw", changed);
             Assert.Equal("newpw", plugin.Password);
             plugin.DisConnect();

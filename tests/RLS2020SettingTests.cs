@@ -131,7 +131,7 @@ namespace RLSManager.Tests
         }
 
         [Fact]
-        public void RLS2020I_LoadsDeviceFiles_SavesChangedOffset_RaisesSave()
+        public void RLS2020I_LoadsDeviceFiles_SavesChangedOffsetAndPreset_RaisesSave()
         {
             DeviceFiles("I");
             var plugin = new RLS2020I::Alvaro.Detector.Laser.RLS2020.RLS2020I();
@@ -145,6 +145,7 @@ namespace RLSManager.Tests
                 var config = (ConfigurationMapConfigure)form.GetType().GetField("_mapConfig", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 isMeter = config.MapDrawingConfig.IsMeter;
                 Find<NumericUpDown>(form, "nudAreaOffset").Value = 200;
+                Find<RadioButton>(form, "rdbDetectAlertMobJudgeTimeL").PerformClick();
                 Find<Button>(form, "btnSave").PerformClick();
             });
 
@@ -152,6 +153,24 @@ namespace RLSManager.Tests
             Assert.True(isMeter);
             Assert.True(_saved != null && _saved.DetectionSetting);
             Assert.Equal("200", Value("AREA_OFFSET"));
+            Assert.Equal("600", Value("DETECT_ALERT_MOB_JUDGE_TIME"));
+        }
+
+        [Theory]
+        [InlineData("I")]
+        [InlineData("S")]
+        public void UntouchedWindow_SavesTheDeviceSettingsUnchanged(string model)
+        {
+            DeviceFiles(model);
+            ILaserDetectorSetting plugin = model == "I" ? (ILaserDetectorSetting)new RLS2020I::Alvaro.Detector.Laser.RLS2020.RLS2020I()
+                : new RLS2020S::Alvaro.Detector.Laser.RLS2020.RLS2020S();
+            Prepare(plugin);
+            // The window drops the file's comment line; every setting line stays as the device wrote it.
+            string[] before = File.ReadAllLines(Settings + "search_usr.conf").Where(l => !l.StartsWith("#")).ToArray();
+            RunWindow(() => plugin.ShowSettingWindow(false, false, 1f), form => Find<Button>(form, "btnSave").PerformClick());
+
+            Assert.True(_saved != null && _saved.DetectionSetting);
+            Assert.Equal(before, File.ReadAllLines(Settings + "search_usr.conf"));
         }
 
         [Fact]

@@ -1304,7 +1304,8 @@ namespace Alvaro.Detector.Laser.RLS2020
 		}
 
 		/// <summary>
-		/// 設定プラグインの保存: upload, CM user-data save, progress, then area set if asked.
+		/// 設定プラグインの保存: upload, CM user-data save, progress. No area set follows a range
+		/// change: the RLS-2020 has none (SetArea answers Incompatible).
 		/// </summary>
 		protected virtual void SettingSaveProc(SaveEvent e)
 		{
@@ -1316,10 +1317,6 @@ namespace Alvaro.Detector.Laser.RLS2020
 									, RLS2020CustomRes.MESSAGE_SETTING_DETECTIONSETTING
 									, 10
 									, 3000);
-			}
-			if (e.NeedAreaSet)
-			{
-				OnExecuteAreaSet();
 			}
 		}
 
@@ -1423,8 +1420,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			string[] types = { RLS2020CustomRes.PARAM_DETECT_TYPE_VERTICAL, RLS2020CustomRes.PARAM_DETECT_TYPE_HORIZONTAL,
 							   s.Function.ToString(), RLS2020CustomRes.PARAM_DETECT_TYPE_AUTO };
 			AddDetectorParamList(RLS2020CustomRes.PARAM_DETECT_TYPE, s.Function < types.Length ? types[s.Function] : s.Function.ToString());
-			string[] sens = { RLS2020CustomRes.PARAM_SENSITIVITY_HIGH, RLS2020CustomRes.PARAM_SENSITIVITY_MIDDLE, RLS2020CustomRes.PARAM_SENSITIVITY_LOW };
-			AddDetectorParamList(RLS2020CustomRes.PARAM_DETECT_ALERT_MOB_JUDGE_TIME, s.Sensitivity < sens.Length ? sens[s.Sensitivity] : s.Sensitivity.ToString());
+			AddDetectorParamList(RLS2020CustomRes.PARAM_DETECT_ALERT_MOB_JUDGE_TIME, s.Sensitivity.ToString() + " " + RLS2020CustomRes.UNIT_MSEC);
 			AddDetectorParamList(RLS2020CustomRes.PARAM_DETECT_ALERT_MOB_SIZE, s.ObjectSize.ToString());
 			AddDetectorParamList(RLS2020CustomRes.PARAM_DETECT_V_MOB_HEIGHT, LengthText(s.ObjectHeight));
 			AddDetectorParamList(RLS2020CustomRes.PARAM_DETECT_MOB_SIZE_MIN, LengthText(s.MinSize));
@@ -1551,14 +1547,39 @@ namespace Alvaro.Detector.Laser.RLS2020
 		}
 
 		/// <summary>
-		/// パスワード設定画面を表示: the new user and password go to the device with AU; the
-		/// answer (AUReceiveProc) raises ChangePassword or AuthFailed.
+		/// パスワード設定画面を表示: the confirm mode first asks the current user and password,
+		/// which must be the connection's; then the new user and password go to the device with
+		/// AU, and the answer (AUReceiveProc) raises ChangePassword or AuthFailed.
 		/// </summary>
 		public virtual void ShowPasswordSettingWindow()
 		{
 			if (_rls2020Client == null || _versionInfo == null)
 			{
 				OnPluginIncompatibleEvent(RLS2020CustomRes.MESSAGE_IMCOMPATIBLE_FUNCTION);
+				return;
+			}
+
+			bool confirmed = false;
+			using (PasswordForm form = new PasswordForm(false))
+			{
+				form.VerInfo = _versionInfo;
+				// Confirm button: a wrong current user or password is refused and the window stays open.
+				form.PasswordFormConfirmClicked += (sender, e) =>
+				{
+					if (e.CurUserName != _ftpID || e.CurPassword != _ftpPasswd)
+					{
+						MessageBox.Show(Properties.Resources.MESSAGE_ENTER_VALID_DATA
+							, Properties.Resources.TITLE_ERROR
+							, MessageBoxButtons.OK);
+						return;
+					}
+					confirmed = true;
+					form.Close();
+				};
+				form.ShowDialog();
+			}
+			if (!confirmed)
+			{
 				return;
 			}
 
