@@ -165,8 +165,7 @@ namespace RLSManager.Tests
             ILaserDetectorSetting plugin = model == "I" ? (ILaserDetectorSetting)new RLS2020I::Alvaro.Detector.Laser.RLS2020.RLS2020I()
                 : new RLS2020S::Alvaro.Detector.Laser.RLS2020.RLS2020S();
             Prepare(plugin);
-            // The window drops the file's comment line; every setting line stays as the device wrote it.
-            string[] before = File.ReadAllLines(Settings + "search_usr.conf").Where(l => !l.StartsWith("#")).ToArray();
+            string[] before = File.ReadAllLines(Settings + "search_usr.conf");
             RunWindow(() => plugin.ShowSettingWindow(false, false, 1f), form => Find<Button>(form, "btnSave").PerformClick());
 
             Assert.True(_saved != null && _saved.DetectionSetting);

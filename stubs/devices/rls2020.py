@@ -184,7 +184,6 @@ class Device:
         os.makedirs(self.root, exist_ok=True)
         if not os.path.exists(self.path("search_usr.conf")):
             with open(self.path("search_usr.conf"), "w") as f:
-                f.write("# search_usr.conf\n")
                 for k, v in DEFAULT_USR_CONF:
                     f.write("%s\t%s\n" % (k, v))
         for name in ("search_usrdef.conf", "search_custom.conf"):
