@@ -119,7 +119,10 @@ namespace RLSManager.Tests
             var button = Field<RibbonButton>(form, "btnBackGround");
             Assert.Contains(button, Field<Ribbon>(form, "ctlRibbonMenu").Tabs.SelectMany(t => t.Panels).SelectMany(p => p.Items));
 
-            // The file dialog is answered with the file's name.
+            // The file dialog is answered with the file's name. Mono's dialog opens in the folder it
+            // last used (~/.mono/mwf_config), which an earlier run may have deleted: this one's first.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", _dir });
             var answer = new Timer { Interval = 300 };
             answer.Tick += (s, e) =>
             {
