@@ -109,7 +109,9 @@ namespace RLSManager.Tests
         [Fact]
         public void BackgroundButton_InTheRibbon_ShowsTheChosenJpgBehindTheMap()
         {
-            string jpg = Path.Combine(_dir, "yard.jpg");
+            // In a folder below the one the dialog lists: Mono's dialog makes thumbnails of the images
+            // it lists on a thread of its own, which deadlocks with an Open click while it runs.
+            string jpg = Path.Combine(Directory.CreateDirectory(Path.Combine(_dir, "pictures")).FullName, "yard.jpg");
             using (var bmp = new Bitmap(8, 8))
             {
                 Graphics.FromImage(bmp).Clear(Color.Red);
