@@ -140,6 +140,64 @@ namespace RLSManager.Tests
         }
 
         [Fact]
+        public void GroupsAndDetectors_GroupListShowsTheGroupsLeftAfterEditingGroups()
+        {
+            var groups = new InfoGroups(_dir);
+            groups.AddGroup(new InfoGroup("Bravo"));
+            groups.AddGroup(new InfoGroup("Delta"));
+            using (var form = new InfoGroupsForm(groups))
+            using (var driver = new Timer { Interval = 200 })
+            {
+                form.Show();
+                Application.DoEvents();
+                // In "Groups", each step names a group (typed and selected) and a button to click;
+                // a delete confirmation is answered OK. A click is made after the tick returns, as
+                // Mono's timer does not tick while its own handler waits on the confirmation.
+                var steps = new System.Collections.Generic.Queue<string[]>();
+                driver.Tick += (s, e) =>
+                {
+                    var ok = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "OK");
+                    var edit = Application.OpenForms.OfType<InfoGroupForm>().FirstOrDefault();
+                    if (ok != null)
+                    {
+                        ok.PerformClick();
+                    }
+                    else if (edit != null && steps.Count > 0)
+                    {
+                        string[] step = steps.Dequeue();
+                        var list = (ListBox)edit.Controls.Find("lstGroup", true)[0];
+                        edit.Controls.Find("txtGroup", true)[0].Text = step[0];
+                        list.SelectedIndex = list.FindStringExact(step[0]);
+                        edit.BeginInvoke(new Action(((Button)edit.Controls.Find(step[1], true)[0]).PerformClick));
+                    }
+                };
+                driver.Start();
+                var combo = (ComboBox)form.Controls.Find("cmbGroup", true)[0];
+                void EditGroups(params string[][] clicks)
+                {
+                    foreach (string[] step in clicks) steps.Enqueue(step);
+                    steps.Enqueue(new[] { "", "btnClose" });
+                    ((Button)form.Controls.Find("btnGroupEdit", true)[0]).PerformClick();
+                }
+
+                // Delta chosen, then the group before it deleted.
+                combo.SelectedIndex = 1;
+                EditGroups(new[] { "Bravo", "btnDel" });
+                Assert.Equal(new[] { "Delta" }, combo.Items.Cast<object>().Select(combo.GetItemText));
+                Assert.Equal("Delta", combo.Text);
+
+                // The only group deleted.
+                EditGroups(new[] { "Delta", "btnDel" });
+                Assert.Empty(combo.Items);
+                Assert.DoesNotContain("InfoGroup", combo.Text);
+
+                // A group added to the empty list.
+                EditGroups(new[] { "Echo", "btnAdd" });
+                Assert.Equal("Echo", combo.Text);
+            }
+        }
+
+        [Fact]
         public void DetectorGrid_ShownAgainAfterTheLastRowIsDeleted()
         {
             // As btnDetectorDel_Click does: the current row is removed from the bound list, then the

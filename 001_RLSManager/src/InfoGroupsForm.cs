@@ -232,6 +232,12 @@ namespace RLSManager
 
         private void ClearCmbGroup()
         {
+            // As ClearLstDetector: refresh the stale CurrencyManager before unbinding (under Mono it
+            // otherwise makes the list show the item's type name).
+            if (cmbGroup.DataSource != null)
+            {
+                ((CurrencyManager)BindingContext[cmbGroup.DataSource]).Refresh();
+            }
             cmbGroup.DisplayMember = "";
             cmbGroup.DataSource = null;
             cmbGroup.Items.Clear();
