@@ -477,20 +477,6 @@ namespace RLSManager
         }
 
         /// <summary>
-        /// Writes the file of the group that holds the entry.
-        /// </summary>
-        private void SaveGroupOf(InfoDetector info)
-        {
-            foreach (InfoGroup group in _infoGroups.GroupList)
-            {
-                if (group.DetectorList.Contains(info))
-                {
-                    _infoGroups.SaveGroupFile(group);
-                }
-            }
-        }
-
-        /// <summary>
         /// Applies the masking setting chosen in cmbMask to the selected detector. The button is
         /// enabled only in CONNECTED with at least one mask item, which is what keeps SelectedItem
         /// meaningful here.

@@ -426,7 +426,7 @@ namespace RLSManager
                 // Passwords are kept Base64-encoded from ASCII bytes; characters outside ASCII are
                 // lost in this conversion.
                 _infoDetector.Password = System.Convert.ToBase64String(Encoding.ASCII.GetBytes(ev.Password));
-                SaveGroupOf(_infoDetector);
+                _infoGroups.SaveGroupFile(_infoGroups.GroupList[cmbGroup.SelectedIndex]);
             };
 
             // 認証Failed
@@ -469,7 +469,7 @@ namespace RLSManager
                         {
                             info.ID = f.ID;
                             info.Password = System.Convert.ToBase64String(Encoding.ASCII.GetBytes(f.Password));
-                            SaveGroupOf(info);
+                            _infoGroups.SaveGroupFile(_infoGroups.GroupList[cmbGroup.SelectedIndex]);
                             this.Invoke(new MethodInvoker(() =>
                             {
                                 this.btnConnect.PerformClick();
