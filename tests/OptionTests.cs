@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +60,21 @@ namespace RLSManager.Tests
             Assert.Equal(new object[] { 4, true, 7 }, new object[] { loaded.ViewMode, loaded.ShowMeasure, loaded.SaveCount });
             Assert.Equal(new[] { 3, 4, 5 }, loaded.ShowStep);
             Assert.Equal(new[] { 10, 20, 30, 40, 50 }, loaded.RDLVTextViewList);
+        }
+
+        [Fact]
+        public void DevelopModeWindow_AClickOnOneCommunicationBoxKeepsTheOthersStoredChoices()
+        {
+            var conf = new DevelopModeFormConfig { CommRDEnable = false };
+            using (var form = new DevelopModeForm(conf))
+            {
+                form.Show();
+                Application.DoEvents();
+                var d1 = (CheckBox)form.Controls.Find("chkCommD1", true)[0];
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d1, new object[] { EventArgs.Empty });
+                Assert.Equal(d1.Checked, conf.CommD1Enable);
+                Assert.False(conf.CommRDEnable);
+            }
         }
 
         /// <summary>

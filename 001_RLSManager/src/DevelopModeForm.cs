@@ -132,6 +132,7 @@ namespace RLSManager
                 rdbRDFirst.Checked = rdbRDSecond.Checked = rdbRDFirstSecond.Checked = false;
                 rdbRDLast.Checked = true;
             }
+            chkRDEach.Checked = _config.DrawBoth;
 
             // If both flags are false, neither radio is checked.
             rdbLVFirst.Checked = _config.LVFirst;
@@ -250,6 +251,7 @@ namespace RLSManager
             chkSaveSameFile.Checked = _config.SaveSameFile;
 
             // 通信情報
+            chkCommRD.Checked = _config.CommRDEnable;
             chkCommD1.Checked = _config.CommD1Enable;
             chkCommD2.Checked = _config.CommD2Enable;
             chkCommLV.Checked = _config.CommLVEnable;
