@@ -76,6 +76,26 @@ namespace RLSManager.Tests
         }
 
         [Fact]
+        public void GroupNameThatCannotBeAFileName_TheGroupsAfterItAreStillSaved()
+        {
+            var groups = new InfoGroups(_dir);
+            groups.AddGroup(new InfoGroup("Gate/Yard"));
+            groups.AddGroup(new InfoGroup("Hall"));
+            using (var confirm = new Timer { Interval = 200 })
+            {
+                // The save error is shown; it is answered OK.
+                confirm.Tick += (s, e) =>
+                {
+                    var ok = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "OK");
+                    if (ok != null) ok.PerformClick();
+                };
+                confirm.Start();
+                groups.SaveAllGroupFile();
+            }
+            Assert.Equal("Hall", Assert.Single(new InfoGroups(_dir).GroupList).GroupName);
+        }
+
+        [Fact]
         public void DuplicateGroupName_Refused()
         {
             var groups = new InfoGroups(_dir);

@@ -173,17 +173,18 @@ namespace RLSManager
         /// </summary>
         public void SaveAllGroupFile()
         {
-            try
+            foreach (InfoGroup item in GroupList)
             {
-                foreach (InfoGroup item in GroupList)
+                try
                 {
                     // The file name comes from GroupName, so two groups differing only in case can
                     // share one file on Windows.
                     XmlFileIO.SerializeSaveXmlToFile(FolderPath + "//" + item.GroupName + ".xml", typeof(InfoGroup), item);
                 }
-            }
-            catch
-            {
+                catch (Exception ex)
+                {
+                    MessageBox.Show(item.GroupName + ": " + ex.Message);
+                }
             }
         }
 
