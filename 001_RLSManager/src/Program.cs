@@ -12,6 +12,11 @@ namespace RLSManager
 	internal static class Program
 	{
 		/// <summary>
+		/// Log of the exceptions that reach the top level or the UI thread handler.
+		/// </summary>
+		private static Logger _logger;
+
+		/// <summary>
 		/// アプリケーションのメイン エントリ ポイントです。
 		/// </summary>
 		[STAThread]
@@ -25,7 +30,7 @@ namespace RLSManager
 
             if (mt.WaitOne(0, false))
             {
-                Logger logger = new Logger("app.txt");
+                _logger = new Logger("app.txt");
 
                 // プログラムと同じ名前もしくはバージョンを変更した時に
                 // 例外が送出される
@@ -51,8 +56,9 @@ namespace RLSManager
                 catch (Exception ex)
                 {
                     // 最上位の例外を捕捉
-                    logger.Write(1, ex.Message);
+                    _logger.Write(1, ex.Message);
                 }
+                _logger.Release();
 
                 // ミューテックスを解放する
                 mt.ReleaseMutex();
@@ -146,6 +152,7 @@ namespace RLSManager
 		/// </summary>
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
 		{
+            _logger.Write(1, e.Exception.Message);
 		}
 	}
 }
