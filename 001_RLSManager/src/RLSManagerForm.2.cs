@@ -58,7 +58,7 @@ namespace RLSManager
                     btnConnect.Enabled = btnConnect2.Enabled = false;
                     btnAreaSet.Enabled = btnAreaSet2.Enabled = false;
                     btnSettings.Enabled = btnSettings2.Enabled = false ;
-                    btnIOSettings.Enabled = btnIOSettings.Enabled = false;
+                    btnIOSettings.Enabled = btnIOSettings2.Enabled = false;
                     btnDisConnect.Enabled = btnDisConnect2.Enabled = true;
                     btnSet.Enabled = btnNetwork.Enabled = btnPassword.Enabled = btnImportExport.Enabled = false;
                     btnSnapshot.Enabled = false;
@@ -98,7 +98,7 @@ namespace RLSManager
                         btnSet.Enabled = false;
                         btnSettings.Enabled = btnSettings2.Enabled = false;
                         btnIOSettings.Enabled = btnIOSettings2.Enabled = false;
-                        btnDisConnect.Enabled = btnDisConnect.Enabled = true;
+                        btnDisConnect.Enabled = btnDisConnect2.Enabled = true;
                         btnNetwork.Enabled = btnPassword.Enabled = btnImportExport.Enabled = false;
                     }
                     btnSnapshot.Enabled = true;
