@@ -109,7 +109,10 @@ namespace RLSManager
                     DrawView();
                 }));
                 string msg = ev.Message;
-                _progressForm.Stop(msg);
+                if (_progressForm != null)
+                {
+                    _progressForm.Stop(msg);
+                }
             };
 
             // On success the progress form is stopped and released; if Stop throws, Release still
