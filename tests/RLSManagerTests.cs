@@ -66,11 +66,16 @@ namespace RLSManager.Tests
             Assert.Contains("RLS-3060", groups.ModelList);
             Assert.Contains("RLS-2020", groups.ModelList);
 
+            Field<RLSManagerFormConfiguration>(form, "_formConfig").UpReverse = true;
             form.Close();
             Application.DoEvents();
             Assert.True(File.Exists("conf\\docking.xml"));
             Assert.True(File.Exists("conf\\formConfig.xml"));
             Assert.True(File.Exists("conf\\devConfig.xml"));
+            // The view choices are kept for the next start.
+            var saved = new RLSManagerFormConfiguration();
+            saved.ReadConfiguration("conf\\formConfig.xml");
+            Assert.True(saved.UpReverse);
         }
 
         [Fact]

@@ -33,16 +33,6 @@ namespace RLSManager
 
         public void SaveConfiguration(string path)
         {
-            ShowScanArea = true;
-            ShowDetectionArea = true;
-            ShowAreaLine = true;
-            DrawInsideMob = true;
-            UpReverse = false;
-            LeftReverse = false;
-            RotReverse = false;
-            ShowTextMO = true;
-            ShowAllTextMO = false;
-
             XmlFileIO.SerializeSaveXmlToFile(path, typeof(RLSManagerFormConfiguration), this);
         }
 
