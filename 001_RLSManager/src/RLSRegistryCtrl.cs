@@ -58,7 +58,7 @@ namespace RLSManager
 
         public bool IsLoginFormHide()
         {
-            RegistryKey sub = OpenWritableRegistry(@"Software\ALVARO\REDSCAN Manager2\Security");
+            RegistryKey sub = OpenReadOnlyRegistry(@"Software\ALVARO\REDSCAN Manager2\Security");
             if (sub == null)
             {
                 throw new RLSRegistryCtrlNullException();
