@@ -165,20 +165,25 @@ namespace Alvaro.CustomControls
             // Antialiasing must be set before the fill and the border are drawn, or the corner
             // arcs render jagged.
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            // The selected state picks SelectedFillColor, otherwise FillColor. The fill only
-            // changes on the next repaint.
+            // The selected state picks SelectedFillColor, hover picks MouseOverColor when set,
+            // otherwise FillColor. The fill only changes on the next repaint.
             if (IsSelected)
             {
-                g.FillPath(new SolidBrush(SelectedFillColor), path);
+                using (Brush b = new SolidBrush(SelectedFillColor)) g.FillPath(b, path);
+            }
+            else if (_isMouseEnter && !MouseOverColor.IsEmpty)
+            {
+                using (Brush b = new SolidBrush(MouseOverColor)) g.FillPath(b, path);
             }
             else
             {
-                g.FillPath(new SolidBrush(FillColor), path);
+                using (Brush b = new SolidBrush(FillColor)) g.FillPath(b, path);
             }
             // The pen is centred on the path, so half the border width falls outside the
             // rectangle. Widths up to twice the margin stay inside the control.
-            g.DrawPath(new Pen(BorderColor, BorderLineSize), path);
+            using (Pen p = new Pen(BorderColor, BorderLineSize)) g.DrawPath(p, path);
             path.CloseFigure();
+            path.Dispose();
 
         }
         #endregion
