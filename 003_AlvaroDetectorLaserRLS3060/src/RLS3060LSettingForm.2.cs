@@ -1109,7 +1109,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                         case 3:
                         case 4:
                             // Centimetres on the control are multiplied by 10 to give millimetres.
-                            return ((nudAdaptiveDetectionArea.Value) * 10).ToString();
+                            return ((int)((nudAdaptiveDetectionArea.Value) * 10)).ToString();
                     }
                     return null;
                 }
