@@ -436,7 +436,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             bool result = false;
             bool result2 = false;
 
-            // The result and result2 flags are shared by every mask in the loop. A flag set by an
+            // The result2 flag is shared by every mask in the loop. A flag set by an
             // earlier mask is still set while later masks are checked.
             foreach (var valueWithIndex in _tmpMaskingSetting.Select((MaskingSetting v, int cnt) => new { Index = cnt, Value = v }))
             {
@@ -447,6 +447,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     if (valueWithIndex.Value.Detect == 1) // マスクモード：選択
                     {
                         byte[,] cell = valueWithIndex.Value.Cell;
+                        result = false;
                         int upperBound = cell.GetUpperBound(0);
                         int upperBound2 = cell.GetUpperBound(1);
 
