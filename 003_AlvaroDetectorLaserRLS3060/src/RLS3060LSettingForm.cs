@@ -687,10 +687,17 @@ namespace Alvaro.Detector.Laser.RLS3060
                         }
                         break;
 
-                    // Always checks the outdoor fence button, whatever the alert type. A loitering
-                    // choice stored with this code therefore comes back as outdoor fence.
+                    // Checks the outdoor loitering button when H4 is checked, otherwise the
+                    // outdoor fence button.
                     case (int)Situations.SITUATION_FENCE_OUTDOOR_STRONG_WIND_ENHANCED: // 屋外フェンス 耐環境性強化
-                        rdbOutdoorFence.Checked = true;
+                        if (rdbFunctionH4.Checked)
+                        {
+                            rdbOutdoorLoitering.Checked = true;
+                        }
+                        else
+                        {
+                            rdbOutdoorFence.Checked = true;
+                        }
                         break;
 
                     case (int)Situations.SITUATION_INDOOR:  // 屋内検知
