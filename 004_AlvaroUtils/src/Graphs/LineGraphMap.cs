@@ -138,7 +138,7 @@ namespace Alvaro.Utils.Graphs
         /// </summary>
         protected virtual void DrawValue(Graphics g)
         {
-            if (data.Count == 0)
+            if (data.Count < 2)
             {
                 return;
             }
@@ -153,7 +153,7 @@ namespace Alvaro.Utils.Graphs
 
             using (Pen pen = new Pen(Color.Red))
             {
-                // DrawLines needs at least two points; a single data item throws.
+                // DrawLines needs at least two points; fewer data items return early above.
                 g.DrawLines(pen, map.ToArray());
             }
         }
@@ -168,7 +168,7 @@ namespace Alvaro.Utils.Graphs
         {
             // Example: width 200, X range 0 to 100 gives 2 px per unit, so 25 maps to 50 + 10 =
             // 60.
-            int result = (int)(GetPxX() * val);
+            int result = (int)(GetPxX() * (val - XMin));
             return ( result + offset);
         }
 
@@ -180,7 +180,7 @@ namespace Alvaro.Utils.Graphs
         /// </summary>
         private int GetYPos(double val)
         {
-            int result = (int)(GetPxY() * val);
+            int result = (int)(GetPxY() * (val - YMin));
             return (result + offset);
         }
 
