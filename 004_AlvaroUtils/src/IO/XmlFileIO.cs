@@ -14,19 +14,17 @@ namespace Alvaro.Utils.IO
         /// </summary>
         public static void SerializeSaveXmlToFile(string path, System.Type type, object obj)
         {
-            // FileMode.Create truncates first, so a serialization error swallowed below still
-            // leaves an empty or partial file.
-            using (var fs = new FileStream(path, FileMode.Create))
+            // Serialize into memory first, so a serialization error propagates to the caller
+            // and leaves the existing file untouched.
+            using (var ms = new MemoryStream())
             {
-                try
-                {
-                    var serializer = new XmlSerializer(type);
-                    serializer.Serialize(fs, obj);
-                }
-                catch
-                {
-                }
+                var serializer = new XmlSerializer(type);
+                serializer.Serialize(ms, obj);
 
+                using (var fs = new FileStream(path, FileMode.Create))
+                {
+                    ms.WriteTo(fs);
+                }
             }
         }
 
@@ -36,9 +34,8 @@ namespace Alvaro.Utils.IO
         /// </summary>
         public static object DeserializeXmlFromFile(string path, System.Type type)
         {
-            // Open throws if the file is missing; serializer errors propagate to the caller,
-            // unlike the save method.
-            using (var fs = new FileStream(path, FileMode.Open))
+            // Open throws if the file is missing; serializer errors propagate to the caller.
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 var serializer = new XmlSerializer(type);
                 return serializer.Deserialize(fs);
