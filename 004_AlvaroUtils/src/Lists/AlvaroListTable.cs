@@ -242,7 +242,9 @@ namespace Alvaro.Utils.Lists
                     else if (item.Value == "")
                     {
                         //コメントのみ
-                        str = item.Name;
+                        // A name that is no comment keeps its tab, so it loads back with an empty
+                        // value.
+                        str = (0 == string.Compare(item.Name, 0, "#", 0, 1)) ? item.Name : item.Name + "\t";
                     }
                     else
                     {
