@@ -24,8 +24,8 @@ namespace Alvaro.Utils.Supervised
         //Configurationメンバ
         private SupervisedCtrlConfigure _config;
         /// <summary>
-        /// Shared between the caller's thread and ping threads without locking; Add or Delete
-        /// during a ping cycle can throw while iterating.
+        /// Shared between the caller's thread and the timer thread; every access to the list
+        /// is made while holding a lock on it.
         /// </summary>
         private List<SupervisedCtrlData> _dataList;
         private System.Timers.Timer _timer;
@@ -124,18 +124,21 @@ namespace Alvaro.Utils.Supervised
         /// </summary>
         public void Add(IPAddress ipAddr)
         {
-            foreach (SupervisedCtrlData li in _dataList)
+            lock (_dataList)
             {
-                // Equals compares IPAddress by value, so the same address from a different
-                // instance counts as a duplicate.
-                if (Equals(li.IpAddr, ipAddr))
+                foreach (SupervisedCtrlData li in _dataList)
                 {
-                    //IPがすでに登録されていたら処理終了
-                    return;
+                    // Equals compares IPAddress by value, so the same address from a different
+                    // instance counts as a duplicate.
+                    if (Equals(li.IpAddr, ipAddr))
+                    {
+                        //IPがすでに登録されていたら処理終了
+                        return;
+                    }
                 }
-            }
 
-            _dataList.Add(new SupervisedCtrlData(ipAddr));
+                _dataList.Add(new SupervisedCtrlData(ipAddr));
+            }
         }
 
 
@@ -146,14 +149,17 @@ namespace Alvaro.Utils.Supervised
         /// </summary>
         public void Delete(IPAddress ipAddr)
         {
-            foreach (SupervisedCtrlData li in _dataList)
+            lock (_dataList)
             {
-                if (Equals(li.IpAddr, ipAddr))
+                foreach (SupervisedCtrlData li in _dataList)
                 {
-                    _dataList.Remove(li);
-                    // Break is required: continuing the foreach after Remove would throw for a
-                    // modified collection.
-                    break;
+                    if (Equals(li.IpAddr, ipAddr))
+                    {
+                        _dataList.Remove(li);
+                        // Break is required: continuing the foreach after Remove would throw for a
+                        // modified collection.
+                        break;
+                    }
                 }
             }
         }
@@ -173,19 +179,22 @@ namespace Alvaro.Utils.Supervised
             }
 
             var threadList = new List<Thread>();
-            foreach (SupervisedCtrlData li in _dataList)
+            lock (_dataList)
             {
-                try
+                foreach (SupervisedCtrlData li in _dataList)
                 {
-                    // One thread per address per tick; Thread.Start does not throw
-                    // SupervisedMissingException, so the catch never runs.
-                    var thre = new Thread(PingSend);
-                    threadList.Add(thre);
-                    thre.Start(li);
-                }
-                catch (SupervisedMissingException)
-                {
+                    try
+                    {
+                        // One thread per address per tick; Thread.Start does not throw
+                        // SupervisedMissingException, so the catch never runs.
+                        var thre = new Thread(PingSend);
+                        threadList.Add(thre);
+                        thre.Start(li);
+                    }
+                    catch (SupervisedMissingException)
+                    {
 
+                    }
                 }
             }
         }
@@ -202,12 +211,19 @@ namespace Alvaro.Utils.Supervised
 
             //Ping
             var pingSend = new Ping();
-            // The timeout is in milliseconds: 1 s * 1000. Ping.Send exceptions are unhandled on
-            // this thread.
-            var pingRes = pingSend.Send(thdat.IpAddr, PING_TIMEOUT_SEC * 1000, Encoding.ASCII.GetBytes(PING_MESSAGE));
+            // The timeout is in milliseconds: 1 s * 1000. A PingException from Ping.Send counts
+            // as a failed ping.
+            PingReply pingRes = null;
+            try
+            {
+                pingRes = pingSend.Send(thdat.IpAddr, PING_TIMEOUT_SEC * 1000, Encoding.ASCII.GetBytes(PING_MESSAGE));
+            }
+            catch (PingException)
+            {
+            }
 
             //ステータスチェック
-            if(pingRes.Status != IPStatus.Success)
+            if(pingRes == null || pingRes.Status != IPStatus.Success)
             {
                 ++thdat.ErrCount;
 
