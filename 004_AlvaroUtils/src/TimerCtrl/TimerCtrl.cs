@@ -32,6 +32,7 @@ namespace Alvaro.Utils.TimerCtrl
 
         //タイマー群
         private Dictionary<object, System.Timers.Timer> _timer;
+        private readonly object _lock = new object();
 
 
 
@@ -41,8 +42,8 @@ namespace Alvaro.Utils.TimerCtrl
         /// </summary>
         public TimerCtrl(System.Type abc)
         {
-            // The dictionary is not locked, yet callbacks on pool threads modify it, so concurrent
-            // Add or Remove calls can race with them.
+            // The dictionary is guarded by _lock, because callbacks on pool threads modify it
+            // alongside Add or Remove calls.
             _timer = new Dictionary<object, System.Timers.Timer>();
         }
 
@@ -54,19 +55,22 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                // An existing key keeps its original interval; the call does nothing rather than
-                // restarting it.
-                if (!_timer.ContainsKey(key))
+                lock (_lock)
                 {
-                    var keyTimer = new System.Timers.Timer();
-                    keyTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
-                    keyTimer.Interval = msec;
-                    // One-shot timers are dropped from the dictionary after their first timeout
-                    // event.
-                    keyTimer.AutoReset = false; //if timeout repeat, set true
-                    keyTimer.Enabled = true;
-                    _timer.Add(key, keyTimer);
-                    keyTimer.Start();
+                    // An existing key keeps its original interval; the call does nothing rather than
+                    // restarting it.
+                    if (!_timer.ContainsKey(key))
+                    {
+                        var keyTimer = new System.Timers.Timer();
+                        keyTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
+                        keyTimer.Interval = msec;
+                        // One-shot timers are dropped from the dictionary after their first timeout
+                        // event.
+                        keyTimer.AutoReset = false; //if timeout repeat, set true
+                        keyTimer.Enabled = true;
+                        _timer.Add(key, keyTimer);
+                        keyTimer.Start();
+                    }
                 }
             }
             catch
@@ -81,15 +85,18 @@ namespace Alvaro.Utils.TimerCtrl
         /// </summary>
         public void Add(object key, int timeout, bool repeat)
         {
-            if (!_timer.ContainsKey(key))
+            lock (_lock)
             {
-                var keyTimer = new System.Timers.Timer();
-                keyTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
-                keyTimer.Interval = timeout;
-                keyTimer.AutoReset = repeat;
-                keyTimer.Enabled = true;
-                _timer.Add(key, keyTimer);
-                keyTimer.Start();
+                if (!_timer.ContainsKey(key))
+                {
+                    var keyTimer = new System.Timers.Timer();
+                    keyTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
+                    keyTimer.Interval = timeout;
+                    keyTimer.AutoReset = repeat;
+                    keyTimer.Enabled = true;
+                    _timer.Add(key, keyTimer);
+                    keyTimer.Start();
+                }
             }
         }
 
@@ -102,13 +109,16 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                Stop(key);
-                // Removing the key does not dispose the timer.
-                _timer.Remove(key);
-
-                if (_timer.Count == 0)
+                lock (_lock)
                 {
-                    OnTimerAllClear(new TimerAllClearEvent());
+                    Stop(key);
+                    // Removing the key does not dispose the timer.
+                    _timer.Remove(key);
+
+                    if (_timer.Count == 0)
+                    {
+                        OnTimerAllClear(new TimerAllClearEvent());
+                    }
                 }
             }
             catch
@@ -121,12 +131,15 @@ namespace Alvaro.Utils.TimerCtrl
         /// </summary>
         public void RemoveAll()
         {
-            StopAll();
-            _timer.Clear();
-
-            if (_timer.Count == 0)
+            lock (_lock)
             {
-                OnTimerAllClear(new TimerAllClearEvent());
+                StopAll();
+                _timer.Clear();
+
+                if (_timer.Count == 0)
+                {
+                    OnTimerAllClear(new TimerAllClearEvent());
+                }
             }
         }
 
@@ -141,12 +154,16 @@ namespace Alvaro.Utils.TimerCtrl
             try
             {
                 System.Timers.Timer value;
-                // The timer is disposed but stays in the dictionary, so IsExistKey still returns
-                // true and a later Add with that key is ignored.
-                if (_timer.TryGetValue(key, out value) == true)
+                // The timer is disposed and removed from the dictionary, so a later Add with that
+                // key creates a new timer.
+                lock (_lock)
                 {
-                    value.Stop();
-                    value.Dispose();
+                    if (_timer.TryGetValue(key, out value) == true)
+                    {
+                        value.Stop();
+                        value.Dispose();
+                        _timer.Remove(key);
+                    }
                 }
             }
             catch
@@ -161,7 +178,10 @@ namespace Alvaro.Utils.TimerCtrl
         /// </summary>
         public bool IsExistKey(object key)
         {
-            return _timer.ContainsKey(key);
+            lock (_lock)
+            {
+                return _timer.ContainsKey(key);
+            }
         }
 
 
@@ -180,9 +200,12 @@ namespace Alvaro.Utils.TimerCtrl
                 try
                 {
                     System.Timers.Timer value;
-                    if (_timer.TryGetValue(key, out value) == true)
+                    lock (_lock)
                     {
-                        value.Start();
+                        if (_timer.TryGetValue(key, out value) == true)
+                        {
+                            value.Start();
+                        }
                     }
                 }
                 catch
@@ -194,13 +217,16 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                if (_timer.Keys.Count > 0)
+                lock (_lock)
                 {
-                    // Start throws nothing out of the loop, so the collection is not modified
-                    // while iterating.
-                    foreach (var key in _timer.Keys)
+                    if (_timer.Keys.Count > 0)
                     {
-                        Start(key);
+                        // Start throws nothing out of the loop, so the collection is not modified
+                        // while iterating.
+                        foreach (var key in _timer.Keys)
+                        {
+                            Start(key);
+                        }
                     }
                 }
             }
@@ -225,9 +251,12 @@ namespace Alvaro.Utils.TimerCtrl
                 try
                 {
                     System.Timers.Timer value;
-                    if (_timer.TryGetValue(key, out value) == true)
+                    lock (_lock)
                     {
-                        value.Stop();
+                        if (_timer.TryGetValue(key, out value) == true)
+                        {
+                            value.Stop();
+                        }
                     }
                 }
                 catch
@@ -239,11 +268,14 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                if (_timer.Keys.Count > 0)
+                lock (_lock)
                 {
-                    foreach (var key in _timer.Keys)
+                    if (_timer.Keys.Count > 0)
                     {
-                        Stop(key);
+                        foreach (var key in _timer.Keys)
+                        {
+                            Stop(key);
+                        }
                     }
                 }
             }
@@ -259,9 +291,13 @@ namespace Alvaro.Utils.TimerCtrl
         /// </summary>
         public void TimerCallbackProc(object sender, ElapsedEventArgs e)
         {
-            //生成される時にセットしたキーの内装を取得
-            var key = _timer.First(x => x.Value == sender).Key;
-            // First throws rather than returning null when the sender is absent, such as after
+            object key;
+            lock (_lock)
+            {
+                //生成される時にセットしたキーの内装を取得
+                key = _timer.FirstOrDefault(x => x.Value == sender).Key;
+            }
+            // FirstOrDefault yields a null key when the sender is absent, such as after
             // Remove raced with an elapsed event.
             if (key != null)
             {
@@ -274,10 +310,13 @@ namespace Alvaro.Utils.TimerCtrl
                 if (d.AutoReset == false)
                 {
                     //繰り返し使わないタイマーはイベント通知後に削除
-                    Stop(key);
-                    // Handlers that re-Add the same key inside TimeoutE are ignored, because the
-                    // key still exists at that point.
-                    _timer.Remove(key);
+                    lock (_lock)
+                    {
+                        Stop(key);
+                        // Handlers that re-Add the same key inside TimeoutE are ignored, because the
+                        // key still exists at that point.
+                        _timer.Remove(key);
+                    }
                 }
             }
         }
