@@ -3,6 +3,7 @@ namespace Alvaro.Comm
     using System;
     using System.Net;
     using System.Net.Sockets;
+    using System.Threading;
 
     /// <summary>
     /// 送信完了を飛ばすイベント
@@ -54,6 +55,10 @@ namespace Alvaro.Comm
         /// every receive.
         /// </summary>
         protected IPEndPoint _receiveEndP;
+        /// <summary>
+        /// 1 while a receive chain is armed; cleared by Close.
+        /// </summary>
+        private int _receiveArmed;
 
         public event SendEventHandler OnSendEvent;
         public event ReceivedEventHandler OnReceivedEvent;
@@ -190,6 +195,7 @@ namespace Alvaro.Comm
             {
                 _udpClient.Close();
                 _udpClient = null;
+                _receiveArmed = 0;
             }
         }
 
@@ -241,8 +247,9 @@ namespace Alvaro.Comm
             try
             {
                 _udpClient.EndSend(ar);
-                // Each completed send arms another receive, on top of any already pending.
-                _udpClient.BeginReceive(new AsyncCallback(AsyncReceiveCallback), _udpClient);
+                // A completed send arms a receive only when no receive chain is running yet.
+                if (Interlocked.CompareExchange(ref _receiveArmed, 1, 0) == 0)
+                    _udpClient.BeginReceive(new AsyncCallback(AsyncReceiveCallback), _udpClient);
             }
             catch
             {
@@ -264,7 +271,8 @@ namespace Alvaro.Comm
         public void AsyncBeginReceive()
         {
             // One call starts a chain: each callback arms the next receive until Close.
-            _udpClient.BeginReceive(new AsyncCallback(AsyncReceiveCallback), _udpClient);
+            if (Interlocked.CompareExchange(ref _receiveArmed, 1, 0) == 0)
+                _udpClient.BeginReceive(new AsyncCallback(AsyncReceiveCallback), _udpClient);
         }
 
         /// <summary>
@@ -277,12 +285,21 @@ namespace Alvaro.Comm
             {
                 // Writes the sender into the public ReceiveEndPoint, replacing what the caller set
                 // there.
-                byte[] receiveData = _udpClient.EndReceive(ar, ref ReceiveEndPoint);
+                byte[] receiveData = null;
+                try
+                {
+                    receiveData = _udpClient.EndReceive(ar, ref ReceiveEndPoint);
+                }
+                catch (SocketException)
+                {
+                    // A receive error such as a connection reset does not end the receive chain.
+                }
                 // Re-armed before the event so reception continues while handlers run; any
                 // exception from them is absorbed by the catch below.
                 _udpClient.BeginReceive(new AsyncCallback(AsyncReceiveCallback), _udpClient);
 
-                OnReceivedEvent(this, new ReceivedEvent(receiveData));
+                if (receiveData != null)
+                    OnReceivedEvent(this, new ReceivedEvent(receiveData));
 
             }
             catch
