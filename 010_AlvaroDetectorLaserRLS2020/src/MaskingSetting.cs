@@ -69,6 +69,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
@@ -111,6 +112,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
