@@ -470,6 +470,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             catch
             {
+                throw;
                 
             }
         }
@@ -545,6 +546,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             catch
             {
+                this.Distance = null;
                 
             }
         }
@@ -574,6 +576,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             catch
             {
+                throw;
                 
             }
         }
