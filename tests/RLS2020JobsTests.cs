@@ -259,6 +259,12 @@ namespace RLSManager.Tests
             var copy = file.RecordDatas[0].DeepClone();
             copy.SettingsDatas.Offset = 9;
             Assert.Equal(2, file.RecordDatas[0].SettingsDatas.Offset);
+
+            // A save FPS above the buffer FPS keeps every frame.
+            recording.SavePath = Path.Combine(_dir, "f");
+            recording.Start(new RecordConfigure { FPS = 30, PreRecordCnt = 0, RecordCnt = 0 }, new RecordFileSensorHeader { Model = "", Version = "", Serial = "" });
+            recording.SetRecordingData(live);
+            Assert.Equal(2, new RecordFile(Directory.GetFiles(_dir, "f_*.record").Single()).FileHeader.TotalDataNum);
         }
 
         [Fact]

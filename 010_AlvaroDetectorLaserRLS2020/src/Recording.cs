@@ -174,7 +174,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 _sheader = (RecordFileSensorHeader)header.Clone();
 
                 //間引き間隔を算出する
-                int skip = _recordConfig.FPS / _saveRecordConfig.FPS;
+                int skip = Math.Max(1, _recordConfig.FPS / _saveRecordConfig.FPS);
 
                 //記録停止時に記録される全記録数を格納する物を初期化する
                 _datas = new List<RecordData>();
@@ -325,7 +325,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             if (_isRecording)
             {
                 //記録データの整理が必要ならば
-                if (_currentCnt % (_recordConfig.FPS / _saveRecordConfig.FPS) == 0)
+                if (_currentCnt % Math.Max(1, _recordConfig.FPS / _saveRecordConfig.FPS) == 0)
                 {
                     // Only every skip-th incoming frame is kept. The stop check uses greater than,
                     // so RecordCnt 3 keeps four frames after the trigger before Stop is called.
