@@ -306,7 +306,8 @@ namespace Alvaro.RLSManager.Plugins
                 foreach (string path in dllFiles)
                 {
                     // Dll読み出し
-                    Assembly assembly = Assembly.LoadFrom(path);
+                    Assembly assembly;
+                    try { assembly = Assembly.LoadFrom(path); } catch { continue; }
 
                     // 
                     // プラグインとして適切かを取得
