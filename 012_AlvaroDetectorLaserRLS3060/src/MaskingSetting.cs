@@ -40,7 +40,7 @@ namespace Alvaro.Detector.Laser.RLS3060
         public void ReadFile()
         {
 
-            // Any I/O failure, including a file shorter than the layout, is swallowed. Values read
+            // Any I/O failure, including a file shorter than the layout, is passed to the caller. Values read
             // before the failure stay, so Cell can end up partly filled.
             try
             {
@@ -66,7 +66,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             catch
             {
-                return;
+                throw;
             }
         }
 
@@ -98,7 +98,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             catch
             {
-                return;
+                throw;
             }
 
         }
