@@ -570,7 +570,10 @@ namespace Alvaro.Detector.Laser.RLS3060
 					_rls3060Client.LVReceive +=
 						(sender, e) =>
 						{
-							_recordData.LevelSize = (ushort)e.Response.Level.Length;
+							if (_recordData != null)
+							{
+								_recordData.LevelSize = (ushort)e.Response.Level.Length;
+							}
 							if (IsConnected == true)
 							{
 								if (_versionCheck == false)
@@ -2681,7 +2684,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 				|| (_versionInfo != null
 				&& _versionInfo.IsVersion8OrHigher ))
 			{
-				switch (_rls3060Data.CTConfig.DMaskFileSelect)
+				switch (_rls3060Data.CTConfig != null ? _rls3060Data.CTConfig.DMaskFileSelect : 0)
 				{
 					case 1:
 						if ((_rls3060Data.CTConfig.DMaskEnable & 0x01) == 0x01)
