@@ -53,9 +53,9 @@ namespace Alvaro.Detector.Laser.RLS3060
 						Pix[i].Gauss[0].M = br.ReadByte();
 						
 						//RLS3060専用処理
-						for (int j = 0; j < 128; j++)
+						for (int j = 1; j < 128; j++)
 						{
-							// Overwrites entry zero with an equal copy, so all 128 entries hold
+							// Copies entry zero to the other entries, so all 128 entries hold
 							// the same values.
 							Pix[i].Gauss[j] = new GaussElem();
 							Pix[i].Gauss[j].V = Pix[i].Gauss[0].V;
