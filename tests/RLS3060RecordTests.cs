@@ -268,6 +268,23 @@ namespace RLSManager.Tests
         }
 
         [Fact]
+        public void Recording_HeaderCountsThePreFramesTheBufferHeld()
+        {
+            var recording = new Recording(new RecordConfigure { FPS = 10, PreRecordCnt = 10, RecordCnt = 0 });
+            recording.SavePath = Path.Combine(_dir, "pre");
+            var frame = new RecordData { StepCnt = 1, Distance = new ushort[] { 1 }, MaskData = new byte[109, 200], MODatas = new MOData[0] };
+            frame.SettingsDatas = new SettingsData { DMaskFileName = "search1.mask" };
+            recording.SetRecordingData(frame);
+            recording.SetRecordingData(frame);
+            recording.Start(new RecordConfigure { FPS = 10, PreRecordCnt = 5, RecordCnt = 0 }, new RecordFileSensorHeader { Model = "", Version = "", Serial = "" });
+            recording.SetRecordingData(frame);
+
+            var read = new RecordFile(Directory.GetFiles(_dir, "pre_*").Single());
+            Assert.Equal(2, read.FileHeader.TotalDataNum);
+            Assert.Equal(1, read.FileHeader.PreDataNum);
+        }
+
+        [Fact]
         public void RecordFile_ShortMaskFileNameAndNoMaskYet_SavesAndLoads()
         {
             string path = Path.Combine(_dir, "short.3060record");

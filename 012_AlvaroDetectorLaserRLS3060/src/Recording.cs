@@ -172,6 +172,8 @@ namespace Alvaro.Detector.Laser.RLS3060
 					}
 				}
 
+				_saveRecordConfig.PreRecordCnt = _datas.Count;
+
 				_currentCnt = 0;
 				_saveDataCnt = 0;
 
@@ -215,8 +217,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 			fileHeader.Fps = ( ushort ) _saveRecordConfig.FPS;			// PC再生FPS
 			// Counts above 65535 are truncated by the ushort cast.
 			fileHeader.TotalDataNum = ( ushort ) _datas.Count();        // 格納データ数
-			// Stores the count incremented in Start, not the configured value, and not how many
-			// frames the buffer actually held.
+			// Stores how many pre frames were actually stored in Start.
 			fileHeader.PreDataNum = ( ushort ) _saveRecordConfig.PreRecordCnt;	// PC再生FPSで保存（プレ録画）
 
 			recordFile.FileHeader = fileHeader;
