@@ -867,11 +867,10 @@ namespace Alvaro.Detector.Laser.Map
                     {
                         if (cellColor.Flag == _maskedArray[row, col]) // painting
                         {
-                            // Here the X offset uses OffsetBlockRow and the Y offset uses
-                            // OffsetBlockColumn, while AddMaskingData pairs them the other way
-                            // round.
-                            float moveX = _originalP.GetAreaOriginMoveOffsetPoint().X + CalcScale(col * 200 + _mapConfig.MaskingMapConfig.MaskingSize * _mapConfig.MaskingMapConfig.OffsetBlockRow * -1);
-                            float moveY = _originalP.GetAreaOriginMoveOffsetPoint().Y + CalcScale(row * 200 + _mapConfig.MaskingMapConfig.MaskingSize * _mapConfig.MaskingMapConfig.OffsetBlockColumn * -1);
+                            // Here the X offset uses OffsetBlockColumn and the Y offset uses
+                            // OffsetBlockRow, the same pairing as AddMaskingData.
+                            float moveX = _originalP.GetAreaOriginMoveOffsetPoint().X + CalcScale(col * 200 + _mapConfig.MaskingMapConfig.MaskingSize * _mapConfig.MaskingMapConfig.OffsetBlockColumn * -1);
+                            float moveY = _originalP.GetAreaOriginMoveOffsetPoint().Y + CalcScale(row * 200 + _mapConfig.MaskingMapConfig.MaskingSize * _mapConfig.MaskingMapConfig.OffsetBlockRow * -1);
                             g.FillRectangle(new SolidBrush(cellColor.Col), new RectangleF(new PointF(moveX, moveY), new SizeF(CalcScale(200), CalcScale(200))));
                         }
                     }
@@ -1195,16 +1194,16 @@ namespace Alvaro.Detector.Laser.Map
 
                 MapPoint tmp = new MapPoint(crossPo, _mapPointConfig);
                 int max_dist = 0;
-                // Caps the distance at the edge of a square of half-width MaxDistance. Below 45°
-                // the limit comes from the X side, otherwise from the Y side. Example: MaxDistance
-                // 1000 at 60° gives 1000/cos(−30°) ≈ 1154.
-                if (degree < 45)
+                // Caps the distance at the edge of a square of half-width MaxDistance. When the ray
+                // is nearer the X axis the limit comes from the X side, otherwise from the Y side.
+                // Example: MaxDistance 1000 at 60° gives 1000/cos(−30°) ≈ 1154.
+                if (Math.Abs(Math.Cos(DegreeToRadian(degree))) >= Math.Abs(Math.Sin(DegreeToRadian(degree))))
                 {
-                    max_dist = (int)(_mapConfig.MapData.MapDetectorSt.MaxDistance / Math.Cos(DegreeToRadian(degree)));
+                    max_dist = (int)(_mapConfig.MapData.MapDetectorSt.MaxDistance / Math.Abs(Math.Cos(DegreeToRadian(degree))));
                 }
                 else
                 {
-                    max_dist = (int)(_mapConfig.MapData.MapDetectorSt.MaxDistance / Math.Cos(DegreeToRadian(degree - 90)));
+                    max_dist = (int)(_mapConfig.MapData.MapDetectorSt.MaxDistance / Math.Abs(Math.Cos(DegreeToRadian(degree - 90))));
                 }
                 // Multiplying by _zoom converts the measured distance back to the detector's units
                 // before it is clamped to max_dist.
