@@ -138,6 +138,7 @@ namespace Alvaro.Detector.Laser.Map
                 DrawAreaLine(gOrg);
             }
             DrawNonDetectLine(gOrg);
+            _selectedMONo = -1;
             if (_mapConfig.MapDrawingConfig.ShowDetectObject)
             {
                 DrawObject(gOrg);
@@ -198,7 +199,7 @@ namespace Alvaro.Detector.Laser.Map
             //入力に適したデータの
             Color outputColor = new Color();
 
-            if (_mapConfig.MapDrawingConfig.ShowFirstEcho)
+            if (_mapConfig.MapDrawingConfig.ShowFirstEcho && !_mapConfig.MapDrawingConfig.ShowFirstSecondEcho)
             {   //1エコー＋レベル2次元＋Firstレベル表示
                 distData = new int[_mapConfig.MapData.MapMeasureDt.FirstDistance.Length];
                 _mapConfig.MapData.MapMeasureDt.FirstDistance.CopyTo(distData, 0);
