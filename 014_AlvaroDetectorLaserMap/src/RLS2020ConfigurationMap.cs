@@ -339,10 +339,11 @@ namespace Alvaro.Detector.Laser.Map
                 }
                 else
                 {
-                    // When full, the oldest snapshot is dropped instead of pushing a new one.
+                    // When full, the oldest snapshot is dropped before the new one is pushed.
                     // Reverse yields bottom to top and the stack constructor pushes them back, so
-                    // order is kept; the current state is not saved on this call.
+                    // order is kept.
                     _stDetectionAreaP = new Stack<SortedList<double, MapPoint>>(_stDetectionAreaP.Reverse().Skip(1));
+                    _stDetectionAreaP.Push(new SortedList<double, MapPoint>(points));
                 }
             }
         }
@@ -1072,8 +1073,8 @@ namespace Alvaro.Detector.Laser.Map
                                     break;
                             }
                             k--;
-                            float x = _originalP.GetAreaOriginMoveOffsetPoint().X + CalcScale(( j * maskingSize) + (maskingSize * _mapConfig.MaskingMapConfig.OffsetBlockRow * -1));
-                            float y = _originalP.GetAreaOriginMoveOffsetPoint().Y + CalcScale(( i * maskingSize) + (maskingSize * _mapConfig.MaskingMapConfig.OffsetBlockColumn * -1));
+                            float x = _originalP.GetAreaOriginMoveOffsetPoint().X + CalcScale(( j * maskingSize) + (maskingSize * _mapConfig.MaskingMapConfig.OffsetBlockColumn * -1));
+                            float y = _originalP.GetAreaOriginMoveOffsetPoint().Y + CalcScale(( i * maskingSize) + (maskingSize * _mapConfig.MaskingMapConfig.OffsetBlockRow * -1));
                             RectangleF r = new RectangleF(
                                     new PointF(x, y),
                                     new SizeF(CalcScale(maskingSize), CalcScale(maskingSize))
