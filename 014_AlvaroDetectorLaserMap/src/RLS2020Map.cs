@@ -256,17 +256,24 @@ namespace Alvaro.Detector.Laser.Map
                 {
                     if (_mapConfig.MapDrawingConfig.EnhancedStep != null)
                     {
-                        using (Pen pen1 = new Pen(Color.Red))
+                        try
                         {
-                            foreach (int s in _mapConfig.MapDrawingConfig.EnhancedStep)
+                            using (Pen pen1 = new Pen(Color.Red))
                             {
-                                // These lines index every layer by the enhanced step and do not
-                                // check the null or length guards used above.
-                                g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[0].Distance[s], s, GetStepResolution()));
-                                g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[1].Distance[s], s, GetStepResolution()));
-                                g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[2].Distance[s], s, GetStepResolution()));
-                                g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[3].Distance[s], s, GetStepResolution()));
+                                foreach (int s in _mapConfig.MapDrawingConfig.EnhancedStep)
+                                {
+                                    // These lines index every layer by the enhanced step without the
+                                    // null or length guards used above; a missing layer or step ends
+                                    // these lines in the catch below, and the rest of the map is drawn.
+                                    g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[0].Distance[s], s, GetStepResolution()));
+                                    g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[1].Distance[s], s, GetStepResolution()));
+                                    g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[2].Distance[s], s, GetStepResolution()));
+                                    g.DrawLine(pen1, _originalP.GetAreaOriginMoveOffsetPoint(), StepToCalcOffsetFromOriginPoint(_mapConfig.MapData.MapMeasureDt[3].Distance[s], s, GetStepResolution()));
+                                }
                             }
+                        }
+                        catch
+                        {
                         }
                     }
                 }
@@ -276,7 +283,7 @@ namespace Alvaro.Detector.Laser.Map
                 int[] temp;
                 Color drawColor = new Color();
 
-                if (_mapConfig.MapDrawingConfig.ShowFirstEcho)
+                if (_mapConfig.MapDrawingConfig.ShowFirstEcho && !_mapConfig.MapDrawingConfig.ShowFirstSecondEcho)
                 {
                     temp = new int[_mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].FirstDistance.Length];
                     _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].FirstDistance.CopyTo(temp, 0);
