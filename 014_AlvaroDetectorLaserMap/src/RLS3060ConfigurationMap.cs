@@ -1344,11 +1344,11 @@ namespace Alvaro.Detector.Laser.Map
             for (int row = 0; row < _mapConfig.MaskingMapConfig.TotalBlockRow; row++)
             {
                 // Row 0 lies at the bottom, because screen Y is subtracted, and rows are shifted
-                // by OffsetBlockRow so the grid can extend below the origin.
-                Single tpy = _originalP.GetAreaOriginMoveOffsetPoint().Y - CalcScale((row + 1 - _mapConfig.MaskingMapConfig.OffsetBlockRow) * tw);
+                // by OffsetBlockColumn, as in DrawMaskingArea, so the grid can extend below the origin.
+                Single tpy = _originalP.GetAreaOriginMoveOffsetPoint().Y - CalcScale((row + 1 - _mapConfig.MaskingMapConfig.OffsetBlockColumn) * tw);
                 for (int col = 0; col < _mapConfig.MaskingMapConfig.TotalBlockClumn; col++)
                 {
-                    Single tpx = _originalP.GetAreaOriginMoveOffsetPoint().X + CalcScale((col - _mapConfig.MaskingMapConfig.OffsetBlockColumn) * tw);
+                    Single tpx = _originalP.GetAreaOriginMoveOffsetPoint().X + CalcScale((col - _mapConfig.MaskingMapConfig.OffsetBlockRow) * tw);
 
                     RectangleF subview = new RectangleF(
                         new PointF(tpx, tpy),
