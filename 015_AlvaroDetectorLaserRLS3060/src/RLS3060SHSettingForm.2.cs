@@ -200,7 +200,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 					case 3:
 					case 4:
 						{
-							return ( nudAdaptiveDetectionArea.Value * 10).ToString();
+							return ((int)( (double)nudAdaptiveDetectionArea.Value * 10 )).ToString();
 						}
 					default:
 						return null;
