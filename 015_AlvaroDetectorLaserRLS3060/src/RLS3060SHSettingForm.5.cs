@@ -486,15 +486,16 @@ namespace Alvaro.Detector.Laser.RLS3060
             int areaType = int.Parse(AreaType);
             bool maskNoArea = false;
             bool maskHiArea = false;
-            // maskNoArea and maskHiArea are declared once, outside this loop, so a flag set by one
-            // mask stays set while later masks are checked. Only enabled masks whose Detect is 1
-            // are checked.
+            // maskNoArea and maskHiArea are declared once, outside this loop. maskNoArea is cleared
+            // for each checked mask, while maskHiArea stays set once any mask sets it. Only enabled
+            // masks whose Detect is 1 are checked.
             foreach (var item in _tmpMaskingSetting.Select((v, cnt) => new { Index = cnt, Value = v }))
             {
                 if (item.Value.Enable)
                 {
                     if (item.Value.Detect == 1)
                     {
+                        maskNoArea = false;
                         // For area types 9, 11 and 13, any cell value other than 15 counts as an
                         // allocated area. For every other area type, values 0 to 3 count as an
                         // allocated area and 4 to 7 count as a Hi area.
