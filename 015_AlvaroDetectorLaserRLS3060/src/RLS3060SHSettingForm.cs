@@ -180,7 +180,14 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             break;
           case 7:
-            this.rdbOutdoorFence.Checked = true;
+            if (this.rdbFunctionH3.Checked)
+            {
+              this.rdbOutdoorFence.Checked = true;
+            }
+            else if (this.rdbFunctionH4.Checked)
+            {
+              this.rdbOutdoorLoitering.Checked = true;
+            }
             break;
           case 4:  //Indoor_Ceiling
             this.rdbIndoor.Checked = true;
@@ -436,7 +443,7 @@ namespace Alvaro.Detector.Laser.RLS3060
           }
         }
         // Metric mode holds metres, for example 12.5 gives "12500".
-        return ((double)this.nudAreaDistanceWidth.Value * 1000).ToString();
+        return ((int)(this.nudAreaDistanceWidth.Value * 1000)).ToString();
       }
       set
       {
@@ -1344,10 +1351,14 @@ namespace Alvaro.Detector.Laser.RLS3060
           }
           else
           {
-            // Millimetres to centimetres, for example "2500" gives 250. No bounds are set or
-            // clamped here, so a value outside the control's current range throws and the catch
-            // disables the field.
-            this.nudDetectionWidthAdjustment.Value = decimal.Parse(value) / 10;
+            // Millimetres to centimetres, for example "2500" gives 250, rounded and clamped to
+            // 100-500 cm.
+            this.nudDetectionWidthAdjustment.DecimalPlaces = 0;
+            this.nudDetectionWidthAdjustment.Increment = Decimal.One;
+            this.nudDetectionWidthAdjustment.Minimum = new decimal(100);
+            this.nudDetectionWidthAdjustment.Maximum = new decimal(500);
+            this.nudDetectionWidthAdjustment.Value = Math.Min(Math.Max(Math.Round(decimal.Parse(value) / 10, 0), this.nudDetectionWidthAdjustment.Minimum), this.nudDetectionWidthAdjustment.Maximum);
+            label60.Text = "(100-500 cm)";
           }
         }
         catch
