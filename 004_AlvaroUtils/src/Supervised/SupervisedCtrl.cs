@@ -187,9 +187,9 @@ namespace Alvaro.Utils.Supervised
                     {
                         // One thread per address per tick; Thread.Start does not throw
                         // SupervisedMissingException, so the catch never runs.
-                        var thre = new Thread(PingSend);
-                        threadList.Add(thre);
-                        thre.Start(li);
+                        var thread = new Thread(PingSend);
+                        threadList.Add(thread);
+                        thread.Start(li);
                     }
                     catch (SupervisedMissingException)
                     {

@@ -40,7 +40,7 @@ namespace Alvaro.Utils.TimerCtrl
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public TimerCtrl(System.Type abc)
+        public TimerCtrl(System.Type keyType)
         {
             // The dictionary is guarded by _lock, because callbacks on pool threads modify it
             // alongside Add or Remove calls.
