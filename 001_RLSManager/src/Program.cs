@@ -56,7 +56,7 @@ namespace RLSManager
                 catch (Exception ex)
                 {
                     // 最上位の例外を捕捉
-                    _logger.Write(1, ex.Message);
+                    _logger.Write((int)Logger.Flags.ERROR, ex.Message);
                 }
                 _logger.Release();
 
@@ -152,7 +152,7 @@ namespace RLSManager
 		/// </summary>
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
 		{
-            _logger.Write(1, e.Exception.Message);
+            _logger.Write((int)Logger.Flags.ERROR, e.Exception.Message);
 		}
 	}
 }
