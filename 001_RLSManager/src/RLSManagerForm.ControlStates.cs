@@ -366,25 +366,25 @@ namespace RLSManager
                 sctrlconf.retryCount = 3;
                 sctrlconf.sendInterval = 1;
                 sctrlconf.sendOnce = false;
-                SupervisedCtrl scools = new SupervisedCtrl(sctrlconf);
-                scools.ConnectionFailed += (object obj, ConnectionFailedEvent ev) =>
+                SupervisedCtrl supervisor = new SupervisedCtrl(sctrlconf);
+                supervisor.ConnectionFailed += (object obj, ConnectionFailedEvent ev) =>
                 {
                     // Stops supervision before setting the flags, so the waiting loop does not
                     // return while the controller is still sending. This stop runs on whatever
                     // thread raises the event.
-                    scools.Stop();
+                    supervisor.Stop();
                     finished = true;
                     result = false;
                 };
-                scools.ConnectionSuccess += (object obj, ConnectionSuccessEvent ev) =>
+                supervisor.ConnectionSuccess += (object obj, ConnectionSuccessEvent ev) =>
                 {
-                    scools.Stop();
+                    supervisor.Stop();
                     finished = true;
                     result = true;
                 };
 
-                scools.Add(ip);
-                scools.Start();
+                supervisor.Add(ip);
+                supervisor.Start();
                 // Blocks the calling thread, polling every 100 ms, until the ConnectionFailed or
                 // ConnectionSuccess handler sets finished. If neither event is raised, this loop
                 // never exits.
