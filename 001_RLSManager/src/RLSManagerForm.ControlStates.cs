@@ -410,14 +410,14 @@ namespace RLSManager
             // scanned as its own plugin location. The path is relative, so it depends on the
             // current working directory. If the folder is absent, this throws outside the try and
             // the exception leaves the method.
-            string[] dlls = Directory.GetDirectories("plugin\\detector", "*", SearchOption.AllDirectories);
+            string[] pluginDirs = Directory.GetDirectories("plugin\\detector", "*", SearchOption.AllDirectories);
 
             try
             {
                 _laserInfos = new PluginInfos();
                 _laserInfos.PluginInfoList = new List<PluginInfo>();
 
-                foreach (var subDir in dlls)
+                foreach (var subDir in pluginDirs)
                 {
                     // Each subdirectory is scanned only for types implementing ILaserDetector,
                     // identified by its full type name.
