@@ -431,13 +431,11 @@ namespace RLSManager
                     }
                 }
 
-                // Creates one throwaway instance per plugin only to read its model name. The cast
-                // to IProduct assumes every ILaserDetector plugin also implements IProduct; one
-                // that does not throws and stops the remaining plugins from being listed.
+                // Creates one throwaway instance per plugin only to read its model name.
                 foreach (var plgInfo in _laserInfos.PluginInfoList)
                 {
                     ILaserDetector tLaserDetector = plgInfo.CreateInstance<ILaserDetector>();
-                    _infoGroups.ModelList.Add(((IProduct)tLaserDetector).ProductModel);
+                    _infoGroups.ModelList.Add(tLaserDetector.ProductModel);
                 }
             }
             catch
