@@ -25,7 +25,7 @@ namespace RLSManager
 			// The slider maps nonlinearly to zoom as Maximum / (Maximum - Value + 1). With Maximum
 			// 10, Value 0 gives 10/11 ≈ 0.91 and Value 10 gives 10/1 = 10. The divisor never
 			// reaches zero because a TrackBar keeps Value at or below Maximum.
-			_mapConfig.MapDrawingConfig.Zoom = (float)trbZoom.Maximum / (float)(trbZoom.Maximum - trbZoom.Value + 1);
+			_mapConfig.MapDrawingConfig.Zoom = trbZoom.Maximum / (float)(trbZoom.Maximum - trbZoom.Value + 1);
 			DrawView();
 		}
 
