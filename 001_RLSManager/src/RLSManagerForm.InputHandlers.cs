@@ -666,9 +666,6 @@ namespace RLSManager
         /// <param name="e"></param>
         private void btnVerticalFlip_Click(object sender, EventArgs e)
         {
-            // リボンボタンを取得
-            RibbonButton btn = sender as RibbonButton;
-
             // 上下反転フラグを変更
             _formConfig.UpReverse = !_formConfig.UpReverse;
 
@@ -686,9 +683,6 @@ namespace RLSManager
         /// <param name="e"></param>
         private void btnHorizontalFlip_Click(object sender, EventArgs e)
         {
-            // リボンボタンを取得
-            RibbonButton btn = sender as RibbonButton;
-
             // 左右反転フラグを変更
             _formConfig.LeftReverse = !_formConfig.LeftReverse;
 
@@ -828,9 +822,6 @@ namespace RLSManager
 
         private void btnScanArea_Click(object sender, EventArgs e)
         {
-            // リボンボタンを取得
-            RibbonButton btn = sender as RibbonButton;
-
             // 投光エリアの表示非表示
             _formConfig.ShowScanArea = !_formConfig.ShowScanArea;
 
@@ -843,9 +834,6 @@ namespace RLSManager
 
         private void btnDetectionArea_Click(object sender, EventArgs e)
         {
-            // リボンボタンを取得
-            RibbonButton btn = sender as RibbonButton;
-
             // 検出エリアの表示非表示
             _formConfig.ShowDetectionArea = !_formConfig.ShowDetectionArea;
 
@@ -858,9 +846,6 @@ namespace RLSManager
 
         private void btnDetectionRange_Click(object sender, EventArgs e)
         {
-            // リボンボタンを取得
-            RibbonButton btn = sender as RibbonButton;
-
             // 感知距離円の表示非表示
             _formConfig.ShowAreaLine = !_formConfig.ShowAreaLine;
 
@@ -873,9 +858,6 @@ namespace RLSManager
 
         private void btnFillObject_Click(object sender, EventArgs e)
         {
-            // リボンボタンを取得
-            RibbonButton btn = sender as RibbonButton;
-
             // オブジェクト内部塗りつぶし
             _formConfig.DrawInsideMob = !_formConfig.DrawInsideMob;
 
