@@ -193,7 +193,7 @@ namespace RLSManager
                 // out-of-range ones, falls back to the default set.
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnScanArea.Image = Properties.Resources.ic_Sensing_area_on_36;
                         break;
                     default:
@@ -205,7 +205,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnScanArea.Image = Properties.Resources.ic_Sensing_area_off_36;
                         break;
                     default:
@@ -218,7 +218,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnDetectionArea.Image = Properties.Resources.ic_Detection_area_on_36;
                         break;
                     default:
@@ -230,7 +230,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnDetectionArea.Image = Properties.Resources.ic_Detection_area_off_36;
                         break;
                     default:
@@ -243,7 +243,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnDetectionRange.Image = Properties.Resources.ic_Detection_range_on_36;
                         break;
                     default:
@@ -255,7 +255,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnDetectionRange.Image = Properties.Resources.ic_Detection_range_off_36;
                         break;
                     default:
@@ -268,7 +268,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnFillObject.Image = Properties.Resources.ic_Fillobject_on_36;
                         break;
                     default:
@@ -280,7 +280,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnFillObject.Image = Properties.Resources.ic_Fillobject_off_36;
                         break;
                     default:
@@ -295,7 +295,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnVerticalFlip.Image = Properties.Resources.ic_Vertical_flip2_36;
                         break;
                     default:
@@ -307,7 +307,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnVerticalFlip.Image = Properties.Resources.ic_Vertical_flip1_36;
                         break;
                     default:
@@ -320,7 +320,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnHorizontalFlip.Image = Properties.Resources.ic_Horizontal_flip2_36;
                         break;
                     default:
@@ -332,7 +332,7 @@ namespace RLSManager
             {
                 switch (_optionConfig.MenuIconSize)
                 {
-                    case 1:
+                    case MENUICONSIZE.Small:
                         btnHorizontalFlip.Image = Properties.Resources.ic_Horizontal_flip1_36;
                         break;
                     default:

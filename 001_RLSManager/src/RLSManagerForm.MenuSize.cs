@@ -17,7 +17,7 @@ namespace RLSManager
         {
             switch (_optionConfig.MenuIconSize)
             {
-                case 1: // Large icon
+                case MENUICONSIZE.Small: // Large icon
                     // Connection group
                     this.ctlRibbonMenu.Size = new System.Drawing.Size(this.ctlRibbonMenu.Size.Width, 80);
                     this.btnConnect2.MaximumSize = new System.Drawing.Size(40, 0);
