@@ -166,7 +166,7 @@ namespace RLSManager
                 switch (e.KeyValue)
                 {
                     // Enterキー
-                    case 13:
+                    case (int)Keys.Enter:
                         // リボンメニューにフォーカスを当てる
                         this.ctlRibbonMenu.Focus();
 
@@ -177,7 +177,7 @@ namespace RLSManager
                         // performed.
                         break;
                     // BackSpaceキー
-                    case 8:
+                    case (int)Keys.Back:
                         // リボンメニューにフォーカスを当てる
                         this.ctlRibbonMenu.Focus();
 
@@ -185,7 +185,7 @@ namespace RLSManager
                         this.btnDisConnect.PerformClick();
                         break;
                     // Gキー
-                    case 0x47:
+                    case (int)Keys.G:
                         // Recording with G starts only when a detector is selected and connected,
                         // SaveStatus is 0, and no factory recording is running. A press that
                         // misses any of these does nothing.
@@ -246,7 +246,7 @@ namespace RLSManager
                         }
                         break;
                     // Sキー
-                    case 0x53:
+                    case (int)Keys.S:
                         // S applies the same three preconditions as G, but takes its values from
                         // the developer configuration.
                         if (this._selectedLaserDetector != null && this._selectedLaserDetector.IsConnected == true)
@@ -332,7 +332,7 @@ namespace RLSManager
                         break;
 
                     // Cキー
-                    case 0x43:
+                    case (int)Keys.C:
                         break;
                 }
             }
