@@ -191,7 +191,7 @@ namespace RLSManager
                         // misses any of these does nothing.
                         if (this._selectedLaserDetector != null && this._selectedLaserDetector.IsConnected == true)
                         {
-                            if (this._devFormConfig.SaveStatus == 0)
+                            if (this._devFormConfig.SaveStatus == SAVE_STATUS.NORMAL)
                             {
                                 if (!this._selectedLaserDetector.IsFactoryRecording)
                                 {
@@ -251,7 +251,7 @@ namespace RLSManager
                         // the developer configuration.
                         if (this._selectedLaserDetector != null && this._selectedLaserDetector.IsConnected == true)
                         {
-                            if (this._devFormConfig.SaveStatus == 0)
+                            if (this._devFormConfig.SaveStatus == SAVE_STATUS.NORMAL)
                             {
                                 if (!this._selectedLaserDetector.IsFactoryRecording)
                                 {
