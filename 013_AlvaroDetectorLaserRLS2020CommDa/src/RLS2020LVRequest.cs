@@ -33,17 +33,17 @@ namespace Alvaro.Detector.Laser.RLS2020.Comm.Data
                 Array.Copy(BitConverter.GetBytes((Int16)param.Operation), Option, 1);
                 Array.Copy(BitConverter.GetBytes((Int16)param.Layer), 0, Option, 1, 1);
 
-                byte[] sizeLimitBytes = BitConverter.GetBytes(param.StartStep);
-                Array.Reverse(sizeLimitBytes);
-                Array.Copy(sizeLimitBytes, 0, Option, 2, 2);
+                byte[] fieldBytes = BitConverter.GetBytes(param.StartStep);
+                Array.Reverse(fieldBytes);
+                Array.Copy(fieldBytes, 0, Option, 2, 2);
 
-                sizeLimitBytes = BitConverter.GetBytes(param.EndStep);
-                Array.Reverse(sizeLimitBytes);
-                Array.Copy(sizeLimitBytes, 0, Option, 4, 2);
+                fieldBytes = BitConverter.GetBytes(param.EndStep);
+                Array.Reverse(fieldBytes);
+                Array.Copy(fieldBytes, 0, Option, 4, 2);
 
-                sizeLimitBytes = BitConverter.GetBytes(param.SendInterval);
-                Array.Reverse(sizeLimitBytes);
-                Array.Copy(sizeLimitBytes, 0, Option, 6, 2);
+                fieldBytes = BitConverter.GetBytes(param.SendInterval);
+                Array.Reverse(fieldBytes);
+                Array.Copy(fieldBytes, 0, Option, 6, 2);
             }
             else
             {
