@@ -339,8 +339,8 @@ namespace Alvaro.Detector.Laser.RLS3060
             _showPageNumber = 0;
             _detectionArea = _map.DetectionAreaMode = 0;
             _maskingAreaMode = 0;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = true;
+            _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+            _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
             ChangeWindowState();
         }
 
@@ -350,8 +350,8 @@ namespace Alvaro.Detector.Laser.RLS3060
             _showPageNumber = 1;
             _detectionArea = _map.DetectionAreaMode = 1;
             _maskingAreaMode = 0;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = false;
+            _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+            _mapConfig.MapDrawingConfig.ShowMaskingArea = false;
             ChangeWindowState();
         }
 
@@ -361,8 +361,8 @@ namespace Alvaro.Detector.Laser.RLS3060
             _showPageNumber = 2;
             _detectionArea = _map.DetectionAreaMode = 0;
             _maskingAreaMode = 1;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = true;
+            _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+            _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
             ChangeWindowState();
         }
 
@@ -383,90 +383,90 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// </summary>
         private void UpdateMapConfig()
         {
-            ((MapConfigure)_mapConfig).AreaMapConfig.Scale = 2f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.Angle = 190f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.CenterStep = 380;
-            ((MapConfigure)_mapConfig).AreaMapConfig.MaxDistance = int.Parse(GetOperationRangeMillimeter());
-            ((MapConfigure)_mapConfig).AreaMapConfig.StartDegree = -5f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.EndDegree = 185f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.LineInterval = 1;
-            ((MapConfigure)_mapConfig).AreaMapConfig.OriginType = 0;
+            _mapConfig.AreaMapConfig.Scale = 2f;
+            _mapConfig.AreaMapConfig.Angle = 190f;
+            _mapConfig.AreaMapConfig.CenterStep = 380;
+            _mapConfig.AreaMapConfig.MaxDistance = int.Parse(GetOperationRangeMillimeter());
+            _mapConfig.AreaMapConfig.StartDegree = -5f;
+            _mapConfig.AreaMapConfig.EndDegree = 185f;
+            _mapConfig.AreaMapConfig.LineInterval = 1;
+            _mapConfig.AreaMapConfig.OriginType = 0;
 
-            ((MapConfigure)_mapConfig).MapDrawingConfig.Vertical = Vertical;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.Horizontal = Horizontal;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.Zoom = Zoom;
+            _mapConfig.MapDrawingConfig.Vertical = Vertical;
+            _mapConfig.MapDrawingConfig.Horizontal = Horizontal;
+            _mapConfig.MapDrawingConfig.Zoom = Zoom;
 
             // The view size is taken from lblView only while both dimensions are still 0. A size
             // already set is kept.
-            if (((MapConfigure)_mapConfig).MapDrawingConfig.MapSize.Width == 0 && ((MapConfigure)_mapConfig).MapDrawingConfig.MapSize.Height == 0)
+            if (_mapConfig.MapDrawingConfig.MapSize.Width == 0 && _mapConfig.MapDrawingConfig.MapSize.Height == 0)
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.MapSize = lblView.Size;
+                _mapConfig.MapDrawingConfig.MapSize = lblView.Size;
             }
 
             // A Unit of 1 selects non-meter display. Every other value shows meters.
             if (Unit == 1)
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.IsMeter = false;
+                _mapConfig.MapDrawingConfig.IsMeter = false;
             }
             else
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.IsMeter = true;
+                _mapConfig.MapDrawingConfig.IsMeter = true;
             }
 
-            ((MapConfigure)_mapConfig).MaskingMapConfig.MaskingSize = int.Parse(UrgMaxDistance) / 100;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.OffsetBlockColumn = 100;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.OffsetBlockRow = 100;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.TotalBlockClumn = 200;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.TotalBlockRow = 109;
+            _mapConfig.MaskingMapConfig.MaskingSize = int.Parse(UrgMaxDistance) / 100;
+            _mapConfig.MaskingMapConfig.OffsetBlockColumn = 100;
+            _mapConfig.MaskingMapConfig.OffsetBlockRow = 100;
+            _mapConfig.MaskingMapConfig.TotalBlockClumn = 200;
+            _mapConfig.MaskingMapConfig.TotalBlockRow = 109;
 
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.ActiveStep = _searchInit.StepCount;
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.MaxDistance = int.Parse(GetOperationRangeMillimeter());
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.AreaType = (AREA_TYPE)int.Parse(AreaType);
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.Function = int.Parse(AlertType);
+            _mapConfig.MapData.MapDetectorSt.ActiveStep = _searchInit.StepCount;
+            _mapConfig.MapData.MapDetectorSt.MaxDistance = int.Parse(GetOperationRangeMillimeter());
+            _mapConfig.MapData.MapDetectorSt.AreaType = (AREA_TYPE)int.Parse(AreaType);
+            _mapConfig.MapData.MapDetectorSt.Function = int.Parse(AlertType);
 
-            ((MapConfigure)_mapConfig).AreaMapConfig.StepResolution =
-                (((MapConfigure)_mapConfig).AreaMapConfig.Angle / ((MapConfigure)_mapConfig).MapData.MapDetectorSt.ActiveStep);
+            _mapConfig.AreaMapConfig.StepResolution =
+                (_mapConfig.AreaMapConfig.Angle / _mapConfig.MapData.MapDetectorSt.ActiveStep);
 
-            ((MapConfigure)_mapConfig).MapData.MapMeasureDt[0].InitialArea = new int[_searchInit.StepCount];
+            _mapConfig.MapData.MapMeasureDt[0].InitialArea = new int[_searchInit.StepCount];
             // The step resolution set just above is Angle divided by ActiveStep. For example, 190
             // degrees over 760 steps gives 0.25 degrees per step. Distance must have at least
             // StepCount entries, or this loop throws IndexOutOfRangeException.
             for (int i = 0; i < _searchInit.StepCount; i++)
             {
-                ((MapConfigure)_mapConfig).MapData.MapMeasureDt[0].InitialArea[i] = (int)(_searchInit.Distance[i]);
+                _mapConfig.MapData.MapMeasureDt[0].InitialArea[i] = (int)(_searchInit.Distance[i]);
             }
 
             // Advanced Setting
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.AreaLineH = int.Parse(DetectionRangeA);
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.AreaLineV = int.Parse(DetectionRangeB);
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.DetectVLine = ((MapConfigure)_mapConfig).MapData.MapDetectorSt.Function == (int)ALERT_TYPE_VALUE.ALERT_MUNTI_PUPOSE_DETECTION ? int.Parse(DetectVLine) : 0;
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.AlertBehindMax = ((MapConfigure)_mapConfig).MapData.MapDetectorSt.Function != (int)ALERT_TYPE_VALUE.ALERT_IMMEDIATE_JUDGEMENT ? 0 : int.Parse(AlertBehindMax);
+            _mapConfig.MapData.MapDetectorSt.AreaLineH = int.Parse(DetectionRangeA);
+            _mapConfig.MapData.MapDetectorSt.AreaLineV = int.Parse(DetectionRangeB);
+            _mapConfig.MapData.MapDetectorSt.DetectVLine = _mapConfig.MapData.MapDetectorSt.Function == (int)ALERT_TYPE_VALUE.ALERT_MUNTI_PUPOSE_DETECTION ? int.Parse(DetectVLine) : 0;
+            _mapConfig.MapData.MapDetectorSt.AlertBehindMax = _mapConfig.MapData.MapDetectorSt.Function != (int)ALERT_TYPE_VALUE.ALERT_IMMEDIATE_JUDGEMENT ? 0 : int.Parse(AlertBehindMax);
 
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer3 = ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer4 = ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer2 = ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer1 = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.DrawStepRange = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.StartStep = 0;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.EndStep = _searchInfo.Config.StepCount - 1;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowAreaLine = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowFirstEcho = false;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLevelData = false;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowScanArea = chkShowScanArea.Checked;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowSecondEcho = false;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowSupportLine = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ScanAreaDrawStep = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMeasure = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectObject = chkObjectsUpdating.Checked;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowNonDetectObject = chkObjectsUpdating.Checked;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.DrawingObjectInside = false;
+            _mapConfig.MapDrawingConfig.ShowLayer3 = _mapConfig.MapDrawingConfig.ShowLayer4 = _mapConfig.MapDrawingConfig.ShowLayer2 = _mapConfig.MapDrawingConfig.ShowLayer1 = true;
+            _mapConfig.MapDrawingConfig.DrawStepRange = true;
+            _mapConfig.MapDrawingConfig.StartStep = 0;
+            _mapConfig.MapDrawingConfig.EndStep = _searchInfo.Config.StepCount - 1;
+            _mapConfig.MapDrawingConfig.ShowAreaLine = true;
+            _mapConfig.MapDrawingConfig.ShowFirstEcho = false;
+            _mapConfig.MapDrawingConfig.ShowLevelData = false;
+            _mapConfig.MapDrawingConfig.ShowScanArea = chkShowScanArea.Checked;
+            _mapConfig.MapDrawingConfig.ShowSecondEcho = false;
+            _mapConfig.MapDrawingConfig.ShowSupportLine = true;
+            _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
+            _mapConfig.MapDrawingConfig.ShowMeasure = true;
+            _mapConfig.MapDrawingConfig.ShowDetectObject = chkObjectsUpdating.Checked;
+            _mapConfig.MapDrawingConfig.ShowNonDetectObject = chkObjectsUpdating.Checked;
+            _mapConfig.MapDrawingConfig.DrawingObjectInside = false;
 
             // This is decided only when this method runs. ChangeWindowState never touches
             // ShowInitialArea, so later page changes leave it as set here.
             if (_showPageNumber == 1)
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.ShowInitialArea = true;
+                _mapConfig.MapDrawingConfig.ShowInitialArea = true;
             }
             else
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.ShowInitialArea = false;
+                _mapConfig.MapDrawingConfig.ShowInitialArea = false;
             }
         }
 
@@ -505,13 +505,13 @@ namespace Alvaro.Detector.Laser.RLS3060
                     tblPage8.Visible = false;
 
                     // mapconfig
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = true;
+                    _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+                    _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
                     _detectionArea = _map.DetectionAreaMode = 0;
                     _maskingAreaMode = 0;
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ScanAreaDrawStep = true;
+                    _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     _mapConfig.DrawFillDetectionArea = true;
-                    ((MapConfigure)_mapConfig).MaskingMapConfig.Operation = 0;
+                    _mapConfig.MaskingMapConfig.Operation = 0;
                     break;
                 case 1:
                     // tab
@@ -544,13 +544,13 @@ namespace Alvaro.Detector.Laser.RLS3060
                     tblPage8.Visible = false;
 
                     // mapconfig
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = false;
+                    _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+                    _mapConfig.MapDrawingConfig.ShowMaskingArea = false;
                     _detectionArea = _map.DetectionAreaMode = 1;
                     _maskingAreaMode = 0;
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ScanAreaDrawStep = true;
+                    _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     _mapConfig.DrawFillDetectionArea = true;
-                    ((MapConfigure)_mapConfig).MaskingMapConfig.Operation = 0;
+                    _mapConfig.MaskingMapConfig.Operation = 0;
                     break;
                 case 2:
                     // tab
@@ -574,21 +574,21 @@ namespace Alvaro.Detector.Laser.RLS3060
                     tblPage8.Visible = false;
 
                     // mapconfig
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = true;
+                    _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+                    _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
                     _detectionArea = _map.DetectionAreaMode = 0;
                     _maskingAreaMode = 1;
-                    ((MapConfigure)_mapConfig).MapDrawingConfig.ScanAreaDrawStep = false;
+                    _mapConfig.MapDrawingConfig.ScanAreaDrawStep = false;
                     _mapConfig.DrawFillDetectionArea = false;
                     // Mouse mode uses operation 0. Select and delete use operation 1. Pages 0 and
                     // 1 always force 0.
                     if (rdbMouseMode.Checked)
                     {
-                        ((MapConfigure)_mapConfig).MaskingMapConfig.Operation = 0;
+                        _mapConfig.MaskingMapConfig.Operation = 0;
                     }
                     else
                     {
-                        ((MapConfigure)_mapConfig).MaskingMapConfig.Operation = 1;
+                        _mapConfig.MaskingMapConfig.Operation = 1;
                     }
                     break;
                 default:
@@ -619,7 +619,7 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// </summary>
         private void btnHome_Click(object sender, EventArgs e)
         {
-            ((MapConfigure)_mapConfig).MapDrawingConfig.OffsetX = ((MapConfigure)_mapConfig).MapDrawingConfig.OffsetY = 0;
+            _mapConfig.MapDrawingConfig.OffsetX = _mapConfig.MapDrawingConfig.OffsetY = 0;
             lblView.Invalidate();
         }
 
