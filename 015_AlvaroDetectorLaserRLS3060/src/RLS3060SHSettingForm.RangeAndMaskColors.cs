@@ -388,11 +388,11 @@ namespace Alvaro.Detector.Laser.RLS3060
                 {
                     if (!_versionInfo.IsVersion8OrHigher)
                     {
-                        return (decimal)1181;
+                        return 1181;
                     }
                     else
                     {
-                        return ((Is30mSetting()) ? (decimal)1181 : (decimal)1968);
+                        return ((Is30mSetting()) ? 1181 : 1968);
                     }
                 }
                 else

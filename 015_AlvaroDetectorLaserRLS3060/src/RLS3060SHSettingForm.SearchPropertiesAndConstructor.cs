@@ -38,9 +38,9 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 				try {
 					if( Unit == 1 ) {
 						this.nudNonDetectionAreaAdjustment.DecimalPlaces = 1;
-						this.nudNonDetectionAreaAdjustment.Increment = (decimal)1;
-						this.nudNonDetectionAreaAdjustment.Minimum = (decimal)0;
-						this.nudNonDetectionAreaAdjustment.Maximum = (decimal)118;
+						this.nudNonDetectionAreaAdjustment.Increment = 1;
+						this.nudNonDetectionAreaAdjustment.Minimum = 0;
+						this.nudNonDetectionAreaAdjustment.Maximum = 118;
 						// The value arrives in millimetres. For example, 2540 mm becomes 100.0
 						// inch, and anything above 118 inch is clamped to the maximum.
 						double v = Math.Round( UnitConverter.MiriMeterToInch( double.Parse( value ) ),1 );
@@ -52,9 +52,9 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 						this.label41.Text = "(0-118 inch.)";
 					} else {
 						this.nudNonDetectionAreaAdjustment.DecimalPlaces = 1;
-						this.nudNonDetectionAreaAdjustment.Increment = (decimal)1;
-						this.nudNonDetectionAreaAdjustment.Minimum = (decimal)0;
-						this.nudNonDetectionAreaAdjustment.Maximum = (decimal)300;
+						this.nudNonDetectionAreaAdjustment.Increment = 1;
+						this.nudNonDetectionAreaAdjustment.Minimum = 0;
+						this.nudNonDetectionAreaAdjustment.Maximum = 300;
 						// Only the upper end is clamped; 4500 mm would become 300.0 cm.
 						if( double.Parse( value ) / 10 > (double)this.nudNonDetectionAreaAdjustment.Maximum ) {
 							this.nudNonDetectionAreaAdjustment.Value = this.nudNonDetectionAreaAdjustment.Maximum;
@@ -142,9 +142,9 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 				try {
 					if( Unit == 1 ) {
 						this.nudAutoAdjustmentHeight.DecimalPlaces = 1;
-						this.nudAutoAdjustmentHeight.Increment = (decimal)1;
-						this.nudAutoAdjustmentHeight.Minimum = (decimal)0;
-						this.nudAutoAdjustmentHeight.Maximum = (decimal)118;
+						this.nudAutoAdjustmentHeight.Increment = 1;
+						this.nudAutoAdjustmentHeight.Minimum = 0;
+						this.nudAutoAdjustmentHeight.Maximum = 118;
 						double v = Math.Round( UnitConverter.MiriMeterToInch( double.Parse( value ) ), 1 );
 						if( v > (double)this.nudAutoAdjustmentHeight.Maximum ) {
 							this.nudAutoAdjustmentHeight.Value = this.nudAutoAdjustmentHeight.Maximum;
@@ -154,9 +154,9 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 						this.label38.Text = "(0-118 inch.)";
 					} else {
 						this.nudAutoAdjustmentHeight.DecimalPlaces = 1;
-						this.nudAutoAdjustmentHeight.Increment = (decimal)1;
-						this.nudAutoAdjustmentHeight.Minimum = (decimal)0;
-						this.nudAutoAdjustmentHeight.Maximum = (decimal)300;
+						this.nudAutoAdjustmentHeight.Increment = 1;
+						this.nudAutoAdjustmentHeight.Minimum = 0;
+						this.nudAutoAdjustmentHeight.Maximum = 300;
 						double v = double.Parse( value ) / 10;
 						if( v > (double)this.nudAutoAdjustmentHeight.Maximum ) {
 							nudAutoAdjustmentHeight.Value = this.nudAutoAdjustmentHeight.Maximum;
@@ -214,8 +214,8 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 				try {
 					if( Unit == 1 ) {
 						this.nudAdaptiveDetectionArea.DecimalPlaces = 1;
-						this.nudAdaptiveDetectionArea.Increment = (decimal)1;
-						this.nudAdaptiveDetectionArea.Minimum = (decimal)4;
+						this.nudAdaptiveDetectionArea.Increment = 1;
+						this.nudAdaptiveDetectionArea.Minimum = 4;
 						this.nudAdaptiveDetectionArea.Maximum = GetSearchHRadiusLimitMaximum();
 						double v = Math.Round( UnitConverter.MiriMeterToInch( double.Parse( value ) ),1 );
 						if( v > (double)this.nudAdaptiveDetectionArea.Maximum ) {
@@ -228,8 +228,8 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 						this.label58.Text = GetSearchHRadiusLimitText();
 					} else {
 						this.nudAdaptiveDetectionArea.DecimalPlaces = 1;
-						this.nudAdaptiveDetectionArea.Increment = (decimal)1;
-						this.nudAdaptiveDetectionArea.Minimum = (decimal)10;
+						this.nudAdaptiveDetectionArea.Increment = 1;
+						this.nudAdaptiveDetectionArea.Minimum = 10;
 						this.nudAdaptiveDetectionArea.Maximum = GetSearchHRadiusLimitMaximum();
 						// Millimetres become centimetres rounded to one decimal: 1234 mm gives
 						// 123.4 cm.
