@@ -671,7 +671,6 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// </summary>
         private void nudNonDetectArea_ValueChanged(object sender, EventArgs e)
         {
-            var adjustment = (int)(nudNonDetectionAreaAdjustment.Value * 1000);
             _searchUsrSettings.DetectVLine = DetectVLine;
             lblView.Invalidate();
         }

@@ -885,8 +885,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             if (StateSettingSituation != null)
             {
                 // int.Parse throws unless StateSettingSituation holds an integer.
-                var intsetSituation = int.Parse(this.StateSettingSituation);
-                ChangeDefaultControlStatus(intsetSituation);
+                ChangeDefaultControlStatus(int.Parse(this.StateSettingSituation));
                 lblView.Invalidate();
             }
         }

@@ -370,8 +370,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 		private void SetToolTipWidth( ToolTip tp ) {
 			// Mono's ToolTip has no native tooltip window (nor Handle) to send the width message to.
 			if( Environment.OSVersion.Platform != PlatformID.Win32NT ) return;
-			Object dummy = tp.GetType().InvokeMember( "Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Instance, null	, tp, null );
-			IntPtr v = (IntPtr)dummy;
+			IntPtr v = (IntPtr)tp.GetType().InvokeMember( "Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Instance, null	, tp, null );
 			// 文字数調整ではなく、ボックスのサイズを広げる命令
 			SendMessage( v, 0x400 + 24, 0, 500 );
 		}
