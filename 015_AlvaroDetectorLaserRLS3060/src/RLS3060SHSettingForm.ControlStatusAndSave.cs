@@ -489,7 +489,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             // maskNoArea and maskHiArea are declared once, outside this loop. maskNoArea is cleared
             // for each checked mask, while maskHiArea stays set once any mask sets it. Only enabled
             // masks whose Detect is 1 are checked.
-            foreach (var item in _tmpMaskingSetting.Select((v, cnt) => new { Index = cnt, Value = v }))
+            foreach (var item in _tmpMaskingSetting.Select((setting, index) => new { Index = index, Value = setting }))
             {
                 if (item.Value.Enable)
                 {
@@ -503,14 +503,14 @@ namespace Alvaro.Detector.Laser.RLS3060
                             areaType == 11 ||
                             areaType == 13)
                         {
-                            byte[,] b = item.Value.Cell;
-                            int maxRow = b.GetUpperBound(0);
-                            int maxColumn = b.GetUpperBound(1);
-                            for (int rowIndex = b.GetLowerBound(0); rowIndex <= maxRow; rowIndex++)
+                            byte[,] cells = item.Value.Cell;
+                            int maxRow = cells.GetUpperBound(0);
+                            int maxColumn = cells.GetUpperBound(1);
+                            for (int rowIndex = cells.GetLowerBound(0); rowIndex <= maxRow; rowIndex++)
                             {
-                                for (int colIndex = b.GetLowerBound(1); colIndex <= maxColumn; colIndex++)
+                                for (int colIndex = cells.GetLowerBound(1); colIndex <= maxColumn; colIndex++)
                                 {
-                                    byte value = b[rowIndex, colIndex];
+                                    byte value = cells[rowIndex, colIndex];
                                     if (value != 15)
                                     {
                                         maskNoArea = true;
@@ -524,14 +524,14 @@ namespace Alvaro.Detector.Laser.RLS3060
                         }
                         else
                         {
-                            byte[,] b = item.Value.Cell;
-                            int maxRow = b.GetUpperBound(0);
-                            int maxColumn = b.GetUpperBound(1);
-                            for (int rowIndex = b.GetLowerBound(0); rowIndex <= maxRow; rowIndex++)
+                            byte[,] cells = item.Value.Cell;
+                            int maxRow = cells.GetUpperBound(0);
+                            int maxColumn = cells.GetUpperBound(1);
+                            for (int rowIndex = cells.GetLowerBound(0); rowIndex <= maxRow; rowIndex++)
                             {
-                                for (int colIndex = b.GetLowerBound(1); colIndex <= maxColumn; colIndex++)
+                                for (int colIndex = cells.GetLowerBound(1); colIndex <= maxColumn; colIndex++)
                                 {
-                                    byte value = b[rowIndex, colIndex];
+                                    byte value = cells[rowIndex, colIndex];
                                     switch (value)
                                     {
                                         case 0:
@@ -631,11 +631,11 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// </summary>
         private void UpdateHiArea()
         {
-            var disatances = _map.GetDetectionAreaDistancesCutAreaLine(int.Parse(DetectionRangeA), int.Parse(DetectionRangeB), int.Parse(AreaType));
+            var distances = _map.GetDetectionAreaDistancesCutAreaLine(int.Parse(DetectionRangeA), int.Parse(DetectionRangeB), int.Parse(AreaType));
 
             for (var i = 0; i < _searchInfo.Config.StepCount; i++)
             {
-                _searchInfo.Config.HiArea[i] = disatances[i] < _searchInit.Distance[i] ? (uint)disatances[i] : _searchInit.Distance[i];
+                _searchInfo.Config.HiArea[i] = distances[i] < _searchInit.Distance[i] ? (uint)distances[i] : _searchInit.Distance[i];
             }
         }
 

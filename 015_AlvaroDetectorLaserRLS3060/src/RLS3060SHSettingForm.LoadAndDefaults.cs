@@ -45,9 +45,9 @@ namespace Alvaro.Detector.Laser.RLS3060
             // 2, 4 is mask 3 and 8 is mask 4. For example, "5" enables masks 1 and 3 and disables
             // masks 2 and 4. Bits above 8 are ignored. short.Parse throws if the stored value is
             // null or not a number, and the masking areas are then left unloaded.
-            short num = short.Parse(_searchUsrSettings.DetectMaskEnable);
+            short maskEnableBits = short.Parse(_searchUsrSettings.DetectMaskEnable);
             _maskingSetting[0] = new MaskingSetting(Directories.SETTINGS + RLS3060Names.FILENAME_SEARCH_MASK1);
-            if ((num & 1) == 1)
+            if ((maskEnableBits & 1) == 1)
             {
                 _maskingSetting[0].Enable = true;
             }
@@ -59,7 +59,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             // state as the loaded area.
             _tmpMaskingSetting[0] = _maskingSetting[0].DeepCopy();
             _maskingSetting[1] = new MaskingSetting(Directories.SETTINGS + RLS3060Names.FILENAME_SEARCH_MASK2);
-            if ((num & 2) == 2)
+            if ((maskEnableBits & 2) == 2)
             {
                 _maskingSetting[1].Enable = true;
             }
@@ -69,7 +69,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             _tmpMaskingSetting[1] = _maskingSetting[1].DeepCopy();
             _maskingSetting[2] = new MaskingSetting(Directories.SETTINGS + RLS3060Names.FILENAME_SEARCH_MASK3);
-            if ((num & 4) == 4)
+            if ((maskEnableBits & 4) == 4)
             {
                 _maskingSetting[2].Enable = true;
             }
@@ -79,7 +79,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             _tmpMaskingSetting[2] = _maskingSetting[2].DeepCopy();
             _maskingSetting[3] = new MaskingSetting(Directories.SETTINGS + RLS3060Names.FILENAME_SEARCH_MASK4);
-            if ((num & 8) == 8)
+            if ((maskEnableBits & 8) == 8)
             {
                 _maskingSetting[3].Enable = true;
             }
@@ -228,21 +228,21 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// not touched here. The enum values are written with ToString("d"), so each property
         /// receives the numeric value as text rather than the member name.
         /// </summary>
-        private void ShowDefaultSettings(int situations)
+        private void ShowDefaultSettings(int situation)
         {
-            switch (situations)
+            switch (situation)
             {
                 // Every case writes the situation number to both StateSettingSituation and
                 // EnvironmentalResistance. Cases 0 and 2 set the same values: Intrusion,
                 // SearchHIntervalEnable enabled, and DQ output enabled.
                 case 0:
                     AlertType = AlertTypes.Intrusion.ToString("d");
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Enable.ToString("d");
@@ -266,12 +266,12 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // Same as case 0 except that SearchHIntervalEnable is disabled.
                 case 1:
                     AlertType = AlertTypes.Intrusion.ToString("d");
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Disable.ToString("d");
@@ -294,12 +294,12 @@ namespace Alvaro.Detector.Laser.RLS3060
 
                 case 2:
                     AlertType = AlertTypes.Intrusion.ToString("d");
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Enable.ToString("d");
@@ -332,12 +332,12 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.AlertType = AlertTypes.Loitering.ToString("d");
                     }
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Disable.ToString("d");
@@ -369,12 +369,12 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.AlertType = AlertTypes.Loitering.ToString("d");
                     }
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Disable.ToString("d");
@@ -399,12 +399,12 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // SearchHIntervalEnable is enabled.
                 case 3:
                     AlertType = AlertTypes.Presence.ToString("d");
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Enable.ToString("d");
@@ -429,12 +429,12 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // turn off DQ output.
                 case 4:
                     AlertType = AlertTypes.Intrusion.ToString("d");
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Disable.ToString("d");
@@ -459,12 +459,12 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // Medium. DQ output is disabled, as in case 4.
                 case 5:
                     AlertType = AlertTypes.Presence.ToString("d");
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Large.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Enable.ToString("d");
@@ -495,12 +495,12 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.AlertType = AlertTypes.Loitering.ToString("d");
                     }
-                    StateSettingSituation = situations.ToString();
+                    StateSettingSituation = situation.ToString();
                     Sensitivity = Sensitivities.Middle.ToString("d");
                     ObjectSize = ObjectSizes.Medium.ToString("d");
                     Auto = Autos.Off.ToString("d");
                     SearchVHeightLimit = "1000";
-                    EnvironmentalResistance = situations.ToString();
+                    EnvironmentalResistance = situation.ToString();
                     DetectVLine = "1500";
                     ObjectAlertTime = "60";
                     SearchHIntervalEnable = EnableDisable.Disable.ToString("d");

@@ -269,12 +269,12 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 // The new array has StepCount entries. Distance must not be longer than that, and
                 // any steps it lacks stay 0 in the replacement.
-                var dtArray = new int[this._searchInit.StepCount];
+                var clampedDistances = new int[this._searchInit.StepCount];
                 foreach (var item in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].Distance
                     .Select((value, index) => new { value, index }))
                     // 決められた高さより大きい場合は決められた高さに変更する
-                    dtArray[item.index] = CalcMaxDistance(_mapConfig, item.value, item.index);
-                this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].Distance = dtArray;
+                    clampedDistances[item.index] = CalcMaxDistance(_mapConfig, item.value, item.index);
+                this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].Distance = clampedDistances;
             }
             if (this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].FirstDistance != null)
             {

@@ -668,10 +668,10 @@ namespace Alvaro.Detector.Laser.RLS3060
 
                     for (int j = 0; j < maskingSetting.Column; j++)
                     {
-                        byte d = maskingSetting.Cell[i, j];
+                        byte cellValue = maskingSetting.Cell[i, j];
                         // Cell values 4 to 7 are the upper four colours, and a single one is
                         // enough to need a reduction before switching to four areas.
-                        if ((d >= 4) && (d <= 7))
+                        if ((cellValue >= 4) && (cellValue <= 7))
                         {
                             ret = true;
                         }

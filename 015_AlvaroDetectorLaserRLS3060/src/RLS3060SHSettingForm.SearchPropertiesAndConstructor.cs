@@ -367,12 +367,12 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 		/// ToolTip does not expose its window handle publicly, so the non-public Handle property is
 		/// read through reflection.
 		/// </summary>
-		private void SetToolTipWidth( ToolTip tp ) {
+		private void SetToolTipWidth( ToolTip toolTip ) {
 			// Mono's ToolTip has no native tooltip window (nor Handle) to send the width message to.
 			if( Environment.OSVersion.Platform != PlatformID.Win32NT ) return;
-			IntPtr v = (IntPtr)tp.GetType().InvokeMember( "Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Instance, null	, tp, null );
+			IntPtr handle = (IntPtr)toolTip.GetType().InvokeMember( "Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Instance, null	, toolTip, null );
 			// 文字数調整ではなく、ボックスのサイズを広げる命令
-			SendMessage( v, 0x400 + 24, 0, 500 );
+			SendMessage( handle, 0x400 + 24, 0, 500 );
 		}
 
 		private void SetToolTipWidthAll() {
