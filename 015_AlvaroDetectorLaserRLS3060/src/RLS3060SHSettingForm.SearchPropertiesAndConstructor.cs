@@ -18,7 +18,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 		/// </summary>
 		protected string DetectVLine {
 			get {
-				if( Unit == 1 ) {
+				if( Unit == (int)DisplayUnit.foot ) {
 					// At the 118-inch maximum, converting would give about 2997 mm, so the top of
 					// the range is reported as exactly 3000 mm to match the 300 cm limit.
 					if( this.nudNonDetectionAreaAdjustment.Value == this.nudNonDetectionAreaAdjustment.Maximum ) {
@@ -36,7 +36,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 				// falls outside its range. A null, non-numeric or negative value throws here, and
 				// the catch disables the control instead of failing the form.
 				try {
-					if( Unit == 1 ) {
+					if( Unit == (int)DisplayUnit.foot ) {
 						this.nudNonDetectionAreaAdjustment.DecimalPlaces = 1;
 						this.nudNonDetectionAreaAdjustment.Increment = 1;
 						this.nudNonDetectionAreaAdjustment.Minimum = 0;
@@ -128,7 +128,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 		/// </summary>
 		protected string SearchVHeightLimit {
 			get {
-				if( Unit == 1 ) {
+				if( Unit == (int)DisplayUnit.foot ) {
 					if( this.nudAutoAdjustmentHeight.Value == this.nudAutoAdjustmentHeight.Maximum ) {
 						return "3000";
 					} else {
@@ -140,7 +140,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 			}
 			set {
 				try {
-					if( Unit == 1 ) {
+					if( Unit == (int)DisplayUnit.foot ) {
 						this.nudAutoAdjustmentHeight.DecimalPlaces = 1;
 						this.nudAutoAdjustmentHeight.Increment = 1;
 						this.nudAutoAdjustmentHeight.Minimum = 0;
@@ -173,7 +173,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 
 		protected string SearchHRadiusLimit {
 			get {
-				if( Unit == 1 ) {
+				if( Unit == (int)DisplayUnit.foot ) {
 					switch( int.Parse( this.AlertType ) ) {
 					case 0:
 					case 1:
@@ -212,7 +212,7 @@ namespace Alvaro.Detector.Laser.RLS3060 {
 			// range reason.
 			set {
 				try {
-					if( Unit == 1 ) {
+					if( Unit == (int)DisplayUnit.foot ) {
 						this.nudAdaptiveDetectionArea.DecimalPlaces = 1;
 						this.nudAdaptiveDetectionArea.Increment = 1;
 						this.nudAdaptiveDetectionArea.Minimum = 4;

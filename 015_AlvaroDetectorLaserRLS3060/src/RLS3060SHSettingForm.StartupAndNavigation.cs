@@ -404,7 +404,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
 
             // A Unit of 1 selects non-meter display. Every other value shows meters.
-            if (Unit == 1)
+            if (Unit == (int)DisplayUnit.foot)
             {
                 _mapConfig.MapDrawingConfig.IsMeter = false;
             }
