@@ -124,8 +124,8 @@ namespace Alvaro.Detector.Laser.RLS3060
 
             // Defaults are shown first, then the control states are set to match them. Both calls
             // use 1.
-            ShowDefaultSettings(1);
-            ChangeDefaultControlStatus(1);
+            ShowDefaultSettings((int)Situations.Outdoor_OutsideEnvironmentalResistance_Enable);
+            ChangeDefaultControlStatus((int)Situations.Outdoor_OutsideEnvironmentalResistance_Enable);
         }
         /// <summary>
         /// 設定値初期化(検知エリア設定)ボタン

@@ -19,8 +19,8 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // Situation 1 uses the shared defaults except that SearchHIntervalEnable is
                 // disabled. The values are written before the control status changes so the
                 // controls show them.
-                this.ShowDefaultSettings(1);
-                this.ChangeDefaultControlStatus(1);
+                this.ShowDefaultSettings((int)Situations.Outdoor_OutsideEnvironmentalResistance_Enable);
+                this.ChangeDefaultControlStatus((int)Situations.Outdoor_OutsideEnvironmentalResistance_Enable);
                 // Refresh is called last so the label repaints after both the values and the
                 // control states have changed.
                 this.lblView.Refresh();
