@@ -122,40 +122,40 @@ namespace Alvaro.Detector.Laser.RLS3060
             if (this.MenuIconSize == 1)
             {
                 // Only the height changes; the ribbon keeps its current width.
-                this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, 70);
+                this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, (int)RibbonMinimize.Minimize);
                 // Setting the same minimum and maximum width pins each button at 40. The height is
                 // left at 0 in both sizes.
-                this.btnDetectionSetting.MaximumSize = new Size(40, 0);
-                this.btnDetectionSetting.MinimumSize = new Size(40, 0);
+                this.btnDetectionSetting.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnDetectionSetting.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnDetectionSetting.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Detection_mode_36;
                 // The caption is cleared so the compact button shows the icon alone.
                 this.btnDetectionSetting.Text = "";
-                this.btnDetectionAreaSetting.MaximumSize = new Size(40, 0);
-                this.btnDetectionAreaSetting.MinimumSize = new Size(40, 0);
+                this.btnDetectionAreaSetting.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnDetectionAreaSetting.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnDetectionAreaSetting.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Detection_area_36;
                 this.btnDetectionAreaSetting.Text = "";
-                this.btnMaskingSetting.MaximumSize = new Size(40, 0);
-                this.btnMaskingSetting.MinimumSize = new Size(40, 0);
+                this.btnMaskingSetting.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnMaskingSetting.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnMaskingSetting.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Masking_36;
                 this.btnMaskingSetting.Text = "";
-                this.btnExportSave.MaximumSize = new Size(40, 0);
-                this.btnExportSave.MinimumSize = new Size(40, 0);
+                this.btnExportSave.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnExportSave.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnExportSave.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Save_36;
                 this.btnExportSave.Text = "";
-                this.btnZoomOut.MaximumSize = new Size(40, 0);
-                this.btnZoomOut.MinimumSize = new Size(40, 0);
+                this.btnZoomOut.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnZoomOut.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnZoomOut.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Zoom_out_36;
                 this.btnZoomOut.Text = "";
-                this.btnZoomIn.MaximumSize = new Size(40, 0);
-                this.btnZoomIn.MinimumSize = new Size(40, 0);
+                this.btnZoomIn.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnZoomIn.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnZoomIn.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Zoom_in_36;
                 this.btnZoomIn.Text = "";
-                this.btnHome.MaximumSize = new Size(40, 0);
-                this.btnHome.MinimumSize = new Size(40, 0);
+                this.btnHome.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnHome.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnHome.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Home_36;
                 this.btnHome.Text = "";
-                this.btnHelp.MaximumSize = new Size(40, 0);
-                this.btnHelp.MinimumSize = new Size(40, 0);
+                this.btnHelp.MaximumSize = new Size((int)ButtonSizeMinimize.Width, 0);
+                this.btnHelp.MinimumSize = new Size((int)ButtonSizeMinimize.Width, 0);
                 this.btnHelp.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Help_36;
                 this.btnHelp.Text = "";
             }
@@ -163,38 +163,38 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 // Large layout. Each button gets the same four settings as in the compact branch,
                 // but with a width of 75 and a caption.
-                this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, 126);
+                this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, (int)RibbonSize.SizeY);
 
-                this.btnDetectionSetting.MaximumSize = new Size(75, 0);
-                this.btnDetectionSetting.MinimumSize = new Size(75, 0);
+                this.btnDetectionSetting.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnDetectionSetting.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnDetectionSetting.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Detection_mode;
                 this.btnDetectionSetting.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_DETECTIONMODE;
-                this.btnDetectionAreaSetting.MaximumSize = new Size(75, 0);
-                this.btnDetectionAreaSetting.MinimumSize = new Size(75, 0);
+                this.btnDetectionAreaSetting.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnDetectionAreaSetting.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnDetectionAreaSetting.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Detection_area;
                 this.btnDetectionAreaSetting.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_DETECTIONAREA;
-                this.btnMaskingSetting.MaximumSize = new Size(75, 0);
-                this.btnMaskingSetting.MinimumSize = new Size(75, 0);
+                this.btnMaskingSetting.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnMaskingSetting.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnMaskingSetting.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Masking;
                 this.btnMaskingSetting.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_MASKING;
-                this.btnExportSave.MaximumSize = new Size(75, 0);
-                this.btnExportSave.MinimumSize = new Size(75, 0);
+                this.btnExportSave.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnExportSave.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnExportSave.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Save;
                 this.btnExportSave.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_SAVE;
-                this.btnZoomOut.MaximumSize = new Size(75, 0);
-                this.btnZoomOut.MinimumSize = new Size(75, 0);
+                this.btnZoomOut.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnZoomOut.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnZoomOut.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Zoom_out;
                 this.btnZoomOut.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_ZOOMOUT;
-                this.btnZoomIn.MaximumSize = new Size(75, 0);
-                this.btnZoomIn.MinimumSize = new Size(75, 0);
+                this.btnZoomIn.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnZoomIn.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnZoomIn.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Zoom_in;
                 this.btnZoomIn.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_ZOOMIN;
-                this.btnHome.MaximumSize = new Size(75, 0);
-                this.btnHome.MinimumSize = new Size(75, 0);
+                this.btnHome.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnHome.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnHome.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Home;
                 this.btnHome.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_HOME;
-                this.btnHelp.MaximumSize = new Size(75, 0);
-                this.btnHelp.MinimumSize = new Size(75, 0);
+                this.btnHelp.MaximumSize = new Size((int)ButtonSize.WIDTH, 0);
+                this.btnHelp.MinimumSize = new Size((int)ButtonSize.WIDTH, 0);
                 this.btnHelp.Image = global::Alvaro.Detector.Laser.RLS3060.Properties.Resources.ic_Help;
                 this.btnHelp.Text = RLS3060SHSettingFormCustomRes.MENUICON_TEXT_HELP;
             }
