@@ -23,7 +23,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 // Operation 0 is used only in mouse mode. Select and the remaining mode both use
                 // 1.
-                _mapConfig.MaskingMapConfig.Operation = 0;
+                _mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.MOVE;
                 this.pnlColor1.BackColor = Color.Transparent;
                 this.pnlColor2.BackColor = Color.Transparent;
                 this.pnlColor3.BackColor = Color.Transparent;
@@ -35,7 +35,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             else if (this.rdbSelectMode.Checked == true)
             {
-                _mapConfig.MaskingMapConfig.Operation = 1;
+                _mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.EDIT;
                 switch (this.tabControl.SelectedIndex)
                 {
                     case 0:
@@ -138,7 +138,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             else
             {
-                _mapConfig.MaskingMapConfig.Operation = 1;
+                _mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.EDIT;
                 // The remaining case paints with CELL_IGNORE, so left and right buttons both paint
                 // the ignore flag.
                 _maskingFlag = MASKINGSETTING_CELLFLAGS.CELL_IGNORE;

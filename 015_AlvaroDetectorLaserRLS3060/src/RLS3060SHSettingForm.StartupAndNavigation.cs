@@ -511,7 +511,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     _maskingAreaMode = 0;
                     _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     _mapConfig.DrawFillDetectionArea = true;
-                    _mapConfig.MaskingMapConfig.Operation = 0;
+                    _mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.MOVE;
                     break;
                 case 1:
                     // tab
@@ -550,7 +550,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     _maskingAreaMode = 0;
                     _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     _mapConfig.DrawFillDetectionArea = true;
-                    _mapConfig.MaskingMapConfig.Operation = 0;
+                    _mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.MOVE;
                     break;
                 case 2:
                     // tab
@@ -584,11 +584,11 @@ namespace Alvaro.Detector.Laser.RLS3060
                     // 1 always force 0.
                     if (rdbMouseMode.Checked)
                     {
-                        _mapConfig.MaskingMapConfig.Operation = 0;
+                        _mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.MOVE;
                     }
                     else
                     {
-                        _mapConfig.MaskingMapConfig.Operation = 1;
+                        _mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.EDIT;
                     }
                     break;
                 default:
