@@ -161,7 +161,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
             // Detect 0 selects mask mode. Any other value, including negative ones, selects
             // allocate mode.
-            if (_maskingSetting[0].Detect == 0)
+            if (_maskingSetting[0].Detect == (int)MASKINGSETTING.DISABLE)
             {
                 rdbMask1ModeMask.Checked = true;
             }
@@ -178,7 +178,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 rdbMask2Unable.Checked = true;
             }
-            if (_maskingSetting[1].Detect == 0)
+            if (_maskingSetting[1].Detect == (int)MASKINGSETTING.DISABLE)
             {
                 rdbMask2ModeMask.Checked = true;
             }
@@ -195,7 +195,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 rdbMask3Unable.Checked = true;
             }
-            if (_maskingSetting[2].Detect == 0)
+            if (_maskingSetting[2].Detect == (int)MASKINGSETTING.DISABLE)
             {
                 rdbMask3ModeMask.Checked = true;
             }
@@ -212,7 +212,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 rdbMask4Unable.Checked = true;
             }
-            if (_maskingSetting[3].Detect == 0)
+            if (_maskingSetting[3].Detect == (int)MASKINGSETTING.DISABLE)
             {
                 rdbMask4ModeMask.Checked = true;
             }

@@ -233,7 +233,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             _map.MaskedArray = _tmpMaskingSetting[tabControl.SelectedIndex].Cell;
             _map.InitDetectionAreaPointStack(10);
             // Passes true when the selected tab's masking entry has Detect equal to 0.
-            SetLabelColor(_tmpMaskingSetting[tabControl.SelectedIndex].Detect == 0 ? true : false, true);
+            SetLabelColor(_tmpMaskingSetting[tabControl.SelectedIndex].Detect == (int)MASKINGSETTING.DISABLE ? true : false, true);
 
             // The initial area is loaded from the device's current HiArea values, one point per
             // step index. The clear button instead reloads _searchInit.Distance.
