@@ -15,7 +15,10 @@ namespace Alvaro.Detector.Laser.RLS3060
 		{
             // For these AreaType values, clicks on colours six to eight are ignored, so the panel
             // highlight and _maskingFlag keep their previous values.
-            if (AreaType == "8" || AreaType == "10" || AreaType == "12" || AreaType == "7")
+            if (AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_8_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_10_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_12_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_NORMAL.ToString("d"))
             {
                 return;
             }
@@ -102,7 +105,10 @@ namespace Alvaro.Detector.Laser.RLS3060
 		}
         private void lblColor7_Click(object sender, EventArgs e)
 		{
-            if (AreaType == "8" || AreaType == "10" || AreaType == "12" || AreaType == "7")
+            if (AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_8_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_10_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_12_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_NORMAL.ToString("d"))
             {
                 return;
             }
@@ -184,7 +190,10 @@ namespace Alvaro.Detector.Laser.RLS3060
 		}
         private void lblColor8_Click(object sender, EventArgs e)
 		{
-            if (AreaType == "8" || AreaType == "10" || AreaType == "12" || AreaType == "7")
+            if (AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_8_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_10_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_INTERVAL_12_4.ToString("d") ||
+                AreaType == AreaTypes.AREATYPE_RLS3060SH_3_NORMAL.ToString("d"))
             {
                 return;
             }
