@@ -432,7 +432,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             get
             {
                 //foot, inchで取得したとき
-                if (this.Unit == 1)
+                if (this.Unit == (int)Units.FEET)
                 {
                     //最大値の場合はそのまま返す
                     if (this.nudDetectMobSizeMin.Value == this.nudDetectMobSizeMin.Maximum) return "1000";
@@ -449,7 +449,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 try
                 {
                     //foot, inchで設定されたとき
-                    if (this.Unit == 1)
+                    if (this.Unit == (int)Units.FEET)
                     {
                         // Format and range are set before Value because NumericUpDown throws when
                         // Value falls outside Minimum..Maximum. Setting the new bounds also clamps
@@ -507,7 +507,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             get
             {
                 //foot, inchで取得したとき
-                if (this.Unit == 1)
+                if (this.Unit == (int)Units.FEET)
                 {
                     //最大値の場合はそのまま返す
                     if (this.nudDetectMobSizeMax.Value == this.nudDetectMobSizeMax.Maximum) return "10000";
@@ -524,7 +524,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 try
                 {
                     //foot, inchで設定されたとき
-                    if (this.Unit == 1)
+                    if (this.Unit == (int)Units.FEET)
                     {
                         this.nudDetectMobSizeMax.DecimalPlaces = 1;
                         // The increment is a whole foot while one decimal is shown, so stepping
@@ -576,7 +576,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             get
             {
                 //foot, inchで取得したとき
-                if (this.Unit == 1)
+                if (this.Unit == (int)Units.FEET)
                 {
                     //最大値の場合はそのまま返す
                     if (this.nudDetectAlertMobSize.Value == this.nudDetectAlertMobSize.Maximum) return "1000";
@@ -593,7 +593,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 try
                 {
                     //foot, inchで設定されたとき
-                    if (this.Unit == 1)
+                    if (this.Unit == (int)Units.FEET)
                     {
                         // Same ordering as the minimum size: the bounds are set first so the
                         // clamped Value never falls outside them.
