@@ -254,7 +254,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             // In auto mode AutoFunction picks the layout. 0 shows the same
                             // controls as vertical mode, 1 the same as horizontal mode, and any
                             // other value hides both sets.
-                            if (AutoFunction == 0)
+                            if (AutoFunction == (int)FUNCTION.VERTICAL)
                             {
                                 this.tblNonDetectionZone.Visible = true;
                                 this.lblNonDetectionZone.Visible = true;
@@ -276,7 +276,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                                 this.nudSearchVHeightLimit.Visible = true;
                                 this.lblSearchVHeightLimitRange.Visible = true;
                             }
-                            else if (AutoFunction == 1)
+                            else if (AutoFunction == (int)FUNCTION.HORIZONTAL)
                             {
                                 this.tblNonDetectionZone.Visible = false;
                                 this.lblNonDetectionZone.Visible = false;

@@ -133,7 +133,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             // Type 1 stores the radius-limit group, and type 0 stores the line and height group.
             // Type 3 picks one of these by AutoFunction. Fields of the group not chosen keep their
             // earlier values, and any other type stores neither group.
-            if (detectTypeInt == 1)
+            if (detectTypeInt == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.H)
             {
                 // SearchIntervalEnable is always forced to "1", and the alarm time to "0",
                 // whatever the form holds.
@@ -142,7 +142,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 this._searchUsrSettings.SearchHRadiusLimit = this.SearchHRadiusLimit;
                 this._searchUsrSettings.DetectAlertMobAlarmTime = "0";
             }
-            else if (detectTypeInt == 0)
+            else if (detectTypeInt == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.V)
             {
                 this._searchUsrSettings.DetectVMobHeight = this.DetectVMobHeight;
                 this._searchUsrSettings.DetectVLine = this.DetectVLine;
@@ -151,15 +151,15 @@ namespace Alvaro.Detector.Laser.RLS2020
                 this._searchUsrSettings.SearchVHeightLimit = this.SearchVHeightLimit;
                 this._searchUsrSettings.DetectVAnimal = this.DetectVAnimal;
             }
-            else if (detectTypeInt == 3)
+            else if (detectTypeInt == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO)
             {
-                if (this.AutoFunction == 1 )
+                if (this.AutoFunction == (int)FUNCTION.HORIZONTAL )
                 {
                     this._searchUsrSettings.SearchIntervalEnable = "1";
                     this._searchUsrSettings.AreaAutoRefresh = this.AreaAutoRefresh;
                     this._searchUsrSettings.SearchHRadiusLimit = this.SearchHRadiusLimit;
                     this._searchUsrSettings.DetectAlertMobAlarmTime = "0";
-                } else if (this.AutoFunction == 0 )
+                } else if (this.AutoFunction == (int)FUNCTION.VERTICAL )
                 {
                     this._searchUsrSettings.DetectVMobHeight = this.DetectVMobHeight;
                     this._searchUsrSettings.DetectVLine = this.DetectVLine;
