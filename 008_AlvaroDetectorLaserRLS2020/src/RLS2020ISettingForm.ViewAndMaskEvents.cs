@@ -650,17 +650,17 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // open a page shows the not-found message.
                 switch (_showPageNumber)
                 {
-                    case 0:
+                    case (int)PAGE.DETECT_SETTING1:
                         //ヘルプ参照画面(FL-23)を表示
                         Process.Start(HelpFiles.PATH_FL_23);
                         break;
 
-                    case 1:
+                    case (int)PAGE.DETECTAREA_SETTING1:
                         //ヘルプ参照画面(FL-26)を表示
                         Process.Start(HelpFiles.PATH_FL_26);
                         break;
 
-                    case 2:
+                    case (int)PAGE.MASKAREA_SETTING:
                         //ヘルプ参照画面(FL-27)を表示
                         Process.Start(HelpFiles.PATH_FL_27);
                         break;
