@@ -271,7 +271,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 {
                     // 未選択エリアを表示した状態でキャンセル選択をする場合、
                     // 保存ボタンを子画面側で消し、OKに変更する
-                    this._showPageNumber=2;
+                    this._showPageNumber=(int)PAGE.MASKAREA_SETTING;
                     // On cancel the settings window stays open with page 2 shown, and nothing is
                     // written.
                     ChangeWindowState();

@@ -72,7 +72,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor((byte)MASKINGSETTING_CELLFLAGS.A2, Color.FromArgb(0xFF, 0x00, 0xC0, 0xC0)));
             this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor((byte)MASKINGSETTING_CELLFLAGS.MASK, Color.Black));
             this._maskingFlag = MASKINGSETTING_CELLFLAGS.NONE;
-            this._showPageNumber = 0;
+            this._showPageNumber = (int)PAGE.DETECT_SETTING1;
             this._saveClick = false;
         }
 

@@ -432,15 +432,15 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // Page 0 and any page number not listed open the same help file.
                 switch (_showPageNumber)
                 {
-                    case 0:
+                    case (int)PAGE.DETECT_SETTING1:
                         //ヘルプファイル起動
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
-                    case 1:
+                    case (int)PAGE.DETECTAREA_SETTING1:
                         //ヘルプファイル起動
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_26);
                         break;
-                    case 2:
+                    case (int)PAGE.MASKAREA_SETTING:
                         //ヘルプファイル起動
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_27);
                         break;
