@@ -663,7 +663,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 						}
 						else
 						{
-							nudDetectAlertMobJudgeTime.Value = (decimal) _previousSensitivity;
+							nudDetectAlertMobJudgeTime.Value = _previousSensitivity;
 						}
 					}
 					else

@@ -255,23 +255,23 @@ namespace Alvaro.Detector.Laser.RLS2020
             int maxDistance;
 
             //基本角度に対し、ステップ角度を割る
-            double area_deg_1step = (double)config.AreaMapConfig.Angle / (double)config.MapData.MapDetectorSt.ActiveStep;
+            double area_deg_1step = (double)config.AreaMapConfig.Angle / config.MapData.MapDetectorSt.ActiveStep;
 
             //この1ステップ角度にステップ数を掛けたのが、今回検知する角度の中で最大値とする。
-            double area_deg = config.AreaMapConfig.StartDegree + (area_deg_1step * (double)step);
+            double area_deg = config.AreaMapConfig.StartDegree + (area_deg_1step * step);
 
             //検知範囲の右側を90度とし、それ以上は180度から逆算する。
 
             if (area_deg < 45)
             {
                 // （計測エリア設定値） / cos θ = （計測下限距離の長さ）
-                maxDistance = (int)((double)config.MapData.MapDetectorSt.MaxDistance / Math.Cos(area_deg / (180 / Math.PI)));
+                maxDistance = (int)(config.MapData.MapDetectorSt.MaxDistance / Math.Cos(area_deg / (180 / Math.PI)));
                 
             }
             else    //逆算
             {
                 // （計測エリア設定値） / cos θ ＝（計測下限距離）
-                maxDistance = (int)((double)config.MapData.MapDetectorSt.MaxDistance / Math.Cos((area_deg - 90) / (180 / Math.PI)));
+                maxDistance = (int)(config.MapData.MapDetectorSt.MaxDistance / Math.Cos((area_deg - 90) / (180 / Math.PI)));
             }
 
             // A limit of zero or less, such as from a negative cosine, leaves the distance
@@ -571,7 +571,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             int[] distances = _map.GetDetectionAreaDistances();
             // Integer division, so TotalStep 760 over ActiveStep 380 gives 2. Each drawn point
             // then covers two sensor steps.
-            int stepAngle = (int)(_searchInfo.TotalStep / _searchInfo.ActiveStep);
+            int stepAngle = _searchInfo.TotalStep / _searchInfo.ActiveStep;
             int[] allDistances = new int[_searchInfo.TotalStep];
 
             // 点数取得
