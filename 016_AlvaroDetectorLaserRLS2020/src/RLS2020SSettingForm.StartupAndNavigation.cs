@@ -306,9 +306,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.AreaMapConfig.StepResolution = _mapConfig.AreaMapConfig.Angle / _mapConfig.MapData.MapDetectorSt.ActiveStep;
             try
             {
-                _mapConfig.MaskingMapConfig.MaskingSize = (int)_tmpMaskingSetting[tabControl.SelectedIndex].Size;
-                _mapConfig.MaskingMapConfig.TotalBlockRow = (int)_tmpMaskingSetting[tabControl.SelectedIndex].Row;
-                _mapConfig.MaskingMapConfig.TotalBlockClumn = (int)_tmpMaskingSetting[tabControl.SelectedIndex].Column;
+                _mapConfig.MaskingMapConfig.MaskingSize = _tmpMaskingSetting[tabControl.SelectedIndex].Size;
+                _mapConfig.MaskingMapConfig.TotalBlockRow = _tmpMaskingSetting[tabControl.SelectedIndex].Row;
+                _mapConfig.MaskingMapConfig.TotalBlockClumn = _tmpMaskingSetting[tabControl.SelectedIndex].Column;
                 _mapConfig.MaskingMapConfig.OffsetBlockRow = 5;
                 _mapConfig.MaskingMapConfig.OffsetBlockColumn = 5;
             }

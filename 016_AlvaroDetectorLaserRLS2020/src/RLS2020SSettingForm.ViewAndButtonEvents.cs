@@ -341,7 +341,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             //検知エリア注視区間
             int ratio = (this._searchInfo.TotalStep / this._searchInfo.ActiveStep);
             //計算に使う設定値の意味合いから、設定値をstep番に変換した配列
-            int[] tmpDists = new int[(int)_searchInfo.TotalStep];
+            int[] tmpDists = new int[_searchInfo.TotalStep];
 
             // ratio is TotalStep / ActiveStep in integer division, e.g. 8 / 4 = 2, and ActiveStep
             // must not be zero. With ratio 1 every step gets its own point.
