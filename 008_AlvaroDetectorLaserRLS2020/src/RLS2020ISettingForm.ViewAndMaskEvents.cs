@@ -790,8 +790,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void rdbDetectionAreaModeDelete_CheckedChanged(object sender, EventArgs e)
         {
-            // Casting to object compares references, bypassing any == overload on the map type.
-            if ((object)_map != null)
+            if (_map != null)
             {
                 _map.DelAllDetectionCutPoint();
                 lblView.Invalidate();
