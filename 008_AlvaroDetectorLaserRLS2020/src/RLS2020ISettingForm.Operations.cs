@@ -456,8 +456,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			{
 				// Small icon
 				case 1:
-					int menuSize = 70;
-					this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, menuSize);
+					this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, 70);
 					
 					this.btnDetectionSetting.MaximumSize = new Size(40, 0);
 					this.btnDetectionSetting.MinimumSize = new Size(40, 0);
@@ -502,8 +501,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
 				// Large icon
 				default:
-					int largeMenuSize = 126;
-					this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, largeMenuSize);
+					this.ctlRibbonMenu.Size = new Size(this.ctlRibbonMenu.Size.Width, 126);
 					
 					this.btnDetectionSetting.MaximumSize = new Size(75, 0);
 					this.btnDetectionSetting.MinimumSize = new Size(75, 0);
