@@ -714,7 +714,6 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             // Both Selected and SelectedIndexChanged hand the map the cells of the selected tab.
             _map.MaskedArray = _tmpMaskingSetting[tabControl.SelectedIndex].Cell;
-            Boolean masked = _tmpMaskingSetting[tabControl.SelectedIndex].Detect == 1 ? false : true;
             // Only four tabs are handled. The shared mode buttons follow the enable box of the
             // selected tab; any other index leaves them as they are.
             switch (tabControl.SelectedIndex)
