@@ -244,8 +244,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     if (mask.Value.Detect == 1)
                     {
                         bool detected = false;
-                        byte[,] array = mask.Value.Cell;
-                        foreach (var value in array)
+                        foreach (var value in mask.Value.Cell)
                         {
                             if (value != (byte)MASKINGSETTING_CELLFLAGS.NONE)
                             {
@@ -329,10 +328,9 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // Metres shown become millimetres, truncated. For example, 0.25 becomes 250 and 0.2505
             // also becomes 250.
-            int tmp = (int)(this.nudDetectVLine.Value * 1000);
             // The value goes straight into the settings object, so the redraw uses it before any
             // save.
-            this._searchUsrSettings.DetectVLine = tmp.ToString();
+            this._searchUsrSettings.DetectVLine = ((int)(this.nudDetectVLine.Value * 1000)).ToString();
             this.lblView.Invalidate();
         }
         
