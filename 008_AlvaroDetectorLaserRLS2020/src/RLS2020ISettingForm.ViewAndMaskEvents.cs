@@ -571,11 +571,11 @@ namespace Alvaro.Detector.Laser.RLS2020
             int[] distances = _map.GetDetectionAreaDistances();
             // Integer division, so TotalStep 760 over ActiveStep 380 gives 2. Each drawn point
             // then covers two sensor steps.
-            int stepAngle = _searchInfo.TotalStep / _searchInfo.ActiveStep;
+            int stepRatio = _searchInfo.TotalStep / _searchInfo.ActiveStep;
             int[] allDistances = new int[_searchInfo.TotalStep];
 
             // 点数取得
-            if (stepAngle == 1)
+            if (stepRatio == 1)
             {
                 for (int i = 0; i < _searchInfo.TotalStep; ++i)
                 {
@@ -595,7 +595,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     // The j-th drawn point fills slots i and i+1. The loop stops before the last
                     // slot so that i+1 stays inside the array. Any exception ends the loop
                     // silently, and slots not yet reached stay zero.
-                    for (int i = 0, j = 0; i < _searchInfo.TotalStep - 1; i += stepAngle, ++j)
+                    for (int i = 0, j = 0; i < _searchInfo.TotalStep - 1; i += stepRatio, ++j)
                     {
                         allDistances[i] = (distances[_searchInfo.ActiveStep - j - 1] < _searchInit.Distance[i]) ? distances[_searchInfo.ActiveStep - j - 1] : _searchInit.Distance[i];
 
@@ -613,12 +613,12 @@ namespace Alvaro.Detector.Laser.RLS2020
             // ポイント全消去
             _map.DelAllDetectionAreaPoint();
             // 点接続
-            for (int i = 0; i < _searchInfo.TotalStep; i += stepAngle)
+            for (int i = 0; i < _searchInfo.TotalStep; i += stepRatio)
             {
-                // Rebuilds the point list from the merged distances, one point per stepAngle. The
-                // same reversed reading restores the drawn order, and i / stepAngle gives the
+                // Rebuilds the point list from the merged distances, one point per stepRatio. The
+                // same reversed reading restores the drawn order, and i / stepRatio gives the
                 // point index.
-                _map.AddDetectionAreaPoint(allDistances[_searchInfo.TotalStep - i - 1], i / stepAngle, false);
+                _map.AddDetectionAreaPoint(allDistances[_searchInfo.TotalStep - i - 1], i / stepRatio, false);
             }
             lblView.Invalidate();
         }
