@@ -180,17 +180,17 @@ namespace Alvaro.Detector.Laser.RLS2020
                     // all zeros.
                     if (_searchInit.ActiveStep == 380 && _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Length == 760)
                     {
-                        for (int dis = 0; dis < _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Length; dis += 2)
+                        for (int sample = 0; sample < _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Length; sample += 2)
                         {
-                            dist[dis / 2] = CalcMaxDistance(_mapConfig, _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance[dis], dis);
+                            dist[sample / 2] = CalcMaxDistance(_mapConfig, _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance[sample], sample);
                         }
                     }
                     else if (_searchInit.ActiveStep == 760 && _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Length == 380)
                     {
-                        for (int dis = 0; dis < _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Length; dis++)
+                        for (int sample = 0; sample < _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Length; sample++)
                         {
-                            dist[dis * 2] = CalcMaxDistance(_mapConfig, _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance[dis], dis);
-                            dist[dis * 2 + 1] = dist[dis * 2];
+                            dist[sample * 2] = CalcMaxDistance(_mapConfig, _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance[sample], sample);
+                            dist[sample * 2 + 1] = dist[sample * 2];
                         }
                     }
                     else if (_searchInit.ActiveStep == _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Length)
