@@ -206,8 +206,8 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 return;
             }
-            Object dummy = tp.GetType().InvokeMember("Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Instance, null, tp, null);
-            SendMessage((IntPtr)dummy, 0x400 + 24, 0, 500);
+            Object handle = tp.GetType().InvokeMember("Handle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Instance, null, tp, null);
+            SendMessage((IntPtr)handle, 0x400 + 24, 0, 500);
         }
 
         private void SetToolTipWidthAll()
