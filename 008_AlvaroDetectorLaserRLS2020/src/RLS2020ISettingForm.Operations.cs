@@ -708,17 +708,17 @@ namespace Alvaro.Detector.Laser.RLS2020
 		}
 
 		/// <summary>control auto-refresh controls</summary>
-		/// <param name="ctrl"></param>
-		private void ControlAutoRefreshControls(bool ctrl)
+		/// <param name="enabled"></param>
+		private void ControlAutoRefreshControls(bool enabled)
 		{
 			// Same guard as SetAutoRefreshControls. Both height and radius limits follow the auto
 			// refresh checkbox's enabled state.
 			_autoRefrechChanging = true;
 
-			chkAreaAutoRefresh.Enabled			= ctrl;	// AUTO_REFRESH
+			chkAreaAutoRefresh.Enabled			= enabled;	// AUTO_REFRESH
 
-			nudSearchVHeightLimit.Enabled = ctrl;
-			nudSearchHRadiusLimit.Enabled = ctrl;
+			nudSearchVHeightLimit.Enabled = enabled;
+			nudSearchHRadiusLimit.Enabled = enabled;
 
 			_autoRefrechChanging = false;
 		}
