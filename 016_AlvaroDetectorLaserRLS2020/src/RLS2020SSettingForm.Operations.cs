@@ -416,13 +416,13 @@ namespace Alvaro.Detector.Laser.RLS2020
 			_autoRefrechChanging = false;
 		}
 
-		private void ControlAutoRefreshControls(bool ctrl)
+		private void ControlAutoRefreshControls(bool enabled)
 		{
 			// The same guard applies while the auto refresh controls are enabled or disabled.
 			_autoRefrechChanging = true;
-			chkAreaAutoRefresh.Enabled = ctrl;
-			nudSearchVHeightLimit.Enabled = ctrl;
-			nudSearchHRadiusLimit.Enabled = ctrl;
+			chkAreaAutoRefresh.Enabled = enabled;
+			nudSearchVHeightLimit.Enabled = enabled;
+			nudSearchHRadiusLimit.Enabled = enabled;
 			_autoRefrechChanging = false;
 		}
 
