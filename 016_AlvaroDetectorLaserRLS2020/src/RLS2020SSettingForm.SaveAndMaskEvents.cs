@@ -191,7 +191,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             _tmpMaskingSetting[tabControl.SelectedIndex].Cell = _map.MaskedArray;
             // Bit i is set for each enabled mask. For example, masks 1 and 3 enabled gives bits 0
             // and 2, so 5, saved as "5".
-            int m = 0;
+            int maskEnableBits = 0;
             for (int i = 0; i < _maskingSetting.Length; i++)
             {
                 // The working entries become the saved ones, so saving reads whatever the tabs
@@ -199,10 +199,10 @@ namespace Alvaro.Detector.Laser.RLS2020
                 _maskingSetting[i] = _tmpMaskingSetting[i];
                 if (_maskingSetting[i].Enable == 1)
                 {
-                    m |= 1 << i;
+                    maskEnableBits |= 1 << i;
                 }
             }
-            this._searchUsrSettings.DetectMaskEnable = m.ToString();
+            this._searchUsrSettings.DetectMaskEnable = maskEnableBits.ToString();
             // The tab selected at save time becomes the active mask file, numbered from 1. Tab
             // index 2 saves "3".
             this._searchUsrSettings.DetectMaskFileSelect = (this.tabControl.SelectedIndex+1).ToString();
