@@ -598,9 +598,9 @@ namespace Alvaro.Detector.Laser.RLS2020
                 }
                 else if (this._searchInit.ActiveStep == this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].Distance.Length)
                 {
-                    foreach (var distances in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].Distance.Select((value, index) => new { value, index }))
+                    foreach (var item in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].Distance.Select((value, index) => new { value, index }))
                     {
-                        distance[distances.index] = CalcMaxDistance(_mapConfig, distances.value, distances.index);
+                        distance[item.index] = CalcMaxDistance(_mapConfig, item.value, item.index);
                     }
                 }
                 // The resized array replaces the stored one, so later paints find matching
@@ -612,30 +612,30 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 // These arrays are clamped in place on every paint. Values beyond range are
                 // overwritten for good, and repeating the clamp changes nothing further.
-                foreach (var distances in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].FirstDistance.Select((value, index) => new { value, index }))
+                foreach (var item in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].FirstDistance.Select((value, index) => new { value, index }))
                 {
-                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].FirstDistance[distances.index] = CalcMaxDistance(_mapConfig, distances.value, distances.index);
+                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].FirstDistance[item.index] = CalcMaxDistance(_mapConfig, item.value, item.index);
                 }
             }
             if (this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].SecondDistance != null)
             {
-                foreach (var distances in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].SecondDistance.Select((value, index) => new { value, index }))
+                foreach (var item in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].SecondDistance.Select((value, index) => new { value, index }))
                 {
-                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].SecondDistance[distances.index] = CalcMaxDistance(_mapConfig, distances.value, distances.index);
+                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].SecondDistance[item.index] = CalcMaxDistance(_mapConfig, item.value, item.index);
                 }
             }
             if (this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].DetectionArea != null)
             {
-                foreach (var distances in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].DetectionArea.Select((value, index) => new { value, index }))
+                foreach (var item in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].DetectionArea.Select((value, index) => new { value, index }))
                 {
-                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].DetectionArea[distances.index] = CalcMaxDistance(_mapConfig, distances.value, distances.index);
+                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].DetectionArea[item.index] = CalcMaxDistance(_mapConfig, item.value, item.index);
                 }
             }
             if (this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].InitialArea != null)
             {
-                foreach (var distances in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].InitialArea.Select((value, index) => new { value, index }))
+                foreach (var item in this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].InitialArea.Select((value, index) => new { value, index }))
                 {
-                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].InitialArea[distances.index] = CalcMaxDistance(_mapConfig, distances.value, distances.index);
+                    this._mapConfig.MapData.MapMeasureDt[this._mapConfig.MapData.CurrentLayer].InitialArea[item.index] = CalcMaxDistance(_mapConfig, item.value, item.index);
                 }
             }
             this._map.GetAreaBmp(e.Graphics, this._mapConfig);
