@@ -336,8 +336,8 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.MapDrawingConfig.DrawingObjectInside = false;
             _mapConfig.MapDrawingConfig.ShowInitialArea = _showPageNumber == (int)PAGE.DETECTAREA_SETTING1;
             _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].InitialArea = new int[_searchInit.ActiveStep];
-            int _mul = _searchInit.TotalStep / _searchInit.ActiveStep;
-            for (int i = 0, j = 0; i < _searchInit.ActiveStep; i++, j += _mul)
+            int stepRatio = _searchInit.TotalStep / _searchInit.ActiveStep;
+            for (int i = 0, j = 0; i < _searchInit.ActiveStep; i++, j += stepRatio)
             {
                 _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].InitialArea[i] = _searchInit.Distance[j];
             }
