@@ -374,9 +374,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             _map.DelAllDetectionCutPoint();
             _map.DelAllDetectionAreaPoint();
             // Rebuilds the area from the initial scan data.
-            for (int i = (_searchInit.TotalStep / _searchInit.ActiveStep), j = 0; j < _searchInit.TotalStep; j += i)
+            for (int stepRatio = (_searchInit.TotalStep / _searchInit.ActiveStep), j = 0; j < _searchInit.TotalStep; j += stepRatio)
             {
-                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInfo.TotalStep - j - 1], j / i, false);
+                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInfo.TotalStep - j - 1], j / stepRatio, false);
             }
             btnConfirm1.Enabled = false;
             lblView.Invalidate();
