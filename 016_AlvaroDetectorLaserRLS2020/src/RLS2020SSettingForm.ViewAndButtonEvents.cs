@@ -337,7 +337,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             //注視区間内のポイント番号
             int j;
             //検知エリアのポイント間の距離
-            int[] dist_btwn_points = _map.GetDetectionAreaDistances();
+            int[] areaDistances = _map.GetDetectionAreaDistances();
             //検知エリア注視区間
             int ratio = (this._searchInfo.TotalStep / this._searchInfo.ActiveStep);
             //計算に使う設定値の意味合いから、設定値をstep番に変換した配列
@@ -352,12 +352,12 @@ namespace Alvaro.Detector.Laser.RLS2020
                     // Distances are read in reverse, so step 0 takes the last distance. Each value
                     // is capped at the initial distance for that step, e.g. measured 500 against
                     // initial 800 gives 500.
-                    tmpDists[step] = ((dist_btwn_points[this._searchInfo.TotalStep - step - 1] < this._searchInit.Distance[step]) ? dist_btwn_points[this._searchInfo.TotalStep - step - 1] : this._searchInit.Distance[step]);
+                    tmpDists[step] = ((areaDistances[this._searchInfo.TotalStep - step - 1] < this._searchInit.Distance[step]) ? areaDistances[this._searchInfo.TotalStep - step - 1] : this._searchInit.Distance[step]);
                     // Then the floor: if the measured distance is not above AreaOffset, AreaOffset
                     // is used, e.g. measured 200 with offset 300 gives 300. The test is on the
                     // measured distance, not on the capped value. AreaOffset must hold an integer
                     // string.
-                    tmpDists[step] = ((dist_btwn_points[this._searchInfo.TotalStep - step - 1] > Int32.Parse(AreaOffset)) ? tmpDists[step] : Int32.Parse(AreaOffset));
+                    tmpDists[step] = ((areaDistances[this._searchInfo.TotalStep - step - 1] > Int32.Parse(AreaOffset)) ? tmpDists[step] : Int32.Parse(AreaOffset));
                 }
             }
             else
@@ -373,8 +373,8 @@ namespace Alvaro.Detector.Laser.RLS2020
                     for (step = 0, j = 0; step < this._searchInfo.TotalStep - 1; step += ratio, j++)
                     {
                         //注視領域外
-                        tmpDists[step] = ((dist_btwn_points[this._searchInfo.ActiveStep - j - 1] < this._searchInit.Distance[step]) ? dist_btwn_points[this._searchInfo.ActiveStep - j - 1] : this._searchInit.Distance[step]);
-                        tmpDists[step] = ((dist_btwn_points[this._searchInfo.ActiveStep - j - 1] > Int32.Parse(AreaOffset)) ? tmpDists[step] : Int32.Parse(AreaOffset));
+                        tmpDists[step] = ((areaDistances[this._searchInfo.ActiveStep - j - 1] < this._searchInit.Distance[step]) ? areaDistances[this._searchInfo.ActiveStep - j - 1] : this._searchInit.Distance[step]);
+                        tmpDists[step] = ((areaDistances[this._searchInfo.ActiveStep - j - 1] > Int32.Parse(AreaOffset)) ? tmpDists[step] : Int32.Parse(AreaOffset));
                         // Each computed value is also copied into the next step. With ratio 2 the
                         // rebuild below reads only these odd slots.
                         tmpDists[step + 1] = tmpDists[step];
