@@ -417,8 +417,8 @@ namespace Alvaro.Detector.Laser.RLS3060
             // detection mode 0 and shows both area layers.
             _detectionArea = _map.DetectionAreaMode = 0;
             _maskingAreaMode = 0;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = true;
+            _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+            _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
             ChangeWindowState();
         }
 
@@ -432,8 +432,8 @@ namespace Alvaro.Detector.Laser.RLS3060
             // Page 1 is the only page with detection mode 1, and it hides the masking layer.
             _detectionArea = _map.DetectionAreaMode = 1;
             _maskingAreaMode = 0;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = false;
+            _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+            _mapConfig.MapDrawingConfig.ShowMaskingArea = false;
             ChangeWindowState();
         }
 
@@ -447,8 +447,8 @@ namespace Alvaro.Detector.Laser.RLS3060
             // Page 2 uses masking mode 1 with detection mode 0.
             _detectionArea = _map.DetectionAreaMode = 0;
             _maskingAreaMode = 1;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectionArea = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMaskingArea = true;
+            _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
+            _mapConfig.MapDrawingConfig.ShowMaskingArea = true;
             ChangeWindowState();
         }
 
@@ -475,107 +475,107 @@ namespace Alvaro.Detector.Laser.RLS3060
         private void UpdateMapConfig()
         {
             //エリアマップ
-            ((MapConfigure)_mapConfig).AreaMapConfig.Scale = 2.0f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.Angle = 190.0f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.CenterStep = 380;
-            ((MapConfigure)_mapConfig).AreaMapConfig.MaxDistance = 30000;
-            ((MapConfigure)_mapConfig).AreaMapConfig.StartDegree = -5.0f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.EndDegree = 185.0f;
-            ((MapConfigure)_mapConfig).AreaMapConfig.LineInterval = 1;
-            ((MapConfigure)_mapConfig).AreaMapConfig.OriginType = 0;
+            _mapConfig.AreaMapConfig.Scale = 2.0f;
+            _mapConfig.AreaMapConfig.Angle = 190.0f;
+            _mapConfig.AreaMapConfig.CenterStep = 380;
+            _mapConfig.AreaMapConfig.MaxDistance = 30000;
+            _mapConfig.AreaMapConfig.StartDegree = -5.0f;
+            _mapConfig.AreaMapConfig.EndDegree = 185.0f;
+            _mapConfig.AreaMapConfig.LineInterval = 1;
+            _mapConfig.AreaMapConfig.OriginType = 0;
 
             //マップ描画情報
-            ((MapConfigure)_mapConfig).MapDrawingConfig.Vertical =    Vertical;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.Horizontal = Horizontal;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.Zoom = Zoom;
+            _mapConfig.MapDrawingConfig.Vertical =    Vertical;
+            _mapConfig.MapDrawingConfig.Horizontal = Horizontal;
+            _mapConfig.MapDrawingConfig.Zoom = Zoom;
 
             // MapSize is taken from lblView only while it is still 0 x 0, so a size set earlier is
             // kept on later calls.
-            if (((MapConfigure)_mapConfig).MapDrawingConfig.MapSize.Width == 0 && ((MapConfigure)_mapConfig).MapDrawingConfig.MapSize.Height == 0)
+            if (_mapConfig.MapDrawingConfig.MapSize.Width == 0 && _mapConfig.MapDrawingConfig.MapSize.Height == 0)
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.MapSize = lblView.Size;
+                _mapConfig.MapDrawingConfig.MapSize = lblView.Size;
             }
 
             // Unit 1 switches the map off meters; any other value, including 0, draws in meters.
             if (Unit == 1)
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.IsMeter = false;
+                _mapConfig.MapDrawingConfig.IsMeter = false;
             }
             else
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.IsMeter = true;
+                _mapConfig.MapDrawingConfig.IsMeter = true;
             }
 
 
             //マスキング描画用
-            ((MapConfigure)_mapConfig).MaskingMapConfig.MaskingSize = 300;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.OffsetBlockColumn = 100;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.OffsetBlockRow = 100;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.TotalBlockClumn = 200;
-            ((MapConfigure)_mapConfig).MaskingMapConfig.TotalBlockRow = 109;
+            _mapConfig.MaskingMapConfig.MaskingSize = 300;
+            _mapConfig.MaskingMapConfig.OffsetBlockColumn = 100;
+            _mapConfig.MaskingMapConfig.OffsetBlockRow = 100;
+            _mapConfig.MaskingMapConfig.TotalBlockClumn = 200;
+            _mapConfig.MaskingMapConfig.TotalBlockRow = 109;
 
 
             //マップの測位情報の設定
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.ActiveStep = _searchInit.StepCount;
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.MaxDistance = 30000;
+            _mapConfig.MapData.MapDetectorSt.ActiveStep = _searchInit.StepCount;
+            _mapConfig.MapData.MapDetectorSt.MaxDistance = 30000;
 
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.AreaType = (AREA_TYPE)int.Parse(AreaType);
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.Function = int.Parse(AlertType);
+            _mapConfig.MapData.MapDetectorSt.AreaType = (AREA_TYPE)int.Parse(AreaType);
+            _mapConfig.MapData.MapDetectorSt.Function = int.Parse(AlertType);
 
-            ((MapConfigure)_mapConfig).AreaMapConfig.StepResolution = ((MapConfigure)_mapConfig).AreaMapConfig.Angle / ((MapConfigure)_mapConfig).MapData.MapDetectorSt.ActiveStep;
+            _mapConfig.AreaMapConfig.StepResolution = _mapConfig.AreaMapConfig.Angle / _mapConfig.MapData.MapDetectorSt.ActiveStep;
 
-            ((MapConfigure)_mapConfig).MapData.MapMeasureDt[0].InitialArea = new int[_searchInit.StepCount];
+            _mapConfig.MapData.MapMeasureDt[0].InitialArea = new int[_searchInit.StepCount];
             // Distance must have at least StepCount entries, because InitialArea is sized to
             // StepCount. StepResolution above is Angle / ActiveStep, e.g. 190 / 380 = 0.5 per
             // step, across StartDegree -5 to EndDegree 185.
             for (int i = 0; i < _searchInit.StepCount; i++)
             {
-                ((MapConfigure)_mapConfig).MapData.MapMeasureDt[0].InitialArea[i] = (int)_searchInit.Distance[i];
+                _mapConfig.MapData.MapMeasureDt[0].InitialArea[i] = (int)_searchInit.Distance[i];
             }
 
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.AreaLineH = int.Parse(DetectionRangeA);
-            ((MapConfigure)_mapConfig).MapData.MapDetectorSt.AreaLineV = int.Parse(DetectionRangeB);
+            _mapConfig.MapData.MapDetectorSt.AreaLineH = int.Parse(DetectionRangeA);
+            _mapConfig.MapData.MapDetectorSt.AreaLineV = int.Parse(DetectionRangeB);
 
             // DetectVLine is parsed only in Throwin mode; every other mode forces it to 0.
-            if (((MapConfigure)_mapConfig).MapData.MapDetectorSt.Function == (int)DETECT_MODE_CONFIGURE.Throwin)
+            if (_mapConfig.MapData.MapDetectorSt.Function == (int)DETECT_MODE_CONFIGURE.Throwin)
             {
-                ((MapConfigure)_mapConfig).MapData.MapDetectorSt.DetectVLine = int.Parse(DetectVLine);
+                _mapConfig.MapData.MapDetectorSt.DetectVLine = int.Parse(DetectVLine);
             }
             else
             {
-                ((MapConfigure)_mapConfig).MapData.MapDetectorSt.DetectVLine = 0;
+                _mapConfig.MapData.MapDetectorSt.DetectVLine = 0;
             }
 
             //マップ描画設定
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer1 =
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer2 =
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer3 =
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLayer4 = true;
+            _mapConfig.MapDrawingConfig.ShowLayer1 =
+            _mapConfig.MapDrawingConfig.ShowLayer2 =
+            _mapConfig.MapDrawingConfig.ShowLayer3 =
+            _mapConfig.MapDrawingConfig.ShowLayer4 = true;
 
-            ((MapConfigure)_mapConfig).MapDrawingConfig.DrawStepRange = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.StartStep = 0;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.EndStep = _searchInfo.Config.StepCount - 1;
+            _mapConfig.MapDrawingConfig.DrawStepRange = true;
+            _mapConfig.MapDrawingConfig.StartStep = 0;
+            _mapConfig.MapDrawingConfig.EndStep = _searchInfo.Config.StepCount - 1;
 
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowAreaLine = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowFirstEcho = false;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowLevelData = false;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowScanArea = chkShowScanArea.Checked;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowSecondEcho = false;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowSupportLine = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ScanAreaDrawStep = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowMeasure = true;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowDetectObject = chkObjectsUpdating.Checked;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.ShowNonDetectObject = chkObjectsUpdating.Checked;
-            ((MapConfigure)_mapConfig).MapDrawingConfig.DrawingObjectInside = false;
+            _mapConfig.MapDrawingConfig.ShowAreaLine = true;
+            _mapConfig.MapDrawingConfig.ShowFirstEcho = false;
+            _mapConfig.MapDrawingConfig.ShowLevelData = false;
+            _mapConfig.MapDrawingConfig.ShowScanArea = chkShowScanArea.Checked;
+            _mapConfig.MapDrawingConfig.ShowSecondEcho = false;
+            _mapConfig.MapDrawingConfig.ShowSupportLine = true;
+            _mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
+            _mapConfig.MapDrawingConfig.ShowMeasure = true;
+            _mapConfig.MapDrawingConfig.ShowDetectObject = chkObjectsUpdating.Checked;
+            _mapConfig.MapDrawingConfig.ShowNonDetectObject = chkObjectsUpdating.Checked;
+            _mapConfig.MapDrawingConfig.DrawingObjectInside = false;
 
             //検知エリアの初期エリア表示
             if (_showPageNumber == 1)
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.ShowInitialArea = true;
+                _mapConfig.MapDrawingConfig.ShowInitialArea = true;
             }
             else
             {
-                ((MapConfigure)_mapConfig).MapDrawingConfig.ShowInitialArea = false;
+                _mapConfig.MapDrawingConfig.ShowInitialArea = false;
             }
         }
 
