@@ -580,7 +580,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // Each step keeps the smaller of the drawn distance and _searchInit's distance. A
                 // drawn 5000 against 4000 gives 4000. detectionHiArea must have at least StepCount
                 // entries.
-                _searchInfo.Config.HiArea[i] = detectionHiArea[i] < _searchInit.Distance[i] ? (uint)detectionHiArea[i] : (uint)_searchInit.Distance[i];
+                _searchInfo.Config.HiArea[i] = detectionHiArea[i] < _searchInit.Distance[i] ? (uint)detectionHiArea[i] : _searchInit.Distance[i];
             }
         }
 

@@ -235,7 +235,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             // mask is enabled, while "2" gives 0, so it is disabled.
             short detect = short.Parse(this._searchUsrSettings.DetectMaskEnable);
             this._maskingSetting[0] = new MaskingSetting(Directories.SETTINGS + RLS3060Names.FILENAME_SEARCH_MASK1);
-            if((detect & (short)1) == 1)
+            if((detect & 1) == 1)
             {
                 this._maskingSetting[0].Enable = true;
             }

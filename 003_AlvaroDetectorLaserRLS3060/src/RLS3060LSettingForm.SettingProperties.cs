@@ -296,7 +296,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                         nudAreaOffset.DecimalPlaces = 1;
                         nudAreaOffset.Increment = 1;
                         nudAreaOffset.Minimum = 0;
-                        nudAreaOffset.Maximum = (decimal)39;
+                        nudAreaOffset.Maximum = 39;
                         nudAreaOffset.Value = (int)UnitConverter.MiriMeterToInch(double.Parse(value));
                         lblAreaOffsetUnit.Text = "(0-39 inch)";
                         // Rounded to one decimal to match DecimalPlaces. The clamped result
@@ -321,21 +321,21 @@ namespace Alvaro.Detector.Laser.RLS3060
                         nudAreaOffset.DecimalPlaces = 0;
                         nudAreaOffset.Increment = 10;
                         nudAreaOffset.Minimum = 0;
-                        nudAreaOffset.Maximum = (decimal)1000;
+                        nudAreaOffset.Maximum = 1000;
                         // int.Parse rejects a decimal string such as "12.5", so that input
                         // disables the control through the catch.
                         int intValueMM = int.Parse(value);
-                        if ((decimal)intValueMM > nudAreaOffset.Maximum)
+                        if (intValueMM > nudAreaOffset.Maximum)
                         {
                             nudAreaOffset.Value = nudAreaOffset.Maximum;
                         }
-                        else if ((decimal)intValueMM < nudAreaOffset.Minimum)
+                        else if (intValueMM < nudAreaOffset.Minimum)
                         {
                             nudAreaOffset.Value = nudAreaOffset.Minimum;
                         }
                         else
                         {
-                            nudAreaOffset.Value = (decimal)intValueMM;
+                            nudAreaOffset.Value = intValueMM;
                         }
                         lblAreaOffsetUnit.Text = "(0-1000 mm)";
                     }
@@ -880,7 +880,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     }
                     else
                     {
-                        return ((int)UnitConverter.InchToMiriMeter((double)(double)nudNonDetectionAreaAdjustment.Value)).ToString();
+                        return ((int)UnitConverter.InchToMiriMeter((double)nudNonDetectionAreaAdjustment.Value)).ToString();
                     }
                 }
                 else
@@ -898,7 +898,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                         nudNonDetectionAreaAdjustment.DecimalPlaces = 1;
                         nudNonDetectionAreaAdjustment.Increment = 1;
                         nudNonDetectionAreaAdjustment.Minimum = 0;
-                        nudNonDetectionAreaAdjustment.Maximum = (decimal)118;
+                        nudNonDetectionAreaAdjustment.Maximum = 118;
                         // Only the upper bound is clamped. A negative value makes NumericUpDown
                         // throw, and the catch disables the control.
                         double valueInch = Math.Round(UnitConverter.MiriMeterToInch(double.Parse(value)), 1);
@@ -1028,7 +1028,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                         nudAutoAdjustmentHeight.DecimalPlaces = 1;
                         nudAutoAdjustmentHeight.Increment = 1;
                         nudAutoAdjustmentHeight.Minimum = 0;
-                        nudAutoAdjustmentHeight.Maximum = (decimal)118;
+                        nudAutoAdjustmentHeight.Maximum = 118;
                         // Only the upper bound is clamped. A value below zero throws and disables
                         // the control.
                         double valueInch = Math.Round(UnitConverter.MiriMeterToInch(double.Parse(value)), 1);
@@ -1125,7 +1125,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                         // The imperial range starts at 4 inch, not 0, so small device values clamp
                         // up to 4.
                         nudAdaptiveDetectionArea.Minimum = 4;
-                        nudAdaptiveDetectionArea.Maximum = (decimal)1181;
+                        nudAdaptiveDetectionArea.Maximum = 1181;
                         double valueInch = Math.Round(UnitConverter.MiriMeterToInch(double.Parse(value)), 1);
                         if (valueInch > (double)nudAdaptiveDetectionArea.Maximum)
                         {

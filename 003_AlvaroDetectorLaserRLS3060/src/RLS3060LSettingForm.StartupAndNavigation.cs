@@ -126,7 +126,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 
             // The message is sent straight to the native tooltip window. The 500 passed in the
             // last argument is the width this method applies.
-            SendMessage(hwnd, 0x418, (uint)0, (uint)500);
+            SendMessage(hwnd, 0x418, 0, 500);
         }
 
         /// <summary>
