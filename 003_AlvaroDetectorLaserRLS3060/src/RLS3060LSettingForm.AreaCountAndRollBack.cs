@@ -65,9 +65,8 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// </summary>
         private void rdb4Area_Click(object sender, EventArgs e)
         {
-            bool ret = ExecuteReduceMaskColor();
             // reduce area
-            if (ret)
+            if (ExecuteReduceMaskColor())
             {
                 // Runs only when ExecuteReduceMaskColor returns true, so a cancelled dialog leaves
                 // the pattern unchanged. Indices 0, 1, 3 and 5 are already 4-area patterns. Each

@@ -406,8 +406,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 
             // BitConverter gives the two UTF-16 bytes of 'P', and only the first is written. On a
             // little-endian machine that byte is 0x50.
-            byte[] byteDate = BitConverter.GetBytes('P');
-            _searchInfo.Config.PcCheck[0] = byteDate[0];
+            _searchInfo.Config.PcCheck[0] = BitConverter.GetBytes('P')[0];
         }
 
         /// <summary>
@@ -611,7 +610,6 @@ namespace Alvaro.Detector.Laser.RLS3060
 
         private void nudNonDetectArea_ValueChanged(object sender, EventArgs e)
         {
-            var viewHeight = (int)(nudNonDetectionAreaAdjustment.Value * 1000);
             _searchUsrSettings.DetectVLine = DetectVLine;
             lblView.Invalidate();
         }

@@ -119,10 +119,9 @@ namespace Alvaro.Detector.Laser.RLS3060
             if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             // ToolTip has no public window handle, so the non-public Handle property is read
             // through reflection. This depends on that member existing in the framework.
-            object obj = typeof(ToolTip).InvokeMember("Handle",
+            IntPtr hwnd = (IntPtr)typeof(ToolTip).InvokeMember("Handle",
                 System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty,
                 null, tp, null);
-            IntPtr hwnd = (IntPtr)obj;
 
             // The message is sent straight to the native tooltip window. The 500 passed in the
             // last argument is the width this method applies.
