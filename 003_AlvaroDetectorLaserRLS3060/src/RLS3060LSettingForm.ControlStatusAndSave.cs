@@ -432,12 +432,12 @@ namespace Alvaro.Detector.Laser.RLS3060
             // Parsed before any dialog is shown. A null or non-numeric AreaType throws, and
             // nothing is saved.
             var currentAreaType = Int32.Parse(AreaType);
-            bool result = false;
-            bool result2 = false;
+            bool detectionAreaFound = false;
+            bool warningAreaFound = false;
 
-            // The result2 flag is shared by every mask in the loop. A flag set by an
+            // The warningAreaFound flag is shared by every mask in the loop. A flag set by an
             // earlier mask is still set while later masks are checked.
-            foreach (var valueWithIndex in _tmpMaskingSetting.Select((MaskingSetting v, int cnt) => new { Index = cnt, Value = v }))
+            foreach (var valueWithIndex in _tmpMaskingSetting.Select((MaskingSetting v, int index) => new { Index = index, Value = v }))
             {
                 if (valueWithIndex.Value.Enable)
                 {
@@ -446,7 +446,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     if (valueWithIndex.Value.Detect == 1) // マスクモード：選択
                     {
                         byte[,] cell = valueWithIndex.Value.Cell;
-                        result = false;
+                        detectionAreaFound = false;
                         int upperBound = cell.GetUpperBound(0);
                         int upperBound2 = cell.GetUpperBound(1);
 
@@ -465,7 +465,7 @@ namespace Alvaro.Detector.Laser.RLS3060
 
                                     if (b != 15 /* マスク */)
                                     {
-                                        result = true; // 検知エリアを発見
+                                        detectionAreaFound = true; // 検知エリアを発見
                                     }
                                 }
                             }
@@ -484,20 +484,20 @@ namespace Alvaro.Detector.Laser.RLS3060
                                         case 0x01:
                                         case 0x02:
                                         case 0x03:
-                                            result = true; // 検知エリアを発見
+                                            detectionAreaFound = true; // 検知エリアを発見
                                             break;
                                         case 0x04:
                                         case 0x05:
                                         case 0x06:
                                         case 0x07:
-                                            result2 = true; // 警告エリアを発見
+                                            warningAreaFound = true; // 警告エリアを発見
                                             break;
                                     }
                                 }
                             }
                         }
 
-                        if (!result)
+                        if (!detectionAreaFound)
                         {
                             message += string.Format("No.{0}\n", valueWithIndex.Index + 1);
                             // Stops the whole loop at the first enabled select-mode mask that has
@@ -506,7 +506,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                             break;
                         }
 
-                        if (result2)
+                        if (warningAreaFound)
                         {
                             message += string.Format("No.{0}\n", valueWithIndex.Index + 1);
                         }
@@ -519,7 +519,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             // 2. With no findings, a plain save confirmation is asked.
             if (message != "")
             {
-                if (result2) // 警告エリアを発見
+                if (warningAreaFound) // 警告エリアを発見
                 {
                     message += RLS3060LSettingFormCustomRes.MESSAGE__INVALID_ALLOCATING_AREA;
                     MessageBox.Show(message, Resources.TITLE_ERROR, MessageBoxButtons.OK);
@@ -529,7 +529,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                 }
                 else
                 {
-                    if (result == false)
+                    if (detectionAreaFound == false)
                     {
                         message += RLS3060LSettingFormCustomRes.MESSAGE_NO_ALLOCATING_AREA;
                         var res = MessageBox.Show(message,
