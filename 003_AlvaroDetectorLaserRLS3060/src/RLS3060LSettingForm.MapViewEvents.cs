@@ -899,7 +899,6 @@ namespace Alvaro.Detector.Laser.RLS3060
         {
             //マスキングの配列に現在のタブの状態を展開する
             _map.MaskedArray = _tmpMaskingSetting[tabControl.SelectedIndex].Cell;
-            bool tateyoko = (_tmpMaskingSetting[tabControl.SelectedIndex].Detect == 1) ? false : true;
 
             //マスキングタブの切り替えに合わせて、項目の有効（グレーアウト）を切り替える処理。
             switch (tabControl.SelectedIndex)
