@@ -871,7 +871,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             _map.MaskedArray = _tmpMaskingSetting[tabControl.SelectedIndex].Cell;
             // The legend follows Detect. Detect 1 shows the area colours, and any other value
             // shows the single mask entry.
-            bool tateyoko = (_tmpMaskingSetting[tabControl.SelectedIndex].Detect == 1) ? false : true;
+            bool masked = (_tmpMaskingSetting[tabControl.SelectedIndex].Detect == 1) ? false : true;
 
             // The six-area types and _0areamode use the four-entry legend. All other types use
             // eight entries.
@@ -880,11 +880,11 @@ namespace Alvaro.Detector.Laser.RLS3060
                 AreaType == ((int)AreaTypes._6area_64step).ToString("d") ||
                 AreaType == ((int)AreaTypes._0areamode).ToString("d"))
             {
-                SetLabelColor(tateyoko);
+                SetLabelColor(masked);
             }
             else
             {
-                SetLabelColor(tateyoko, false);
+                SetLabelColor(masked, false);
             }
 
             lblView.Invalidate();

@@ -247,7 +247,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             // マップ情報を更新します。
             UpdateMapConfig();
 
-            bool AreaUpdateOn;
+            bool masked;
             // Only tab 0 has an initial state here; any other index skips this setup.
             switch (tabControl.SelectedIndex)
             {
@@ -309,11 +309,11 @@ namespace Alvaro.Detector.Laser.RLS3060
 
             // 検出エリアラインモードON／OFF
             if (_tmpMaskingSetting[tabControl.SelectedIndex].Detect == 0)
-                AreaUpdateOn = true;
+                masked = true;
             else
-                AreaUpdateOn = false;
+                masked = false;
 
-            SetLabelColor(AreaUpdateOn, true);
+            SetLabelColor(masked, true);
 
             //検出エリアコントロールポイント生成
             for (int i = 0; i < _searchInfo.Config.HiArea.Length; i++)
