@@ -485,16 +485,16 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// <param name="e"></param>
         private void btnConfirm1_Click(object sender, EventArgs e)
         {
-            var tmpData = _map.GetDetectionAreaDistances();
+            var drawnDistances = _map.GetDetectionAreaDistances();
 
-            var temp_tmpData = new int[_searchInfo.Config.StepCount];
+            var clampedDistances = new int[_searchInfo.Config.StepCount];
 
             for (int i = 0; i < _searchInfo.Config.StepCount; i++)
             {
                 // Each step keeps the smaller of the drawn distance and the initial measured
-                // distance. For example, drawn 5000 and initial 4200 gives 4200. Both tmpData and
+                // distance. For example, drawn 5000 and initial 4200 gives 4200. Both drawnDistances and
                 // _searchInit.Distance must have at least StepCount entries.
-                temp_tmpData[i] = tmpData[i] < _searchInit.Distance[i] ? tmpData[i] : (int)_searchInit.Distance[i];
+                clampedDistances[i] = drawnDistances[i] < _searchInit.Distance[i] ? drawnDistances[i] : (int)_searchInit.Distance[i];
             }
 
             // The free-form polygon is replaced by exactly one point per step, in step order, so
@@ -502,7 +502,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             _map.DelAllDetectionAreaPoint();
             for (int i = 0; i < _searchInfo.Config.StepCount; i++)
             {
-                _map.AddDetectionAreaPoint(temp_tmpData[i], i, false);
+                _map.AddDetectionAreaPoint(clampedDistances[i], i, false);
             }
 
             lblView.Invalidate();
