@@ -40,13 +40,13 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // must not have more entries than that, or the write throws; steps past its length
                 // stay 0. Clamping runs on every paint and is idempotent: once a value is at or
                 // below MaxDistance, another pass leaves it unchanged.
-                var tmpData = new int[_searchInit.StepCount];
+                var clampedDistances = new int[_searchInit.StepCount];
                 foreach (var data in _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance.Select((value, index) => new { value, index }))
                 {
-                    tmpData[data.index] = CalcMaxDistance(_mapConfig, data.value, data.index);
+                    clampedDistances[data.index] = CalcMaxDistance(_mapConfig, data.value, data.index);
                 }
 
-                _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance = tmpData;
+                _mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].Distance = clampedDistances;
             }
 
             if (_mapConfig.MapData.MapMeasureDt[_mapConfig.MapData.CurrentLayer].FirstDistance != null)
