@@ -376,37 +376,37 @@ namespace Alvaro.Detector.Laser.RLS3060
                 // three radios: 0, 3, 4, 5 and 8 select Disable, 1 and 6 select Enable, and 2 and
                 // 7 select Enhanced. Other codes leave the selection unchanged, and so do alert
                 // types outside 1 to 4.
-                int at = int.Parse(AlertType);
-                int v = int.Parse(value);
+                int alertType = int.Parse(AlertType);
+                int situation = int.Parse(value);
 
-                switch (at)
+                switch (alertType)
                 {
                     case 2:
-                        if (v == 4 || v == 8 || v == 5)
+                        if (situation == 4 || situation == 8 || situation == 5)
                         {
                             rdbEnvDisable.Checked = true;
                         }
-                        else if (v == 0)
+                        else if (situation == 0)
                         {
                             rdbEnvDisable.Checked = true;
                         }
-                        else if (v == 1)
+                        else if (situation == 1)
                         {
                             rdbEnvEnable.Checked = true;
                         }
-                        else if (v == 2)
+                        else if (situation == 2)
                         {
                             rdbEnvEnhanced.Checked = true;
                         }
-                        else if (v == 3)
+                        else if (situation == 3)
                         {
                             rdbEnvDisable.Checked = true;
                         }
-                        else if (v == 6)
+                        else if (situation == 6)
                         {
                             rdbEnvEnable.Checked = true;
                         }
-                        else if (v == 7)
+                        else if (situation == 7)
                         {
                             rdbEnvEnhanced.Checked = true;
                         }
@@ -417,31 +417,31 @@ namespace Alvaro.Detector.Laser.RLS3060
                     case 1:
                     case 4:
                     case 3:
-                        if (v == 4 || v == 8 || v == 5)
+                        if (situation == 4 || situation == 8 || situation == 5)
                         {
                             rdbEnvDisable.Checked = true;
                         }
-                        else if (v == 0)
+                        else if (situation == 0)
                         {
                             rdbEnvDisable.Checked = true;
                         }
-                        else if (v == 1)
+                        else if (situation == 1)
                         {
                             rdbEnvEnable.Checked = true;
                         }
-                        else if (v == 2)
+                        else if (situation == 2)
                         {
                             rdbEnvEnhanced.Checked = true;
                         }
-                        else if (v == 3)
+                        else if (situation == 3)
                         {
                             rdbEnvDisable.Checked = true;
                         }
-                        else if (v == 6)
+                        else if (situation == 6)
                         {
                             rdbEnvEnable.Checked = true;
                         }
-                        else if (v == 7)
+                        else if (situation == 7)
                         {
                             rdbEnvEnhanced.Checked = true;
                         }
