@@ -672,10 +672,10 @@ namespace Alvaro.Detector.Laser.RLS3060
 
             if (selValue != null)
             {
-                int selIndex = int.Parse(StateSettingSituation);
+                int situation = int.Parse(StateSettingSituation);
 
                 //ここで他のコントロールの共通設定にする処理
-                ChangeDefaultControlStatus(selIndex);
+                ChangeDefaultControlStatus(situation);
 
                 //表示を更新する処理
                 lblView.Invalidate();
