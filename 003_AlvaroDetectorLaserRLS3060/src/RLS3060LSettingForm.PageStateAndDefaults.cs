@@ -336,13 +336,13 @@ namespace Alvaro.Detector.Laser.RLS3060
         /// numeric strings through the "d" format. On versions below 8, SearchVHeightLimit and
         /// AlertH4CycleTime are never assigned and keep their previous values.
         /// </summary>
-        private void ShowDefaultSettings(int situations)
+        private void ShowDefaultSettings(int situation)
         {
-            switch (situations)
+            switch (situation)
             {
                 case 0:
                     this.AlertType = AlertTypes.PEOPLE.ToString("d");
-                    this.StateSettingSituation = situations.ToString();
+                    this.StateSettingSituation = situation.ToString();
                     this.Sensitivity = Sensitivities.HIGH.ToString("d");
                     this.ObjectSize = ObjectSizes.LARGE.ToString("d");
                     this.Auto = Autos.AUTO.ToString("d");
@@ -350,7 +350,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.SearchVHeightLimit = "1000";
                     }
-                    this.EnvironmentalResistance = situations.ToString();
+                    this.EnvironmentalResistance = situation.ToString();
                     this.DetectVLine = "1500";
                     this.ObjectAlertTime = "60";
                     this.SearchHIntervalEnable = EnableDisable.ENABLE.ToString("d");
@@ -374,7 +374,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     break;
                 case 1:
                     this.AlertType = AlertTypes.PEOPLE.ToString("d");
-                    this.StateSettingSituation = situations.ToString();
+                    this.StateSettingSituation = situation.ToString();
                     this.Sensitivity = Sensitivities.HIGH.ToString("d");
                     this.ObjectSize = ObjectSizes.LARGE.ToString("d");
                     this.Auto = Autos.AUTO.ToString("d");
@@ -382,7 +382,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.SearchVHeightLimit = "1000";
                     }
-                    this.EnvironmentalResistance = situations.ToString();
+                    this.EnvironmentalResistance = situation.ToString();
                     this.DetectVLine = "1500";
                     this.ObjectAlertTime = "60";
                     // Cases 1, 4, 6, 7 and 8 turn SearchHIntervalEnable off from version 8 and on
@@ -415,7 +415,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     break;
                 case 2:
                     this.AlertType = AlertTypes.PEOPLE.ToString("d");
-                    this.StateSettingSituation = situations.ToString();
+                    this.StateSettingSituation = situation.ToString();
                     this.Sensitivity = Sensitivities.HIGH.ToString("d");
                     this.ObjectSize = ObjectSizes.LARGE.ToString("d");
                     this.Auto = Autos.AUTO.ToString("d");
@@ -423,7 +423,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.SearchVHeightLimit = "1000";
                     }
-                    this.EnvironmentalResistance = situations.ToString();
+                    this.EnvironmentalResistance = situation.ToString();
                     this.DetectVLine = "1500";
                     this.ObjectAlertTime = "60";
                     this.SearchHIntervalEnable = EnableDisable.ENABLE.ToString("d");
@@ -456,7 +456,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.AlertType = AlertTypes.AREA_PEOPLE.ToString("d");
                     }
-                    this.StateSettingSituation = situations.ToString();
+                    this.StateSettingSituation = situation.ToString();
                     this.Sensitivity = Sensitivities.HIGH.ToString("d");
                     this.ObjectSize = ObjectSizes.LARGE.ToString("d");
                     this.Auto = Autos.AUTO.ToString("d");
@@ -464,7 +464,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.SearchVHeightLimit = "1000";
                     }
-                    this.EnvironmentalResistance = situations.ToString();
+                    this.EnvironmentalResistance = situation.ToString();
                     this.DetectVLine = "1500";
                     this.ObjectAlertTime = "60";
                     if (this._versionInfo.IsVersion8OrHigher)
@@ -502,7 +502,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.AlertType = AlertTypes.AREA_PEOPLE.ToString("d");
                     }
-                    this.StateSettingSituation = situations.ToString();
+                    this.StateSettingSituation = situation.ToString();
                     this.Sensitivity = Sensitivities.HIGH.ToString("d");
                     this.ObjectSize = ObjectSizes.LARGE.ToString("d");
                     this.Auto = Autos.AUTO.ToString("d");
@@ -510,7 +510,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.SearchVHeightLimit = "1000";
                     }
-                    this.EnvironmentalResistance = situations.ToString();
+                    this.EnvironmentalResistance = situation.ToString();
                     this.DetectVLine = "1500";
                     this.ObjectAlertTime = "60";
                     if (this._versionInfo.IsVersion8OrHigher)
@@ -541,7 +541,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     break;
                 case 4:
                     this.AlertType = AlertTypes.PEOPLE.ToString("d");
-                    this.StateSettingSituation = situations.ToString();
+                    this.StateSettingSituation = situation.ToString();
                     this.Sensitivity = Sensitivities.HIGH.ToString("d");
                     this.ObjectSize = ObjectSizes.LARGE.ToString("d");
                     this.Auto = Autos.AUTO.ToString("d");
@@ -549,7 +549,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.SearchVHeightLimit = "1000";
                     }
-                    this.EnvironmentalResistance = situations.ToString();
+                    this.EnvironmentalResistance = situation.ToString();
                     this.DetectVLine = "1500";
                     this.ObjectAlertTime = "60";
                     if (this._versionInfo.IsVersion8OrHigher)
@@ -590,7 +590,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.AlertType = AlertTypes.AREA_PEOPLE.ToString("d");
                     }
-                    this.StateSettingSituation = situations.ToString();
+                    this.StateSettingSituation = situation.ToString();
                     this.Sensitivity = Sensitivities.HIGH.ToString("d");
                     this.ObjectSize = ObjectSizes.LARGE.ToString("d");
                     this.Auto = Autos.AUTO.ToString("d");
@@ -598,7 +598,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     {
                         this.SearchVHeightLimit = "1000";
                     }
-                    this.EnvironmentalResistance = situations.ToString();
+                    this.EnvironmentalResistance = situation.ToString();
                     this.DetectVLine = "1500";
                     this.ObjectAlertTime = "60";
                     if (this._versionInfo.IsVersion8OrHigher)
