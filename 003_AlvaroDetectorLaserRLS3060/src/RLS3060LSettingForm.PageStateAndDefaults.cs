@@ -233,9 +233,9 @@ namespace Alvaro.Detector.Laser.RLS3060
             // after that load. short.Parse throws on a null, non-numeric or out-of-range value,
             // which aborts the rest of the load. Bit 0 enables mask 1: "3" gives 3 & 1 = 1, so the
             // mask is enabled, while "2" gives 0, so it is disabled.
-            short detect = short.Parse(this._searchUsrSettings.DetectMaskEnable);
+            short maskEnableBits = short.Parse(this._searchUsrSettings.DetectMaskEnable);
             this._maskingSetting[0] = new MaskingSetting(Directories.SETTINGS + RLS3060Names.FILENAME_SEARCH_MASK1);
-            if((detect & 1) == 1)
+            if((maskEnableBits & 1) == 1)
             {
                 this._maskingSetting[0].Enable = true;
             }
