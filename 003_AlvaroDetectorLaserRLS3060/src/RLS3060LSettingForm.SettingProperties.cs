@@ -70,7 +70,7 @@ namespace Alvaro.Detector.Laser.RLS3060
         {
             get
             {
-                if (Unit == 1)
+                if (Unit == (int)Units.FEET)
                 {
                     // The end stops map to exact device values. 98.4 ft converts to about 29,990
                     // mm, so the maximum is reported as 30000 instead of the converted figure, and
@@ -100,7 +100,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 try
                 {
-                    if (Unit == 1)
+                    if (Unit == (int)Units.FEET)
                     {
                         // This first write clamps against whatever range the control already has.
                         // The imperial range is set below and the value is written again, and that
@@ -183,7 +183,7 @@ namespace Alvaro.Detector.Laser.RLS3060
         {
             get
             {
-                if (Unit == 1)
+                if (Unit == (int)Units.FEET)
                 {
                     // Same end-stop mapping as DetectionRangeA: the maximum reports 30000 and the
                     // minimum 0.
@@ -210,7 +210,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 try
                 {
-                    if (Unit == 1)
+                    if (Unit == (int)Units.FEET)
                     {
                         // Here the range is set before the only write, so the clamp always uses
                         // the imperial bounds.
@@ -266,7 +266,7 @@ namespace Alvaro.Detector.Laser.RLS3060
         {
             get
             {
-                if (Unit == 1)
+                if (Unit == (int)Units.FEET)
                 {
                     // 39 inch is about 990.6 mm, so the maximum is reported as exactly 1000, the
                     // metric limit.
@@ -291,7 +291,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 try
                 {
-                    if (Unit == 1)
+                    if (Unit == (int)Units.FEET)
                     {
                         nudAreaOffset.DecimalPlaces = 1;
                         nudAreaOffset.Increment = 1;
@@ -872,7 +872,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 // The device value is millimetres, shown as inches in imperial and centimetres in
                 // metric. 118 inch is about 2997 mm, so the maximum reports exactly 3000.
-                if (Unit == 1)
+                if (Unit == (int)Units.FEET)
                 {
                     if (nudNonDetectionAreaAdjustment.Value == nudNonDetectionAreaAdjustment.Maximum)
                     {
@@ -893,7 +893,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 try
                 {
-                    if (Unit == 1)
+                    if (Unit == (int)Units.FEET)
                     {
                         nudNonDetectionAreaAdjustment.DecimalPlaces = 1;
                         nudNonDetectionAreaAdjustment.Increment = 1;
@@ -1001,7 +1001,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                 {
                     return 1000.ToString();
                 }
-                if (Unit == 1)
+                if (Unit == (int)Units.FEET)
                 {
                     // 118 inch is about 2997 mm, so the maximum is reported as exactly 3000.
                     if (nudAutoAdjustmentHeight.Value == nudAutoAdjustmentHeight.Maximum)
@@ -1023,7 +1023,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 try
                 {
-                    if (Unit == 1)
+                    if (Unit == (int)Units.FEET)
                     {
                         nudAutoAdjustmentHeight.DecimalPlaces = 1;
                         nudAutoAdjustmentHeight.Increment = 1;
@@ -1075,7 +1075,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             // 1181 inch maximum (about 29,997 mm) reports 30000.
             get
             {
-                if (Unit == 1)
+                if (Unit == (int)Units.FEET)
                 {
                     // Alert types other than 1, 3 and 4 yield null in both unit systems.
                     int alertType = int.Parse(AlertType);
@@ -1118,7 +1118,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             {
                 try
                 {
-                    if (Unit == 1)
+                    if (Unit == (int)Units.FEET)
                     {
                         nudAdaptiveDetectionArea.DecimalPlaces = 1;
                         nudAdaptiveDetectionArea.Increment = 1;

@@ -496,7 +496,7 @@ namespace Alvaro.Detector.Laser.RLS3060
             }
 
             // Unit 1 switches the map off meters; any other value, including 0, draws in meters.
-            if (Unit == 1)
+            if (Unit == (int)Units.FEET)
             {
                 _mapConfig.MapDrawingConfig.IsMeter = false;
             }
