@@ -817,8 +817,8 @@ namespace Alvaro.Detector.Laser.RLS3060
                 return;
             }
 
-            ShowDefaultSettings(1);
-            ChangeDefaultControlStatus(1);
+            ShowDefaultSettings((int)Situations.SITUATION_OUTDOOR_STRONG_WIND_ENABLE);
+            ChangeDefaultControlStatus((int)Situations.SITUATION_OUTDOOR_STRONG_WIND_ENABLE);
         }
 
         /// <summary>

@@ -186,8 +186,8 @@ namespace Alvaro.Detector.Laser.RLS3060
             // and outdoor uses 1.
             if (this.tblPage2.Visible == true)
             {
-                this.ShowDefaultSettings(4);
-                this.ChangeDefaultControlStatus(4);
+                this.ShowDefaultSettings((int)Situations.SITUATION_INDOOR);
+                this.ChangeDefaultControlStatus((int)Situations.SITUATION_INDOOR);
                 // Refresh repaints the map immediately, rather than queuing a paint as Invalidate
                 // does.
                 this.lblView.Refresh();
@@ -198,8 +198,8 @@ namespace Alvaro.Detector.Laser.RLS3060
         {
             if (this.tblPage2.Visible == true)
             {
-                this.ShowDefaultSettings(8);
-                this.ChangeDefaultControlStatus(8);
+                this.ShowDefaultSettings((int)Situations.SITUATION_INDOOR_FENCE);
+                this.ChangeDefaultControlStatus((int)Situations.SITUATION_INDOOR_FENCE);
                 this.lblView.Refresh();
             }
         }
@@ -208,8 +208,8 @@ namespace Alvaro.Detector.Laser.RLS3060
         {
             if (this.tblPage2.Visible == true)
             {
-                this.ShowDefaultSettings(1);
-                this.ChangeDefaultControlStatus(1);
+                this.ShowDefaultSettings((int)Situations.SITUATION_OUTDOOR_STRONG_WIND_ENABLE);
+                this.ChangeDefaultControlStatus((int)Situations.SITUATION_OUTDOOR_STRONG_WIND_ENABLE);
                 this.lblView.Refresh();
             }
         }
