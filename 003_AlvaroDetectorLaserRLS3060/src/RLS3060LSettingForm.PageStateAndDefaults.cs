@@ -44,7 +44,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     this._maskingAreaMode = 0;
                     this._mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     this._mapConfig.DrawFillDetectionArea = true;
-                    this._mapConfig.MaskingMapConfig.Operation = 0;
+                    this._mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.MOVE;
                     break;
                 case 1:
                     this.btnDetectionSetting.Checked = false;
@@ -78,7 +78,7 @@ namespace Alvaro.Detector.Laser.RLS3060
                     this._maskingAreaMode = 0;
                     this._mapConfig.MapDrawingConfig.ScanAreaDrawStep = true;
                     this._mapConfig.DrawFillDetectionArea = true;
-                    this._mapConfig.MaskingMapConfig.Operation = 0;
+                    this._mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.MOVE;
                     break;
                 case 2:
                     this.btnDetectionSetting.Checked = false;
@@ -107,11 +107,11 @@ namespace Alvaro.Detector.Laser.RLS3060
                     // checked, 1 otherwise. The other pages always force it back to 0.
                     if(this.rdbMouseMode.Checked)
                     {
-                        this._mapConfig.MaskingMapConfig.Operation = 0;
+                        this._mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.MOVE;
                     }
                     else
                     {
-                        this._mapConfig.MaskingMapConfig.Operation = 1;
+                        this._mapConfig.MaskingMapConfig.Operation = (int)MASKING_MAP_CONFIG_OPERATION.EDIT;
                     }
                     break;
             }
