@@ -8,18 +8,18 @@ export DISPLAY="${DISPLAY:-:99}"
 # No sound card: ALSA's null device (stubs/asound.conf) takes the program's beeps.
 [ -d /proc/asound/card0 ] || export ALSA_CONFIG_PATH="$PWD/stubs/asound.conf"
 
-family3060=012_AlvaroDetectorLaserRLS3060/bin/Debug/Alvaro.Detector.Laser.RLS3060.dll
-family2020=010_AlvaroDetectorLaserRLS2020/bin/Debug/Alvaro.Detector.Laser.RLS2020.dll
-models3060="003_AlvaroDetectorLaserRLS3060/bin/Debug/Alvaro.Detector.Laser.RLS3060L.dll 015_AlvaroDetectorLaserRLS3060/bin/Debug/Alvaro.Detector.Laser.RLS3060SH.dll"
-models2020="008_AlvaroDetectorLaserRLS2020/bin/Debug/Alvaro.Detector.Laser.RLS2020I.dll 016_AlvaroDetectorLaserRLS2020/bin/Debug/Alvaro.Detector.Laser.RLS2020S.dll"
+family3060=Alvaro.Detector.Laser.RLS3060/bin/Debug/Alvaro.Detector.Laser.RLS3060.dll
+family2020=Alvaro.Detector.Laser.RLS2020/bin/Debug/Alvaro.Detector.Laser.RLS2020.dll
+models3060="Alvaro.Detector.Laser.RLS3060L/bin/Debug/Alvaro.Detector.Laser.RLS3060L.dll Alvaro.Detector.Laser.RLS3060SH/bin/Debug/Alvaro.Detector.Laser.RLS3060SH.dll"
+models2020="Alvaro.Detector.Laser.RLS2020I/bin/Debug/Alvaro.Detector.Laser.RLS2020I.dll Alvaro.Detector.Laser.RLS2020S/bin/Debug/Alvaro.Detector.Laser.RLS2020S.dll"
 
-for p in 001_RLSManager/RLSManager.csproj \
-         012_AlvaroDetectorLaserRLS3060/Alvaro.Detector.Laser.RLS3060.csproj \
-         003_AlvaroDetectorLaserRLS3060/Alvaro.Detector.Laser.RLS3060L.csproj \
-         015_AlvaroDetectorLaserRLS3060/Alvaro.Detector.Laser.RLS3060SH.csproj \
-         010_AlvaroDetectorLaserRLS2020/Alvaro.Detector.Laser.RLS2020.csproj \
-         008_AlvaroDetectorLaserRLS2020/Alvaro.Detector.Laser.RLS2020I.csproj \
-         016_AlvaroDetectorLaserRLS2020/Alvaro.Detector.Laser.RLS2020S.csproj; do
+for p in RLSManager/RLSManager.csproj \
+         Alvaro.Detector.Laser.RLS3060/Alvaro.Detector.Laser.RLS3060.csproj \
+         Alvaro.Detector.Laser.RLS3060L/Alvaro.Detector.Laser.RLS3060L.csproj \
+         Alvaro.Detector.Laser.RLS3060SH/Alvaro.Detector.Laser.RLS3060SH.csproj \
+         Alvaro.Detector.Laser.RLS2020/Alvaro.Detector.Laser.RLS2020.csproj \
+         Alvaro.Detector.Laser.RLS2020I/Alvaro.Detector.Laser.RLS2020I.csproj \
+         Alvaro.Detector.Laser.RLS2020S/Alvaro.Detector.Laser.RLS2020S.csproj; do
     dotnet build "$p" -nologo -v q
 done
 
@@ -30,13 +30,13 @@ mkdir -p "$run/info" "$run/plugin\\detector/rls3060" "$run/plugin\\detector/rls2
          "$run/plugin\\detector\\rls3060\\model\\" "$run/plugin\\detector\\rls2020\\model\\" \
          "$run/plugin\\detector\\rls3060\\settings\\" "$run/plugin\\detector\\rls2020\\settings\\"
 plugins=" $family3060 $family2020 $models3060 $models2020 "
-for d in 0*/bin/Debug; do
+for d in RLSManager/bin/Debug Alvaro.*/bin/Debug; do
     for f in "$d"/*.dll; do
         case "$plugins" in *"/$(basename "$f") "*) continue ;; esac
         cp "$f" "$run/"
     done
 done
-cp 001_RLSManager/bin/Debug/RLSManager.exe 001_RLSManager/bin/Debug/RLSManager.exe.config "$run/"
+cp RLSManager/bin/Debug/RLSManager.exe RLSManager/bin/Debug/RLSManager.exe.config "$run/"
 cp $family3060 "$run/plugin\\detector/rls3060/"
 cp $family2020 "$run/plugin\\detector/rls2020/"
 cp $models3060 "$run/plugin\\detector\\rls3060\\model\\/"
