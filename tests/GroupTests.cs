@@ -96,6 +96,33 @@ namespace RLSManager.Tests
         }
 
         [Fact]
+        public void GroupFileThatCannotBeRead_IsShownAndTheOtherGroupsStillLoad()
+        {
+            var groups = new InfoGroups(_dir);
+            foreach (var name in new[] { "Alpha", "Bravo", "Hall" }) groups.AddGroup(new InfoGroup(name));
+            groups.SaveAllGroupFile();
+            // The file the folder lists first is spoilt, so the others come after it.
+            string spoilt = Directory.GetFiles(_dir)[0];
+            File.WriteAllText(spoilt, "not a group");
+            string shown = null;
+            using (var confirm = new Timer { Interval = 200 })
+            {
+                confirm.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "OK"));
+                    if (box == null) return;
+                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                confirm.Start();
+                groups = new InfoGroups(_dir);
+            }
+            Assert.Contains(Path.GetFileName(spoilt), shown);
+            Assert.Equal(new[] { "Alpha", "Bravo", "Hall" }.Where(n => n + ".xml" != Path.GetFileName(spoilt)),
+                         groups.GroupList.Select(g => g.GroupName).OrderBy(n => n));
+        }
+
+        [Fact]
         public void DuplicateGroupName_Refused()
         {
             var groups = new InfoGroups(_dir);

@@ -134,14 +134,21 @@ namespace RLSManager
         /// </summary>
         public void GetAllRegisterInfo()
         {
-            // Any failure, such as a missing folder or one bad file, stops loading silently;
-            // groups read before the failure stay in the list.
+            // A missing folder loads no group. A file that cannot be read is shown, as a save
+            // error is, and the other files still load.
             try
             {
                 string[] fileList = Directory.GetFiles(FolderPath);
                 foreach (string item in fileList)
                 {
-                    this.ReadXMLFile(item);
+                    try
+                    {
+                        this.ReadXMLFile(item);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(Path.GetFileName(item) + ": " + ex.Message);
+                    }
                 }
             }
             catch
