@@ -173,6 +173,19 @@ namespace RLSManager.Tests
         }
 
         [Fact]
+        public void SearchInitShorterThanItsHeader_NoWindowOpensOnIt()
+        {
+            DeviceFiles("I");
+            using (var file = File.OpenWrite(Settings + "search.init")) file.SetLength(1600);
+            var plugin = new RLS2020I::Alvaro.Detector.Laser.RLS2020.RLS2020I();
+            Prepare(plugin);
+            bool opened = false;
+            RunWindow(() => Assert.Throws<EndOfStreamException>(() => plugin.ShowSettingWindow(false, false, 1f)), form => opened = true);
+
+            Assert.False(opened);
+        }
+
+        [Fact]
         public void RLS2020S_RangeChange_SavesAndAsksForAreaSet()
         {
             DeviceFiles("S");

@@ -399,8 +399,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     // TotalStep bytes; e.g. TotalStep 1080 gives 16 + 3240 + 4320 + 1080 = 8656
                     // bytes.
                     this.Gauss = new GaussElem[this.TotalStep];
-                    // A negative TotalStep throws when the array is created; the empty catch then
-                    // leaves Gauss, Distance and LevelNumber null or partly filled.
+                    // A negative TotalStep throws when the array is created.
                     for (int i = 0; i < this.TotalStep; ++i)
                     {
                         this.Gauss[i] = new GaussElem();
@@ -426,7 +425,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             catch
             {
-                
+                // A missing, locked or short file is passed on, so no caller goes on with tables
+                // left null or partly filled.
+                throw;
             }
         }
 
@@ -510,7 +511,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         public int[] Distance { get; set; }
 
         /// <summary>
-        /// Construction never throws for file problems; check Distance for null before use.
+        /// A missing, locked or short file throws from construction, with Distance left null.
         /// </summary>
         public RLS2020SearchSetting(string path)
         {
@@ -547,7 +548,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             catch
             {
                 this.Distance = null;
-                
+                throw;
             }
         }
 
